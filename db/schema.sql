@@ -1,0 +1,201 @@
+-- Schemat bazy modułu Raporty (PostgreSQL). Wczytywany przez db/setup.sh; można go wczytać ponownie.
+
+create table if not exists filia (
+    filia_id        serial primary key,
+    skrot           varchar(20) not null,
+    nazwa           varchar(100)
+);
+
+create table if not exists magazyn (
+    nr_magazynu     serial primary key,
+    filia_id        int references filia,
+    skrot           varchar(20),
+    nazwa           varchar(100),
+    glowny          boolean not null default false
+);
+
+create table if not exists uzytkownik (
+    uzyt_id         serial primary key,
+    login           varchar(30) unique,
+    nazwisko_imie   varchar(100),
+    skrot           varchar(20),
+    admin           boolean not null default false,
+    nr_profilu      int,
+    email           varchar(100),
+    aktywny         boolean not null default true
+);
+
+create table if not exists uprawnienie (
+    nr_uprawnienia  serial primary key,
+    kod             varchar(10) not null unique,
+    opis            varchar(200)
+);
+
+-- Uprawnienie użytkownika w danej filii.
+create table if not exists uzytkownik_uprawnienie (
+    uzyt_id         int not null references uzytkownik,
+    nr_uprawnienia  int not null references uprawnienie,
+    filia_id        int not null references filia,
+    primary key (uzyt_id, nr_uprawnienia, filia_id)
+);
+
+create table if not exists waluta (
+    nr_waluty       serial primary key,
+    symbol          varchar(5) not null,
+    nazwa           varchar(50),
+    kurs            numeric(12,4) not null default 1
+);
+
+create table if not exists s_stawka_vat (
+    nr_stawki_vat   serial primary key,
+    symbol          varchar(10),
+    procent_vat     numeric(5,2) not null
+);
+
+create table if not exists s_jednostka_miary (
+    nr_jednostki_miary serial primary key,
+    oznaczenie      varchar(10) not null
+);
+
+create table if not exists grupa_rabatowa (
+    gr_id           serial primary key,
+    nazwa_grupy     varchar(50) not null
+);
+
+create table if not exists s_sposob_platnosci (
+    sposob_platnosci_id serial primary key,
+    symbol          varchar(10),
+    nazwa           varchar(50) not null
+);
+
+create table if not exists trasa (
+    trasa_id        serial primary key,
+    kod             varchar(20),
+    nazwa           varchar(100)
+);
+
+-- rodzaj: 'O' odbiorca, 'D' dostawca; nr_obslugi: opiekun (uzytkownik).
+create table if not exists kontrahent (
+    kontr_id        serial primary key,
+    skrot           varchar(30) not null,
+    nazwa           varchar(200),
+    fiks            varchar(20),
+    nip             varchar(20),
+    rodzaj          char(1) not null default 'O',
+    aktywny         boolean not null default true,
+    nr_obslugi      int references uzytkownik,
+    trasa_id        int references trasa,
+    sposob_platnosci_id int references s_sposob_platnosci,
+    filia_id        int references filia,
+    adres           varchar(200),
+    email           varchar(100)
+);
+
+create table if not exists artykul (
+    art_id          serial primary key,
+    prefiks         varchar(10) not null,
+    indeks          varchar(40) not null,
+    indeks_2        varchar(40),
+    nazwa           varchar(200),
+    opis            text,
+    kaucja          numeric(12,2),
+    podstawowa_cena_zbytu numeric(12,2),
+    nr_waluty_zbytu int references waluta,
+    nr_stawki_vat   int references s_stawka_vat,
+    nr_jednostki_miary int references s_jednostka_miary,
+    nr_grupy_rabatowej int references grupa_rabatowa,
+    id_dostawcy_wiodacego int references kontrahent,
+    dostawca_wiodacy varchar(30),
+    producent       varchar(50),
+    nr_oryginalu    varchar(40),
+    nr_dostawcy     varchar(40),
+    nr_motonet      varchar(40),
+    cena_bazowa     numeric(12,2),
+    nr_waluty_bazowej int references waluta,
+    rotacja         varchar(5),
+    ilosc_w_opakowaniu numeric(12,3),
+    ilosc_sprzedazna numeric(12,3),
+    data_zalozenia  timestamp default now(),
+    data_pierwszej_pz date,
+    aktywny         char(1) not null default 'T',
+    bank_zastawu    varchar(20),
+    taryfa_celna    varchar(20),
+    manager_uzyt_id int references uzytkownik,
+    wyprzedaz       char(1) not null default 'N',
+    waga            numeric(12,3),
+    id_zastepnika   int references artykul,
+    cena_detal_mp_pln numeric(12,2),
+    automatyczne_wzd char(1) not null default 'N'
+);
+
+-- Stan artykułu w magazynie.
+create table if not exists artykul_magazyn (
+    art_id          int not null references artykul,
+    nr_magazynu     int not null references magazyn,
+    stan_calkowity  numeric(12,3) not null default 0,
+    stan_rezerwacji numeric(12,3) not null default 0,
+    stan_wz         numeric(12,3) not null default 0,
+    cena_zakupu_srednia numeric(12,2),
+    lokalizacja     varchar(30),
+    stan_minimalny  numeric(12,3),
+    stan_maksymalny numeric(12,3),
+    primary key (art_id, nr_magazynu)
+);
+
+-- typ: 'MP', 'EAN', 'UPC', 'PBR'.
+create table if not exists artykul_kodkreskowy (
+    art_id          int not null references artykul,
+    kod_kreskowy    varchar(40) not null,
+    typ             varchar(5) not null
+);
+
+-- Dokument sprzedaży; rodzaj: 'F' faktura, 'P' paragon, 'K' korekta.
+create table if not exists dokument_sp (
+    doksp_id        serial primary key,
+    rodzaj          char(1) not null,
+    numer           varchar(40) not null,
+    data_wystawienia timestamp not null,
+    kontr_id        int references kontrahent,
+    filia_id        int references filia,
+    uzyt_id         int references uzytkownik,
+    netto           numeric(12,2) not null default 0,
+    vat             numeric(12,2) not null default 0,
+    nr_waluty       int references waluta,
+    kurs            numeric(12,4) not null default 1,
+    sposob_platnosci_id int references s_sposob_platnosci,
+    termin_platnosci date,
+    uwagi           text
+);
+
+-- Dokument magazynowy; rodzaj: 'Z' PZ, 'W' WZ, 'M' MM, '(' przyjęcie komisowe.
+create table if not exists dokument_mag (
+    dokmag_id       serial primary key,
+    rodzaj          char(1) not null,
+    numer           varchar(40) not null,
+    nr_magazynu     int references magazyn,
+    kontr_id        int references kontrahent,
+    data_wystawienia timestamp not null,
+    uzyt_id         int references uzytkownik,
+    doksp_id        int references dokument_sp,
+    uwagi           text
+);
+
+create table if not exists pozycja (
+    poz_id          serial primary key,
+    dokmag_id       int not null references dokument_mag,
+    art_id          int not null references artykul,
+    ilosc           numeric(12,3) not null,
+    ilosc_na_stanie numeric(12,3) not null default 0,
+    cena            numeric(12,2) not null default 0,
+    cena_zakupu     numeric(12,2),
+    rabat           numeric(5,2) not null default 0,
+    nr_stawki_vat   int references s_stawka_vat
+);
+
+create table if not exists splata (
+    splata_id       serial primary key,
+    doksp_id        int not null references dokument_sp,
+    data_splaty     timestamp not null,
+    kwota           numeric(12,2) not null,
+    uzyt_id         int references uzytkownik
+);
