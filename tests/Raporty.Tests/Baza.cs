@@ -10,17 +10,15 @@ namespace Raporty.Tests
         [Fact]
         public void ZWBaza_WstawiaIOdczytujeZParametrami()
         {
-            int filiaId = (int)ZWBaza.ZwrocWartosc("insert into filia (skrot, nazwa) values (@p0, @p1) returning filia_id", "T1", "Filia testowa");
-            try
+            int filiaId;
+            using (var dane = new DaneTestowe())
             {
+                filiaId = dane.Wstaw("filia", "filia_id", new { skrot = "T1", nazwa = "Filia testowa" });
                 var dt = ZWBaza.ZwrocTabele("select skrot, nazwa from filia where filia_id = @p0", filiaId);
                 Assert.Single(dt.Rows);
                 Assert.Equal("Filia testowa", dt.Rows[0]["nazwa"]);
             }
-            finally
-            {
-                Assert.Equal(1, ZWBaza.Wykonaj("delete from filia where filia_id = @p0", filiaId));
-            }
+            Assert.Null(ZWBaza.ZwrocWartosc("select skrot from filia where filia_id = @p0", filiaId));
         }
     }
 }
