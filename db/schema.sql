@@ -22,7 +22,11 @@ create table if not exists uzytkownik (
     admin           boolean not null default false,
     nr_profilu      int,
     email           varchar(100),
-    aktywny         boolean not null default true
+    aktywny         boolean not null default true,
+    raport_wierz    boolean not null default false,
+    rw_dw           varchar(200),
+    rw_temat        varchar(200),
+    rw_tylko_przeterminowane boolean not null default false
 );
 
 create table if not exists uprawnienie (
@@ -39,11 +43,28 @@ create table if not exists uzytkownik_uprawnienie (
     primary key (uzyt_id, nr_uprawnienia, filia_id)
 );
 
+-- Magazyny dostępne użytkownikowi; tylko_odczyt: magazyn można tylko przeglądać.
+create table if not exists uzytkownik_magazyn (
+    uzyt_id         int not null references uzytkownik,
+    nr_magazynu     int not null references magazyn,
+    tylko_odczyt    boolean not null default false,
+    primary key (uzyt_id, nr_magazynu)
+);
+
+create table if not exists modul (
+    modul_id        serial primary key,
+    nazwa           varchar(30) not null unique,
+    opis            varchar(100)
+);
+
+insert into modul (nazwa, opis) values ('Artykuly', 'Artykuły'), ('Raporty', 'Raporty') on conflict do nothing;
+
 create table if not exists waluta (
     nr_waluty       serial primary key,
     symbol          varchar(5) not null,
     nazwa           varchar(50),
-    kurs            numeric(12,4) not null default 1
+    kurs            numeric(12,4) not null default 1,
+    kurs_detaliczny numeric(12,4) not null default 1
 );
 
 create table if not exists s_stawka_vat (
@@ -62,10 +83,12 @@ create table if not exists grupa_rabatowa (
     nazwa_grupy     varchar(50) not null
 );
 
+-- do_rozliczen: sposób używany przy spłatach należności i zobowiązań.
 create table if not exists s_sposob_platnosci (
     sposob_platnosci_id serial primary key,
     symbol          varchar(10),
-    nazwa           varchar(50) not null
+    nazwa           varchar(50) not null,
+    do_rozliczen    boolean not null default true
 );
 
 create table if not exists trasa (
@@ -91,6 +114,14 @@ create table if not exists kontrahent (
     email           varchar(100)
 );
 
+-- przelicznik: mnożnik ceny zbytu w walucie innej niż domyślna.
+create table if not exists prefiks (
+    prefiks         varchar(10) primary key,
+    nazwa           varchar(100),
+    przelicznik     numeric(12,4) not null default 1
+);
+
+-- art_katalog_id: numer artykułu w katalogu online dostawcy; bez_gtu: null, gdy nie określono.
 create table if not exists artykul (
     art_id          serial primary key,
     prefiks         varchar(10) not null,
@@ -125,7 +156,11 @@ create table if not exists artykul (
     waga            numeric(12,3),
     id_zastepnika   int references artykul,
     cena_detal_mp_pln numeric(12,2),
-    automatyczne_wzd char(1) not null default 'N'
+    automatyczne_wzd char(1) not null default 'N',
+    art_katalog_id  int,
+    kod_gtu         varchar(10),
+    bez_gtu         boolean,
+    mpp             boolean not null default false
 );
 
 -- Stan artykułu w magazynie.
@@ -198,4 +233,46 @@ create table if not exists splata (
     data_splaty     timestamp not null,
     kwota           numeric(12,2) not null,
     uzyt_id         int references uzytkownik
+);
+
+-- Zamówienie do dostawcy; nr_magazynu: magazyn główny filii, do którego trafi towar.
+create table if not exists zamowienie (
+    zam_id          serial primary key,
+    numer           varchar(40) not null,
+    dostawca_id     int not null references kontrahent,
+    dostawca_nazwa  varchar(200),
+    uzyt_id         int references uzytkownik,
+    nr_magazynu     int not null references magazyn,
+    data_wystawienia timestamp not null default now()
+);
+
+-- rodzaj: 'D' pozycja zamówienia do dostawcy; kontr_id: odbiorca, dla którego zamówiono (null: na stan).
+create table if not exists pozycja_zamowienia (
+    pozzam_id       serial primary key,
+    zam_id          int not null references zamowienie,
+    art_id          int not null references artykul,
+    nr_magazynu     int references magazyn,
+    ilosc           numeric(12,3) not null,
+    cena            numeric(12,2) not null default 0,
+    rabat           numeric(5,2) not null default 0,
+    rodzaj          char(1) not null,
+    uwagi           text,
+    kontr_id        int references kontrahent,
+    ilosc_sprzedazna numeric(12,3)
+);
+
+-- Dane dostawcy z usługą sieciową (komis); mpf: dostawca domyślny tej usługi.
+create table if not exists dostawca_online (
+    dostawca_id     int primary key references kontrahent,
+    mpf             boolean not null default false,
+    komis_fiks      varchar(20),
+    komis_cyvedor   varchar(20),
+    komis_pin       varchar(20)
+);
+
+create table if not exists dostawca_online_ws (
+    ws_id           serial primary key,
+    dostawca_id     int not null references dostawca_online,
+    adres           varchar(200) not null,
+    aktywny         boolean not null default false
 );

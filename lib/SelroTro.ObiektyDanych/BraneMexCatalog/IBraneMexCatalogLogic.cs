@@ -1,0 +1,7 @@
+namespace SelroTro.ObiektyDanych.BraneMexCatalog
+{
+    public interface IBraneMexCatalogLogic
+    {
+        void OpenArticleInOnlineCatalog(int artKatalogId, string prefiksIndeks);
+    }
+}

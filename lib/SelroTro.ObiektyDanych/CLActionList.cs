@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace SelroTro.ObiektyDanych
+{
+    /// <summary>
+    /// Akcje formatki.
+    /// </summary>
+    public class CLActionList : List<CLAkcja>
+    {
+    }
+}

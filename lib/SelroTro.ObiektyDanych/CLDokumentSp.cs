@@ -1,0 +1,40 @@
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using SelroTro.Ogolne;
+
+namespace SelroTro.ObiektyDanych
+{
+    /// <summary>
+    /// Dokument sprzedaży z wiersza dokument_sp (czytana jest kolumna numer).
+    /// </summary>
+    public class CLDokumentSp
+    {
+        public string Numer { get; }
+        public string SciezkaPDF { get; private set; } = "";
+
+        public CLDokumentSp(DataRow dane)
+        {
+            Numer = dane["numer"].ToString();
+        }
+
+        /// <summary>
+        /// Plik PDF to numer dokumentu z '/' i '\' zamienionymi na '_' i rozszerzeniem .pdf,
+        /// szukany w CLOgolne.SciezkaFaPDF i jej podkatalogach, np. FV/12/2024 -> FV_12_2024.pdf.
+        /// Gdy go nie ma, SciezkaPDF jest pusta.
+        /// </summary>
+        public void ZaladujSciezkePDF()
+        {
+            string plik = Numer.Replace('/', '_').Replace('\\', '_') + ".pdf";
+            SciezkaPDF = Directory.Exists(CLOgolne.SciezkaFaPDF)
+                ? Directory.GetFiles(CLOgolne.SciezkaFaPDF, plik, SearchOption.AllDirectories).FirstOrDefault() ?? ""
+                : "";
+        }
+
+        public void WyswietlDokumentPDF()
+        {
+            Process.Start(SciezkaPDF);
+        }
+    }
+}
