@@ -28,9 +28,8 @@ namespace SelroTro.ObiektyDanych
         }
 
         public CLAkcja(string kodUprawnienia)
+            : this(null, null, null, null, null, null, kodUprawnienia)
         {
-            Prawo = SprawdzPrawo(kodUprawnienia);
-            Enabled = true;
         }
 
         public CLAkcja(string nazwa, ToolStripMenuItem menuItem, ToolStripButton button, string tekst, string podpowiedz, string kodUprawnienia)
