@@ -16,8 +16,8 @@ namespace SelroTro.Ogolne
         public static string NazwaAplikacji { get; } = Ustawienie("NazwaAplikacji", "Raporty");
         public static int AktualnieWybranaFilia { get; set; } = int.Parse(Ustawienie("AktualnieWybranaFilia", "1"));
         public static int WalutaDomyslna { get; } = int.Parse(Ustawienie("WalutaDomyslna", "1"));
-        public static bool Komis { get; } = bool.Parse(Ustawienie("Komis", "false"));
-        public static bool AutomatyczneWzd { get; } = bool.Parse(Ustawienie("AutomatyczneWzd", "false"));
+        public static bool Komis { get; set; } = bool.Parse(Ustawienie("Komis", "false"));
+        public static bool AutomatyczneWzd { get; set; } = bool.Parse(Ustawienie("AutomatyczneWzd", "false"));
         public static bool KsztaltowanieCenyRabat { get; } = bool.Parse(Ustawienie("KsztaltowanieCenyRabat", "false"));
         public static bool NettoBrutto { get; set; } = bool.Parse(Ustawienie("NettoBrutto", "true"));
         public static ZwrotnicaRodzaj KierunekDane { get; } = (ZwrotnicaRodzaj)Enum.Parse(typeof(ZwrotnicaRodzaj), Ustawienie("KierunekDane", "Brak"));

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using SelroTro.Ogolne;
 using SelroTro.Raporty;
 using Xunit;
 
@@ -23,6 +25,38 @@ namespace Raporty.Tests
         {
             var loader = new ColumnSelectQueryLoader(true, true, 0);
             Assert.Throws<KeyNotFoundException>(() => loader.WczytajListe(new List<string> { "Brak" }, new Dictionary<string, string>()));
+        }
+
+        [Fact]
+        public void MomentStanu_ZeroToBiezacaChwilaJedenToPoczatekDniaInnyRzucaWyjatek()
+        {
+            Assert.IsType<BiezacaChwilaColumnsLoader>(MomentStanuMagazynoweColumnLoaderFactory.CreateLoader(0));
+            Assert.IsType<PoczatekDniaColumnsLoader>(MomentStanuMagazynoweColumnLoaderFactory.CreateLoader(1));
+            Assert.Throws<ArgumentOutOfRangeException>(() => MomentStanuMagazynoweColumnLoaderFactory.CreateLoader(2));
+        }
+
+        [Fact]
+        public void LoaderyKolumn_AutomatyczneWzdTylkoGdyUstawienieWlaczone()
+        {
+            bool ustawienie = CLOgolne.AutomatyczneWzd;
+            try
+            {
+                foreach (int moment in new[] { 0, 1 })
+                {
+                    CLOgolne.AutomatyczneWzd = true;
+                    var zWzd = MomentStanuMagazynoweColumnLoaderFactory.CreateLoader(moment).LoadColumns();
+                    CLOgolne.AutomatyczneWzd = false;
+                    var bezWzd = MomentStanuMagazynoweColumnLoaderFactory.CreateLoader(moment).LoadColumns();
+
+                    Assert.Equal("a.automatyczne_wzd", zWzd["Automatyczne_Wzd"]);
+                    Assert.False(bezWzd.ContainsKey("Automatyczne_Wzd"));
+                    Assert.Equal(zWzd.Count - 1, bezWzd.Count);
+                }
+            }
+            finally
+            {
+                CLOgolne.AutomatyczneWzd = ustawienie;
+            }
         }
     }
 }

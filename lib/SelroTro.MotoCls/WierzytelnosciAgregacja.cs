@@ -1,0 +1,13 @@
+namespace SelroTro.MotoCls
+{
+    /// <summary>
+    /// Sposób grupowania raportu wierzytelności.
+    /// </summary>
+    public class WierzytelnosciAgregacja
+    {
+        public enum RodzajAgregacji
+        {
+            BezAgregacji
+        }
+    }
+}
