@@ -58,7 +58,6 @@ namespace SelroTro.Ogolne
             this.Name = "FmProgress";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Postęp";
             this.TopMost = true;
             this.ResumeLayout(false);
         }

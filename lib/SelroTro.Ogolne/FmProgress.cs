@@ -5,7 +5,7 @@ namespace SelroTro.Ogolne
 {
     /// <summary>
     /// Okno postępu z licznikiem kroków i przyciskiem Anuluj. Pracę wykonuje wołający w wątku
-    /// okna, więc okno obsługuje zdarzenia (np. kliknięcie Anuluj) tylko w Krok.
+    /// okna, więc okno obsługuje zdarzenia (rysowanie, kliknięcie Anuluj) tylko w swoich metodach.
     /// </summary>
     public partial class FmProgress : Form
     {
@@ -25,7 +25,7 @@ namespace SelroTro.Ogolne
         public void Pokaz()
         {
             Show();
-            Refresh();
+            Application.DoEvents();
         }
 
         public void Krok()
@@ -37,7 +37,7 @@ namespace SelroTro.Ogolne
         public void ZmienTekst(string tekst)
         {
             lbTekst.Text = tekst;
-            lbTekst.Refresh();
+            Application.DoEvents();
         }
 
         public void Zamknij()

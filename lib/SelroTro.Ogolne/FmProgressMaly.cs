@@ -35,7 +35,7 @@ namespace SelroTro.Ogolne
         public void Pokaz()
         {
             Show();
-            Refresh();
+            Application.DoEvents();
         }
 
         public void Zamknij()
