@@ -11,7 +11,7 @@ namespace SelroTro.RaportyWydruki
     /// Podgląd wydruku raportu: wiersze rozdzielone średnikami drukowane jako tabela, pierwszy wiersz
     /// jest nagłówkiem powtarzanym na każdej stronie. Nazwa i opis raportu są nad tabelą na pierwszej stronie.
     /// </summary>
-    public partial class FmRaportyWydruki : PrintPreviewDialog
+    public partial class FmRaportyWydruki : Form
     {
         private readonly List<string[]> _komorki;
         private readonly string _opis;
@@ -20,6 +20,7 @@ namespace SelroTro.RaportyWydruki
         private Font _czcionkaTytulu;
         private float[] _szerokosci;
         private int _nastepnyWiersz;
+        private int _liczbaStron;
 
         public FmRaportyWydruki(string nazwaOkna, List<string> wiersze, string opis)
         {
@@ -37,6 +38,7 @@ namespace SelroTro.RaportyWydruki
             _czcionkaTytulu = new Font("Arial", 12F, FontStyle.Bold);
             _szerokosci = null;
             _nastepnyWiersz = 1;
+            _liczbaStron = 0;
         }
 
         private void pdWydruk_EndPrint(object sender, PrintEventArgs e)
@@ -72,6 +74,29 @@ namespace SelroTro.RaportyWydruki
             }
 
             e.HasMorePages = _nastepnyWiersz < _komorki.Count;
+            _liczbaStron++;
+        }
+
+        private void btDrukuj_Click(object sender, EventArgs e)
+        {
+            // Podgląd pod Mono zostawia w dokumencie swój kontroler, który nie drukuje.
+            pdWydruk.PrintController = new StandardPrintController();
+            pdWydruk.Print();
+        }
+
+        private void btPoprzednia_Click(object sender, EventArgs e)
+        {
+            ppcPodglad.StartPage = Math.Max(ppcPodglad.StartPage - 1, 0);
+        }
+
+        private void btNastepna_Click(object sender, EventArgs e)
+        {
+            ppcPodglad.StartPage = Math.Min(ppcPodglad.StartPage + 1, _liczbaStron - 1);
+        }
+
+        private void btZamknij_Click(object sender, EventArgs e)
+        {
+            Close();
         }
 
         /// <summary>
