@@ -44,6 +44,11 @@ namespace SelroTro.ObiektyDanych
             File.WriteAllLines(plik, linie, Encoding.Default);
         }
 
+        public void EksportujDoExcela(DataSet[] dane, string plik, bool pytajOSciezke)
+        {
+            new CLExport().ExportExcel(dane, plik, pytajOSciezke, "xls");
+        }
+
         private static string Linia(IEnumerable<object> pola)
         {
             return string.Join(";", pola.Select(p => p.ToString().Replace(";", " ").Replace("\r", "").Replace("\n", " ")));
