@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace PBR.Common.Controls
+{
+    /// <summary>
+    /// Lista rozwijana z polami wyboru przy pozycjach Items. Tekstem pola są zaznaczone pozycje oddzielone ValueSeparator.
+    /// </summary>
+    public class MeldanoCheckedComboBox : ComboBox
+    {
+        private readonly CheckedListBox _lista = new CheckedListBox();
+        private readonly ToolStripDropDown _rozwijana = new ToolStripDropDown();
+        private readonly ToolStripControlHost _host;
+
+        public MeldanoCheckedComboBox()
+        {
+            _lista.BorderStyle = BorderStyle.None;
+            _lista.ItemCheck += (s, e) => UstawTekst(e.Index, e.NewValue == CheckState.Checked);
+            _host = new ToolStripControlHost(_lista) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty };
+            _rozwijana.Padding = Padding.Empty;
+            _rozwijana.Items.Add(_host);
+        }
+
+        public string ValueSeparator { get; set; } = ", ";
+
+        public bool CheckOnClick
+        {
+            get { return _lista.CheckOnClick; }
+            set { _lista.CheckOnClick = value; }
+        }
+
+        public CheckedListBox.CheckedItemCollection CheckedItems
+        {
+            get
+            {
+                Synchronizuj();
+                return _lista.CheckedItems;
+            }
+        }
+
+        public void SetItemChecked(int index, bool isChecked)
+        {
+            Synchronizuj();
+            _lista.SetItemChecked(index, isChecked);
+        }
+
+        protected override void OnDropDown(EventArgs e)
+        {
+            base.OnDropDown(e);
+            Synchronizuj();
+            _host.Size = new Size(Width, Math.Min(_lista.Items.Count, 12) * _lista.ItemHeight + 4);
+            _rozwijana.Show(this, 0, Height);
+        }
+
+        /// <summary>
+        /// Pozycje listy pól wyboru odpowiadają Items; po zmianie Items zaznaczenia przepadają.
+        /// </summary>
+        private void Synchronizuj()
+        {
+            if (_lista.Items.Count == Items.Count)
+                return;
+            _lista.DisplayMember = DisplayMember;
+            _lista.Items.Clear();
+            foreach (object pozycja in Items)
+                _lista.Items.Add(pozycja);
+        }
+
+        private void UstawTekst(int zmieniona, bool zaznaczona)
+        {
+            var teksty = new List<string>();
+            for (int i = 0; i < _lista.Items.Count; i++)
+                if (i == zmieniona ? zaznaczona : _lista.GetItemChecked(i))
+                    teksty.Add(GetItemText(_lista.Items[i]));
+            Text = string.Join(ValueSeparator, teksty);
+        }
+    }
+}
