@@ -10,17 +10,14 @@ namespace PBR.Common.Controls
     /// </summary>
     public class MeldanoCheckedComboBox : ComboBox
     {
-        private readonly CheckedListBox _lista = new CheckedListBox();
-        private readonly ToolStripDropDown _rozwijana = new ToolStripDropDown();
-        private readonly ToolStripControlHost _host;
+        private readonly CheckedListBox _lista = new CheckedListBox { Dock = DockStyle.Fill };
+        private readonly Form _rozwijana = new Form { FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual };
 
         public MeldanoCheckedComboBox()
         {
-            _lista.BorderStyle = BorderStyle.None;
             _lista.ItemCheck += (s, e) => UstawTekst(e.Index, e.NewValue == CheckState.Checked);
-            _host = new ToolStripControlHost(_lista) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty };
-            _rozwijana.Padding = Padding.Empty;
-            _rozwijana.Items.Add(_host);
+            _rozwijana.Controls.Add(_lista);
+            _rozwijana.Deactivate += (s, e) => _rozwijana.Hide();
         }
 
         public string ValueSeparator { get; set; } = ", ";
@@ -46,12 +43,28 @@ namespace PBR.Common.Controls
             _lista.SetItemChecked(index, isChecked);
         }
 
+        /// <summary>
+        /// Zamiast zwykłej listy pokazuje pod polem okienko z polami wyboru.
+        /// </summary>
         protected override void OnDropDown(EventArgs e)
         {
             base.OnDropDown(e);
+            BeginInvoke((Action)PokazListe);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                _rozwijana.Dispose();
+            base.Dispose(disposing);
+        }
+
+        private void PokazListe()
+        {
+            DroppedDown = false;
             Synchronizuj();
-            _host.Size = new Size(Width, Math.Min(_lista.Items.Count, 12) * _lista.ItemHeight + 4);
-            _rozwijana.Show(this, 0, Height);
+            _rozwijana.Bounds = new Rectangle(PointToScreen(new Point(0, Height)), new Size(Width, Math.Min(_lista.Items.Count, 12) * _lista.ItemHeight + 6));
+            _rozwijana.Show(TopLevelControl);
         }
 
         /// <summary>

@@ -34,7 +34,7 @@ namespace SelroTro.Komponenty.TreeList
         private string _filtr = "";
         private int _kolumnaSortowania = -1;
         private SortOrder _kierunekSortowania;
-        private string _kluczKolumn;
+        private string _plikKolumn;
 
         private ContainerListViewItem _nacisniety;
         private ContainerListViewColumnHeader _nacisnietaKolumna;
@@ -78,6 +78,7 @@ namespace SelroTro.Komponenty.TreeList
         public Color ColumnSortColor { get; set; }
         public bool InactiveColors { get; set; }
 
+        // Ustawiane przez formatki, lista z nich nie korzysta.
         public bool AllowMultipleColumnSort { get; set; }
         public bool MultipleColumnSort { get; set; }
         public bool KonfigurujKolumny { get; set; }
@@ -135,8 +136,7 @@ namespace SelroTro.Komponenty.TreeList
 
         public void EndUpdate()
         {
-            if (_blokada > 0)
-                _blokada--;
+            _blokada--;
             Odswiez();
         }
 
@@ -255,10 +255,10 @@ namespace SelroTro.Komponenty.TreeList
         /// </summary>
         public void UstawKolumny(string klucz)
         {
-            _kluczKolumn = klucz ?? "";
-            if (!File.Exists(PlikKolumn))
+            _plikKolumn = PlikKolumn(klucz);
+            if (!File.Exists(_plikKolumn))
                 return;
-            foreach (XElement el in XElement.Load(PlikKolumn).Elements("Kolumna"))
+            foreach (XElement el in XElement.Load(_plikKolumn).Elements("Kolumna"))
             {
                 int nr = (int)el.Attribute("Nr");
                 if (nr < Columns.Count && Columns[nr].Text == (string)el.Attribute("Tekst"))
@@ -275,12 +275,15 @@ namespace SelroTro.Komponenty.TreeList
             Directory.CreateDirectory(KatalogKolumn);
             new XElement("Kolumny", Columns.Select(k => new XElement("Kolumna", new XAttribute("Nr", k.Index),
                 new XAttribute("Tekst", k.Text ?? ""), new XAttribute("Szerokosc", k.Width), new XAttribute("Kolejnosc", k.DisplayIndex))))
-                .Save(PlikKolumn);
+                .Save(_plikKolumn ?? PlikKolumn(null));
         }
 
         #region Stan wewnętrzny
 
-        private string PlikKolumn => Path.Combine(KatalogKolumn, $"{FindForm()?.Name}.{Name}{(string.IsNullOrEmpty(_kluczKolumn) ? "" : "." + _kluczKolumn)}.xml");
+        private string PlikKolumn(string klucz)
+        {
+            return Path.Combine(KatalogKolumn, $"{FindForm()?.Name}.{Name}{(klucz == null ? "" : "." + klucz)}.xml");
+        }
 
         private int WysokoscNaglowka => HeaderStyle == ColumnHeaderStyle.None ? 0 : HeaderHeight;
 
@@ -831,7 +834,7 @@ namespace SelroTro.Komponenty.TreeList
 
         private void ZapamietajKolumny()
         {
-            if (_kluczKolumn != null)
+            if (_plikKolumn != null)
                 ZapiszKonfigKolumn();
         }
 

@@ -1,5 +1,5 @@
-using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace SelroTro.Komponenty.TreeList
@@ -10,7 +10,7 @@ namespace SelroTro.Komponenty.TreeList
     public class FilterTextBox : UserControl
     {
         private readonly TextBox _pole = new TextBox();
-        private readonly Button _wyczysc = new Button();
+        private readonly Label _wyczysc = new Label();
         private readonly ToolTip _podpowiedz = new ToolTip();
 
         public FilterTextBox()
@@ -18,11 +18,10 @@ namespace SelroTro.Komponenty.TreeList
             _pole.Dock = DockStyle.Fill;
             _pole.TextChanged += (s, e) => OnTextChanged(e);
             _wyczysc.Dock = DockStyle.Right;
-            _wyczysc.Width = 20;
+            _wyczysc.Width = 18;
             _wyczysc.Text = "x";
-            _wyczysc.TabStop = false;
-            _wyczysc.FlatStyle = FlatStyle.Flat;
-            _wyczysc.FlatAppearance.BorderSize = 0;
+            _wyczysc.TextAlign = ContentAlignment.MiddleCenter;
+            _wyczysc.Cursor = Cursors.Hand;
             _wyczysc.Click += (s, e) =>
             {
                 _pole.Clear();
