@@ -13,6 +13,7 @@ namespace SelroTro.ObiektyDanych
             TRYB_PODGLAD
         }
 
+        public int Art_id { get; }
         public string Prefiks { get; }
         public string Indeks { get; }
         public string Nazwa { get; }
@@ -30,6 +31,7 @@ namespace SelroTro.ObiektyDanych
 
         private CLArtykul(DataRow dane, int magazynId)
         {
+            Art_id = (int)dane["art_id"];
             Prefiks = dane["prefiks"].ToString();
             Indeks = dane["indeks"].ToString();
             Nazwa = dane["nazwa"].ToString();
@@ -47,7 +49,7 @@ namespace SelroTro.ObiektyDanych
         public static CLArtykul ZwrocArtykul(int artId, int kontrId, int walutaId, bool zCenami, int magazynId)
         {
             DataTable dt = ZWBaza.ZwrocTabele(
-                "select prefiks, indeks, nazwa, art_katalog_id, kod_gtu, bez_gtu, mpp from artykul where art_id = @p0", artId);
+                "select art_id, prefiks, indeks, nazwa, art_katalog_id, kod_gtu, bez_gtu, mpp from artykul where art_id = @p0", artId);
             if (dt.Rows.Count == 0)
                 return null;
             CLArtykul artykul = new CLArtykul(dt.Rows[0], magazynId);

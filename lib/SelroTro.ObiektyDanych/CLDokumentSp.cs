@@ -7,15 +7,17 @@ using SelroTro.Ogolne;
 namespace SelroTro.ObiektyDanych
 {
     /// <summary>
-    /// Dokument sprzedaży z wiersza dokument_sp (czytana jest kolumna numer).
+    /// Dokument sprzedaży z wiersza dokument_sp (czytane są kolumny doksp_id i numer).
     /// </summary>
     public class CLDokumentSp
     {
+        public int Doksp_id { get; }
         public string Numer { get; }
         public string SciezkaPDF { get; private set; } = "";
 
         public CLDokumentSp(DataRow dane)
         {
+            Doksp_id = (int)dane["doksp_id"];
             Numer = dane["numer"].ToString();
         }
 

@@ -142,14 +142,15 @@ namespace Raporty.Tests
         public void CLDokumentSp_SzukaPDFWgNumeruWPodkatalogach()
         {
             var dt = new DataTable();
+            dt.Columns.Add("doksp_id", typeof(int));
             dt.Columns.Add("numer");
             string katalog = Path.Combine(CLOgolne.SciezkaFaPDF, "TOB");
             Directory.CreateDirectory(katalog);
             File.WriteAllText(Path.Combine(katalog, "FV_9_TOB.pdf"), "");
             try
             {
-                var jest = new CLDokumentSp(dt.Rows.Add("FV/9/TOB"));
-                var brak = new CLDokumentSp(dt.Rows.Add("FV/10/TOB"));
+                var jest = new CLDokumentSp(dt.Rows.Add(1, "FV/9/TOB"));
+                var brak = new CLDokumentSp(dt.Rows.Add(2, "FV/10/TOB"));
                 jest.ZaladujSciezkePDF();
                 brak.ZaladujSciezkePDF();
                 Assert.Equal(Path.Combine(katalog, "FV_9_TOB.pdf"), jest.SciezkaPDF);

@@ -1,0 +1,8 @@
+namespace SelroTro.FormatkiOgolne
+{
+    public enum DetailsPage
+    {
+        GUS,
+        SzczegolyArtykulu
+    }
+}
