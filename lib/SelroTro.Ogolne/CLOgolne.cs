@@ -14,7 +14,7 @@ namespace SelroTro.Ogolne
             "Lipiec", "Sierpień", "Wrzesień", "Październik", "Listopad", "Grudzień" };
 
         public static string NazwaAplikacji { get; } = Ustawienie("NazwaAplikacji", "Raporty");
-        public static int AktualnieWybranaFilia { get; set; } = int.Parse(Ustawienie("AktualnieWybranaFilia", "1"));
+        public static int AktualnieWybranaFilia { get; set; }
         public static int WalutaDomyslna { get; } = int.Parse(Ustawienie("WalutaDomyslna", "1"));
         public static bool Komis { get; set; } = bool.Parse(Ustawienie("Komis", "false"));
         public static bool AutomatyczneWzd { get; set; } = bool.Parse(Ustawienie("AutomatyczneWzd", "false"));

@@ -26,6 +26,16 @@ namespace Raporty.Tests
             return Convert.ToInt32(id);
         }
 
+        /// <summary>
+        /// Wstawia administratora o podanym loginie i ustawia go jako zalogowanego użytkownika.
+        /// </summary>
+        public int ZalogujAdministratora(string login)
+        {
+            int uzytId = Wstaw("uzytkownik", "uzyt_id", new { login, nazwisko_imie = "Test " + login, skrot = login, admin = true });
+            SelroTro.ObiektyDanych.CLUzytkownik.Zaloguj(login);
+            return uzytId;
+        }
+
         public void Dispose()
         {
             for (int i = _wstawione.Count - 1; i >= 0; i--)

@@ -1,0 +1,13 @@
+using System;
+using System.Data;
+
+namespace SelroTro.Zwrotnica
+{
+    public class ZWMagazyn
+    {
+        public int ZwrocGlownyMagazynFilii(int filiaId)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

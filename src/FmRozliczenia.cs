@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace SelroTro.Raporty
+{
+    public class FmRozliczenia : Form
+    {
+        public FmRozliczenia(FmRaporty.TypRaportu typ)
+        {
+        }
+    }
+}

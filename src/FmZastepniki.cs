@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace SelroTro.Raporty
+{
+    public class FmZastepniki : Form
+    {
+    }
+}
