@@ -19,7 +19,7 @@ create table if not exists uzytkownik (
     login           varchar(30) unique,
     nazwisko_imie   varchar(100),
     skrot           varchar(20),
-    admin           boolean not null default false,
+    admin           char(1) not null default 'N',
     nr_profilu      int,
     email           varchar(100),
     aktywny         boolean not null default true,

@@ -41,8 +41,7 @@ namespace SelroTro.FormatkiOgolne
         {
             if (_artykul == null)
             {
-                int magazynId = (int)ZWBaza.ZwrocWartosc(
-                    "select nr_magazynu from magazyn where filia_id = @p0 and glowny", CLOgolne.AktualnieWybranaFilia);
+                int magazynId = new ZWMagazyn().ZwrocGlownyMagazynFilii(CLOgolne.AktualnieWybranaFilia);
                 _artykul = CLArtykul.ZwrocArtykul(_artId, 0, CLOgolne.WalutaDomyslna, false, magazynId);
             }
             return _artykul;

@@ -28,7 +28,7 @@ namespace SelroTro.ObiektyDanych
             Uzyt_id = (int)dr["uzyt_id"];
             NazwiskoImie = dr["nazwisko_imie"].ToString();
             Skrot = dr["skrot"].ToString();
-            Admin = (bool)dr["admin"];
+            Admin = dr["admin"].ToString() == "T";
             NrProfilu = dr["nr_profilu"] is int profil ? profil : 0;
             Email = dr["email"].ToString();
             RaportWierz = (bool)dr["raport_wierz"];

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using SelroTro.ObiektyDanych;
 
 namespace SelroTro.Zwrotnica
 {
@@ -27,7 +28,8 @@ namespace SelroTro.Zwrotnica
 
         public DataRow ZaladujKontrahenta(int kontrId)
         {
-            throw new NotImplementedException();
+            DataTable dt = ZWBaza.ZwrocTabele(CLKontrahent.Zapytanie + " where k.kontr_id = @p0", kontrId);
+            return dt.Rows.Count > 0 ? dt.Rows[0] : null;
         }
     }
 }

@@ -1,5 +1,3 @@
-using System;
-using System.Data;
 
 namespace SelroTro.Zwrotnica
 {
@@ -7,7 +5,7 @@ namespace SelroTro.Zwrotnica
     {
         public int ZwrocGlownyMagazynFilii(int filiaId)
         {
-            throw new NotImplementedException();
+            return (int)ZWBaza.ZwrocWartosc("select nr_magazynu from magazyn where filia_id = @p0 and glowny", filiaId);
         }
     }
 }

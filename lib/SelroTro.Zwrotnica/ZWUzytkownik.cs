@@ -5,9 +5,12 @@ namespace SelroTro.Zwrotnica
 {
     public class ZWUzytkownik
     {
+        /// <summary>
+        /// Pełne wiersze tabeli uzytkownik (rodzaj '0': wszyscy), wg nazwiska.
+        /// </summary>
         public DataTable ZwrocUzytkownikow(char rodzaj, bool tylkoAktywni)
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele("select * from uzytkownik where aktywny or not @p0 order by nazwisko_imie", tylkoAktywni);
         }
 
         public DataTable ZwrocListeLogowaniaDoPB(int uzytId, DateTime dataOd, DateTime dataDo)

@@ -31,7 +31,7 @@ namespace Raporty.Tests
         /// </summary>
         public int ZalogujAdministratora(string login)
         {
-            int uzytId = Wstaw("uzytkownik", "uzyt_id", new { login, nazwisko_imie = "Test " + login, skrot = login, admin = true });
+            int uzytId = Wstaw("uzytkownik", "uzyt_id", new { login, nazwisko_imie = "Test " + login, skrot = login, admin = "T" });
             SelroTro.ObiektyDanych.CLUzytkownik.Zaloguj(login);
             return uzytId;
         }

@@ -22,7 +22,7 @@ namespace Raporty.Tests
                 int filiaB = dane.Wstaw("filia", "filia_id", new { skrot = "TOB" });
                 int kod = dane.Wstaw("uprawnienie", "nr_uprawnienia", new { kod = "TOB1" });
                 int uzyt = dane.Wstaw("uzytkownik", "uzyt_id", new { login = "test_obiekty" });
-                dane.Wstaw("uzytkownik", "uzyt_id", new { login = "test_obiekty_adm", admin = true });
+                dane.Wstaw("uzytkownik", "uzyt_id", new { login = "test_obiekty_adm", admin = "T" });
                 dane.Wstaw("uzytkownik_uprawnienie", "uzyt_id", new { uzyt_id = uzyt, nr_uprawnienia = kod, filia_id = filiaA });
 
                 Assert.False(CLUzytkownik.Zaloguj("test_obiekty_brak"));
