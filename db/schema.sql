@@ -203,6 +203,7 @@ create table if not exists dokument_sp (
 );
 
 -- Dokument magazynowy; rodzaj: 'Z' PZ, 'W' WZ, 'M' MM, '(' przyjęcie komisowe.
+-- docelowo: akcja docelowa WZ (także jej pozycji): 'F' na fakturę, 'G' na przymiarkę, 'N' nieokreślona.
 create table if not exists dokument_mag (
     dokmag_id       serial primary key,
     rodzaj          char(1) not null,
@@ -212,7 +213,8 @@ create table if not exists dokument_mag (
     data_wystawienia timestamp not null,
     uzyt_id         int references uzytkownik,
     doksp_id        int references dokument_sp,
-    uwagi           text
+    uwagi           text,
+    docelowo        char(1) not null default 'N'
 );
 
 create table if not exists pozycja (
@@ -224,7 +226,8 @@ create table if not exists pozycja (
     cena            numeric(12,2) not null default 0,
     cena_zakupu     numeric(12,2),
     rabat           numeric(5,2) not null default 0,
-    nr_stawki_vat   int references s_stawka_vat
+    nr_stawki_vat   int references s_stawka_vat,
+    docelowo        char(1) not null default 'N'
 );
 
 create table if not exists splata (
@@ -275,4 +278,19 @@ create table if not exists dostawca_online_ws (
     dostawca_id     int not null references dostawca_online,
     adres           varchar(200) not null,
     aktywny         boolean not null default false
+);
+
+-- Dokumenty wg tras
+-- dni_dostaw: dni tygodnia jako bity, 1 poniedziałek, 2 wtorek, 4 środa, ... 64 niedziela.
+create table if not exists dostawa (
+    dostawa_id      serial primary key,
+    nazwa           varchar(50) not null,
+    dni_dostaw      int not null default 0
+);
+
+-- Trasy obsługiwane przez dostawę.
+create table if not exists dostawa_trasa (
+    dostawa_id      int not null references dostawa,
+    trasa_id        int not null references trasa,
+    primary key (dostawa_id, trasa_id)
 );

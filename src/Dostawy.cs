@@ -1,5 +1,5 @@
-using System;
 using System.Collections.Generic;
+using SelroTro.ObiektyDanych;
 
 namespace SelroTro.Raporty
 {
@@ -7,12 +7,15 @@ namespace SelroTro.Raporty
     {
         public static Dictionary<int, string> ZwrocSlownikDoCombo()
         {
-            throw new NotImplementedException();
+            return Slownik.Zwroc<int, string>("select dostawa_id, nazwa from dostawa order by nazwa");
         }
 
+        /// <summary>
+        /// Dni dostaw jako bity: 1 poniedziałek, 2 wtorek, ... 64 niedziela.
+        /// </summary>
         public static Dictionary<int, int> ZwrocSlowniDniDostaw()
         {
-            throw new NotImplementedException();
+            return Slownik.Zwroc<int, int>("select dostawa_id, dni_dostaw from dostawa");
         }
     }
 }

@@ -10,9 +10,45 @@ namespace SelroTro.Zwrotnica
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// Dokumenty WZ z sumami pozycji; dozaplatyFA/PG/N: nierozliczona część pozycji o danej akcji docelowej.
+        /// </summary>
         public DataTable ZwrocWzRaport(DateTime dataOd, DateTime dataDo, int obslugaId, char akcja, bool nieprzypisane, int kontrId, bool fiks, int[] filie, int? sprzedawcaId)
         {
-            throw new NotImplementedException();
+            return ZwrocPozycjeWz(
+                "select w.skrot, w.numer, sum(w.wartosc) netto, sum(w.poz_brutto - w.wartosc) vat, sum(w.poz_brutto) brutto, sum(w.poz_dozaplaty) dozaplaty, " +
+                "coalesce(sum(w.poz_dozaplaty) filter (where w.poz_docelowo = 'F'), 0) dozaplatyfa, " +
+                "coalesce(sum(w.poz_dozaplaty) filter (where w.poz_docelowo = 'G'), 0) dozaplatypg, " +
+                "coalesce(sum(w.poz_dozaplaty) filter (where w.poz_docelowo = 'N'), 0) dozaplatyn, " +
+                "w.docelowo, w.data_wystawienia, w.nr_obslugi, w.nazwisko_imie, w.uwagi, w.dokmag_id from wz w " +
+                "group by w.dokmag_id, w.skrot, w.numer, w.docelowo, w.data_wystawienia, w.nr_obslugi, w.nazwisko_imie, w.uwagi " +
+                "order by w.skrot, w.data_wystawienia, w.numer",
+                dataOd, dataDo, obslugaId, akcja, nieprzypisane, kontrId, fiks, filie, sprzedawcaId);
+        }
+
+        /// <summary>
+        /// Wykonuje zapytanie na pozycjach WZ (wz) spełniających filtry raportów WZ. Data MinValue,
+        /// obsługa 0, akcja ' ', kontrahent &lt;= 0, filie null i sprzedawca null nie zawężają.
+        /// Pozycja jest nierozliczona, dopóki jej WZ nie ma dokumentu sprzedaży.
+        /// </summary>
+        internal static DataTable ZwrocPozycjeWz(string zapytanie, DateTime dataOd, DateTime dataDo, int obslugaId, char akcja, bool nieprzypisane, int kontrId, bool fiks, int[] filie, int? sprzedawcaId)
+        {
+            return ZWBaza.ZwrocTabele(
+                "with wz as (select d.dokmag_id, d.numer, d.data_wystawienia, d.docelowo, d.uwagi, k.skrot, k.nr_obslugi, u.nazwisko_imie, " +
+                "p.poz_id, a.prefiks, a.indeks, a.nazwa, p.ilosc, p.cena, p.docelowo poz_docelowo, round(p.ilosc * p.cena, 2) wartosc, " +
+                "round(p.ilosc * p.cena * (1 + coalesce(s.procent_vat, 0) / 100), 2) poz_brutto, " +
+                "case when d.doksp_id is null then round(p.ilosc * p.cena, 2) else 0 end poz_dozaplaty, " +
+                "case when d.doksp_id is null then round(p.ilosc * p.cena * (1 + coalesce(s.procent_vat, 0) / 100), 2) else 0 end poz_dozaplatybrutto " +
+                "from dokument_mag d join kontrahent k on k.kontr_id = d.kontr_id join magazyn m on m.nr_magazynu = d.nr_magazynu " +
+                "join pozycja p on p.dokmag_id = d.dokmag_id join artykul a on a.art_id = p.art_id " +
+                "left join s_stawka_vat s on s.nr_stawki_vat = p.nr_stawki_vat left join uzytkownik u on u.uzyt_id = d.uzyt_id " +
+                "where d.rodzaj = 'W' and (@p0::timestamp is null or d.data_wystawienia >= @p0) " +
+                "and (@p1::timestamp is null or d.data_wystawienia < @p1::timestamp + interval '1 day') " +
+                "and (@p2 = 0 or k.nr_obslugi = @p2) and (@p3 = ' ' or d.docelowo = @p3) and (not @p4 or d.doksp_id is null) " +
+                "and (@p5 <= 0 or case when @p6 then k.fiks = (select fiks from kontrahent where kontr_id = @p5) else k.kontr_id = @p5 end) " +
+                "and (@p7::int[] is null or m.filia_id = any(@p7)) and (@p8::int is null or d.uzyt_id = @p8)) " + zapytanie,
+                dataOd == DateTime.MinValue ? (object)null : dataOd, dataDo == DateTime.MinValue ? (object)null : dataDo,
+                obslugaId, akcja.ToString(), nieprzypisane, kontrId, fiks, filie, sprzedawcaId);
         }
 
         public DataTable ZaladujNaglowekDokumentu(int dokId, bool zPozycjami)

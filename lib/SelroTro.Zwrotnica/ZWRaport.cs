@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using SelroTro.MotoCls;
 using SelroTro.MotoDB;
 using SelroTro.MotoDB.Reports.ProductGroupSales.Models.Enums;
@@ -98,19 +99,60 @@ namespace SelroTro.Zwrotnica
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// Dokumenty sprzedaży (paragony tylko z dokumentami kasowymi) uporządkowane wg trasy albo
+        /// wystawiającego. Kolejność kolumn numer, symbol, nazwisko_imie jest stała: formatka
+        /// szuka grupy po ItemArray[1] albo ItemArray[2]. Marża w % wartości netto, koszt z pozycji WZ.
+        /// </summary>
         public DataTable RaportDokumentyWgTras(DateTime dataOd, DateTime dataDo, int[] filie, int trasaId, int sposobPlatnosciId, bool czyZwrocDokumentyKasowe, bool czyPodzialNaUzytkownikow)
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele(
+                "select d.numer, t.kod symbol, u.nazwisko_imie, sp.nazwa sposob_platnosci, k.skrot, d.data_wystawienia, d.netto, d.netto + d.vat brutto, " +
+                "case when d.netto = 0 then 0 else round(100 * (d.netto - coalesce((select sum(p.ilosc * p.cena_zakupu) from dokument_mag w " +
+                "join pozycja p on p.dokmag_id = w.dokmag_id where w.doksp_id = d.doksp_id and w.rodzaj = 'W'), 0)) / d.netto, 2) end marza " +
+                "from dokument_sp d join kontrahent k on k.kontr_id = d.kontr_id left join trasa t on t.trasa_id = k.trasa_id " +
+                "left join uzytkownik u on u.uzyt_id = d.uzyt_id left join s_sposob_platnosci sp on sp.sposob_platnosci_id = d.sposob_platnosci_id " +
+                "where d.data_wystawienia >= @p0::date and d.data_wystawienia < @p1::date + 1 and (@p2::int[] is null or d.filia_id = any(@p2)) " +
+                "and (@p3 = 0 or k.trasa_id = @p3) and (@p4 = 0 or d.sposob_platnosci_id = @p4) and (@p5 or d.rodzaj <> 'P') " +
+                "order by case when @p6 then u.nazwisko_imie else t.kod end, d.data_wystawienia, d.numer",
+                dataOd, dataDo, filie, trasaId, sposobPlatnosciId, czyZwrocDokumentyKasowe, czyPodzialNaUzytkownikow);
         }
 
+        /// <summary>
+        /// Dokumenty WZ z okresu dla odbiorców z tras dostawy (RouteId 0: wszystkich jej tras).
+        /// </summary>
         public DocumentsWzByRouteQueryResultItem[] ZwrocDokumentyWzWgTras(DocumentsWzByRoutesQuery query)
         {
-            throw new NotImplementedException();
+            DataTable dt = ZWBaza.ZwrocTabele(
+                "select d.dokmag_id, t.nazwa, k.skrot, d.data_wystawienia, d.numer, s.numer numer_sp from dokument_mag d " +
+                "join kontrahent k on k.kontr_id = d.kontr_id join trasa t on t.trasa_id = k.trasa_id " +
+                "join dostawa_trasa dt on dt.trasa_id = t.trasa_id left join dokument_sp s on s.doksp_id = d.doksp_id " +
+                "where d.rodzaj = 'W' and d.data_wystawienia >= @p0::date and d.data_wystawienia < @p1::date + 1 " +
+                "and dt.dostawa_id = @p2 and (@p3 = 0 or t.trasa_id = @p3) order by t.nazwa, d.data_wystawienia, d.numer",
+                query.DateFrom, query.DateTo, query.DeliveryId, query.RouteId);
+            return dt.AsEnumerable().Select(r => new DocumentsWzByRouteQueryResultItem
+            {
+                DocumentId = r.Field<int>("dokmag_id"),
+                RouteName = r.Field<string>("nazwa"),
+                ContractorShort = r.Field<string>("skrot"),
+                IssueDate = r.Field<DateTime>("data_wystawienia"),
+                WarehouseDocumentNumber = r.Field<string>("numer"),
+                SalesDocumentNumber = r.Field<string>("numer_sp")
+            }).ToArray();
         }
 
+        /// <summary>
+        /// Pozycje WZ, każda z sumami swojego dokumentu; wiersze jednego dokumentu kolejno.
+        /// </summary>
         public DataTable ZwrocWzPozycjeRaport(DateTime dataOd, DateTime dataDo, int obslugaId, char akcja, bool nieprzypisane, int kontrId, bool fiks, int filiaId)
         {
-            throw new NotImplementedException();
+            return ZWDokument.ZwrocPozycjeWz(
+                "select w.dokmag_id, w.numer, sum(w.wartosc) over d netto, sum(w.poz_brutto - w.wartosc) over d vat, sum(w.poz_brutto) over d brutto, " +
+                "sum(w.poz_dozaplaty) over d dozaplaty, sum(w.poz_dozaplatybrutto) over d dozaplatybrutto, w.data_wystawienia, w.nr_obslugi, " +
+                "w.docelowo, w.skrot, w.uwagi, w.prefiks, w.indeks, w.nazwa, w.ilosc, w.cena, w.wartosc, w.poz_brutto, w.poz_dozaplaty, " +
+                "w.poz_dozaplatybrutto, w.poz_docelowo from wz w window d as (partition by w.dokmag_id) " +
+                "order by w.data_wystawienia, w.numer, w.dokmag_id, w.poz_id",
+                dataOd, dataDo, obslugaId, akcja, nieprzypisane, kontrId, fiks, new[] { filiaId }, null);
         }
 
         public DataTable RaportNaglowkiDokumentowSprzedazy(DateTime dataOd, DateTime dataDo, int kontrId, List<string> prefiksy, bool pokazParagony, string rodzajKontr, string fiks, int filiaId)
