@@ -198,12 +198,11 @@ namespace SelroTro.Raporty
                                   select r);
                         foreach (DataRow diff in qq)
                         {
-                            decimal brutto = diff.Field<decimal>("brutto");
+                            decimal brutto = ZmienCeneNettoBrutto(diff, CLOgolne.NettoBrutto);
                             decimal marza = diff.Field<decimal>("Marza");
                             // Group margin is weighted by value. For example, 200 at 10% and 100
                             // at 40% give 20 + 40 = 60 on a total of 300, so the group shows
-                            // 20.00%. This block reads the brutto column whatever the net/gross
-                            // setting is.
+                            // 20.00%.
                             marzaRazem += ((marza * brutto) / 100);
                             if (marzaRazem == 0)
                                 marza = 0;
@@ -230,7 +229,7 @@ namespace SelroTro.Raporty
                         decimal marzaRazemProcent = 0;
                         foreach (DataRow diff in qq)
                         {
-                            decimal brutto = diff.Field<decimal>("brutto");
+                            decimal brutto = ZmienCeneNettoBrutto(diff, CLOgolne.NettoBrutto);
                             decimal marza = diff.Field<decimal>("Marza");
                             marzaRazem += ((marza * brutto) / 100);
                             if (marzaRazem == 0)
@@ -255,7 +254,7 @@ namespace SelroTro.Raporty
                         decimal marzaRazemProcent = 0;
                         foreach (DataRow diff in qq)
                         {
-                            decimal brutto = diff.Field<decimal>("brutto");
+                            decimal brutto = ZmienCeneNettoBrutto(diff, CLOgolne.NettoBrutto);
                             decimal marza = diff.Field<decimal>("Marza");
                             marzaRazem += ((marza * brutto) / 100);
                             if (marzaRazem == 0)

@@ -37,8 +37,8 @@ namespace SelroTro.Zwrotnica
                 "with wz as (select d.dokmag_id, d.numer, d.data_wystawienia, d.docelowo, d.uwagi, k.skrot, k.nr_obslugi, u.nazwisko_imie, " +
                 "p.poz_id, a.prefiks, a.indeks, a.nazwa, p.ilosc, p.cena, p.docelowo poz_docelowo, round(p.ilosc * p.cena, 2) wartosc, " +
                 "round(p.ilosc * p.cena * (1 + coalesce(s.procent_vat, 0) / 100), 2) poz_brutto, " +
-                "case when d.doksp_id is null then round(p.ilosc * p.cena, 2) else 0 end poz_dozaplaty, " +
-                "case when d.doksp_id is null then round(p.ilosc * p.cena * (1 + coalesce(s.procent_vat, 0) / 100), 2) else 0 end poz_dozaplatybrutto " +
+                "case when d.doksp_id is null then round(p.ilosc * p.cena, 2) else 0.00 end poz_dozaplaty, " +
+                "case when d.doksp_id is null then round(p.ilosc * p.cena * (1 + coalesce(s.procent_vat, 0) / 100), 2) else 0.00 end poz_dozaplatybrutto " +
                 "from dokument_mag d join kontrahent k on k.kontr_id = d.kontr_id join magazyn m on m.nr_magazynu = d.nr_magazynu " +
                 "join pozycja p on p.dokmag_id = d.dokmag_id join artykul a on a.art_id = p.art_id " +
                 "left join s_stawka_vat s on s.nr_stawki_vat = p.nr_stawki_vat left join uzytkownik u on u.uzyt_id = d.uzyt_id " +

@@ -131,6 +131,7 @@ namespace Raporty.Tests
                     var a = Grupa(lista, "TRA1");
                     Assert.Equal(new[] { "FA/1", "KA1" }, Teksty(a.Items.Single(), 1, 4));
                     Assert.Equal(new[] { 1000m, 20m, 200m }, new[] { 2, 6, 7 }.Select(k => a.Items[0].SubItems[k].ToDecimal()));
+                    Assert.Equal(1000m, a.SubItems[2].ToDecimal());
                     Assert.Equal(new[] { 1250m, 24m, 300m }, new[] { 2, 6, 7 }.Select(k => Grupa(lista, "Razem").SubItems[k].ToDecimal()));
 
                     Pole<TabControl>(f, "tc").SelectedTab = Pole<TabPage>(f, "tpSp");
