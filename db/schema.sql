@@ -59,6 +59,10 @@ create table if not exists modul (
 
 insert into modul (nazwa, opis) values ('Artykuly', 'Artykuły'), ('Raporty', 'Raporty') on conflict do nothing;
 
+-- Filia startowa i użytkownik, którego loguje start programu (App.config: AktualnieWybranaFilia, Login).
+insert into filia (skrot, nazwa) select 'CEN', 'Centrala' where not exists (select 1 from filia);
+insert into uzytkownik (login, nazwisko_imie, skrot, admin) values ('admin', 'Administrator', 'ADM', 'T') on conflict (login) do nothing;
+
 create table if not exists waluta (
     nr_waluty       serial primary key,
     symbol          varchar(5) not null,
