@@ -419,7 +419,7 @@ namespace SelroTro.Raporty
                 }
                 lvItem.SubItems[7].Text = obsluga;
                 wiersz[7] = obsluga;
-                lvItem.SubItems[8].Text = Definicje.Formatowanie.DajWartosc(item["nazwisko_imie"]);
+                lvItem.SubItems[8].Text = Definicje.Formatowanie.DajTekst(item["nazwisko_imie"]);
                 wiersz[8] = item["nazwisko_imie"];
                 lvItem.SubItems[9].Text = item["docelowo"].ToString();
                 wiersz[9] = item["docelowo"];

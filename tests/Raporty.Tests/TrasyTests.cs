@@ -363,6 +363,7 @@ namespace Raporty.Tests
                 Assert.Equal(new[] { "KA7", "KB7" }, lista.Items.Select(i => i.Text));
                 var a = lista.Items[0];
                 Assert.Equal(new[] { "W7/1", "W7/2" }, a.Items.Select(i => i.SubItems[1].Text));
+                Assert.Equal("Test test_trasy7", a.Items[0].SubItems[8].Text);
                 Assert.Equal(new[] { 200m, 46m, 246m, 200m }, new[] { 2, 3, 4, 5 }.Select(c => a.SubItems[c].ToDecimal()));
                 Assert.Equal(7, Pole<DataTable>(f, "dtExport").Rows.Count);
                 Kliknij(f, "btnEksportPodsumowan_Click");
