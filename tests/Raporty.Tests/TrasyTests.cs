@@ -88,16 +88,6 @@ namespace Raporty.Tests
             return new object[] { ilosc, cena, zakup, docelowo };
         }
 
-        private static FmDokumentyWgTras DokumentyWgTras(int filia)
-        {
-            var f = new FmDokumentyWgTras();
-            Pole<DateTimePicker>(f, "edDataOd").Value = Marzec;
-            Pole<DateTimePicker>(f, "edDataDo").Value = Marzec.AddDays(4);
-            Pole<CheckBox>(f, "chbFilia").Checked = true;
-            Pole<ComboBox>(f, "cbFilia").SelectedValue = filia;
-            return f;
-        }
-
         private static ContainerListViewItem Grupa(ContainerListView lista, string tekst)
         {
             return lista.Items.ToList().Single(i => i.Text == tekst);
@@ -123,7 +113,11 @@ namespace Raporty.Tests
                 try
                 {
                     CLOgolne.NettoBrutto = true;
-                    var f = DokumentyWgTras(p.Filia);
+                    var f = new FmDokumentyWgTras();
+                    Pole<DateTimePicker>(f, "edDataOd").Value = Marzec;
+                    Pole<DateTimePicker>(f, "edDataDo").Value = Marzec.AddDays(4);
+                    Pole<CheckBox>(f, "chbFilia").Checked = true;
+                    Pole<ComboBox>(f, "cbFilia").SelectedValue = p.Filia;
                     Kliknij(f, "btObliczSprzedaz_Click");
                     var lista = Pole<ContainerListView>(f, "tvRaport");
 
@@ -251,15 +245,6 @@ namespace Raporty.Tests
             }
         }
 
-        private static FmRaportZestawienieWzPozycje WzPozycje()
-        {
-            var f = new FmRaportZestawienieWzPozycje();
-            Pole<CheckBox>(f, "chbDataOd").Checked = true;
-            Pole<DateTimePicker>(f, "edDataOd").Value = Marzec;
-            Pole<DateTimePicker>(f, "edDataDo").Value = Marzec.AddDays(1);
-            return f;
-        }
-
         [Fact]
         public void ZestawienieWzPozycje_DokumentyZPozycjamiINierozliczonymi()
         {
@@ -275,7 +260,10 @@ namespace Raporty.Tests
                 p.Wz("W5/3", k, Marzec.AddDays(2), null, "F", Poz(1, 1));
                 try
                 {
-                    var f = WzPozycje();
+                    var f = new FmRaportZestawienieWzPozycje();
+                    Pole<CheckBox>(f, "chbDataOd").Checked = true;
+                    Pole<DateTimePicker>(f, "edDataOd").Value = Marzec;
+                    Pole<DateTimePicker>(f, "edDataDo").Value = Marzec.AddDays(1);
                     Kliknij(f, "btWykonaj_Click");
                     var lista = Pole<ContainerListView>(f, "clvWZ");
                     Assert.Equal(new[] { "W5/1", "W5/2" }, lista.Items.Select(i => i.SubItems[0].Text));
