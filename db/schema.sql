@@ -298,3 +298,14 @@ create table if not exists dostawa_trasa (
     trasa_id        int not null references trasa,
     primary key (dostawa_id, trasa_id)
 );
+
+-- Towar na lokalizację
+-- Towar leżący w lokalizacji magazynu (artykuł może leżeć w kilku); domyślna lokalizacja artykułu
+-- to artykul_magazyn.lokalizacja.
+create table if not exists artykul_lokalizacja (
+    art_id          int not null references artykul,
+    nr_magazynu     int not null references magazyn,
+    lokalizacja     varchar(30) not null,
+    ilosc           numeric(12,3) not null default 0,
+    primary key (art_id, nr_magazynu, lokalizacja)
+);

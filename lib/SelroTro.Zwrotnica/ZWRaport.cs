@@ -214,5 +214,67 @@ namespace SelroTro.Zwrotnica
         {
             throw new NotImplementedException();
         }
+
+        /// <summary>
+        /// Dokumenty z okresu i filii o wartościach netto, VAT i brutto w kolumnach 6-8; rodzaje to bity
+        /// FmDokumentySprzed.WybraneDokumenty: 1 faktury i paragony, 2 PZ, 4 zamówienia do dostawców (ZD).
+        /// </summary>
+        public DataTable RaportWartoscDokumentow(DateTime dataOd, DateTime dataDo, int[] filie, int rodzajeDokumentow)
+        {
+            return ZWBaza.ZwrocTabele(
+                "select w.rodzaj \"Rodzaj\", w.numer \"Numer\", w.data_wystawienia \"Data\", f.skrot \"Filia\", k.skrot \"Kontrahent\", " +
+                "u.nazwisko_imie \"Wystawił\", w.netto \"Netto\", w.vat \"VAT\", w.netto + w.vat \"Brutto\" from (" +
+                "select 1 kolejnosc, case d.rodzaj when 'F' then 'Faktura' else 'Paragon' end rodzaj, d.numer, d.data_wystawienia, d.filia_id, " +
+                "d.kontr_id, d.uzyt_id, round(d.netto * d.kurs, 2) netto, round(d.vat * d.kurs, 2) vat from dokument_sp d " +
+                "where d.rodzaj in ('F', 'P') and @p3 & 1 <> 0 " +
+                "union all select 2, 'PZ', d.numer, d.data_wystawienia, m.filia_id, d.kontr_id, d.uzyt_id, " +
+                "coalesce(sum(round(p.ilosc * p.cena_zakupu, 2)), 0), coalesce(sum(round(p.ilosc * p.cena_zakupu * coalesce(s.procent_vat, 0) / 100, 2)), 0) " +
+                "from dokument_mag d join magazyn m on m.nr_magazynu = d.nr_magazynu left join pozycja p on p.dokmag_id = d.dokmag_id " +
+                "left join s_stawka_vat s on s.nr_stawki_vat = p.nr_stawki_vat where d.rodzaj = 'Z' and @p3 & 2 <> 0 " +
+                "group by d.dokmag_id, m.filia_id " +
+                "union all select 3, 'ZD', z.numer, z.data_wystawienia, m.filia_id, z.dostawca_id, z.uzyt_id, " +
+                "coalesce(sum(round(p.ilosc * p.cena * (1 - p.rabat / 100), 2)), 0), " +
+                "coalesce(sum(round(p.ilosc * p.cena * (1 - p.rabat / 100) * coalesce(s.procent_vat, 0) / 100, 2)), 0) " +
+                "from zamowienie z join magazyn m on m.nr_magazynu = z.nr_magazynu left join pozycja_zamowienia p on p.zam_id = z.zam_id and p.rodzaj = 'D' " +
+                "left join artykul a on a.art_id = p.art_id left join s_stawka_vat s on s.nr_stawki_vat = a.nr_stawki_vat where @p3 & 4 <> 0 " +
+                "group by z.zam_id, m.filia_id) w " +
+                "left join filia f on f.filia_id = w.filia_id left join kontrahent k on k.kontr_id = w.kontr_id left join uzytkownik u on u.uzyt_id = w.uzyt_id " +
+                "where w.data_wystawienia >= @p0::date and w.data_wystawienia < @p1::date + 1 and (@p2::int[] is null or w.filia_id = any(@p2)) " +
+                "order by w.kolejnosc, w.data_wystawienia, w.numer",
+                dataOd, dataDo, filie, rodzajeDokumentow);
+        }
+
+        /// <summary>
+        /// Obroty pracowników z wydań (WZ) wg wystawiającego i prefiksu artykułu:
+        /// "pracownik|prefiks|ilość|netto|brutto"; uzytId 0: wszyscy pracownicy.
+        /// </summary>
+        public string[] RaportObrotyPracownikow(DateTime dataOd, DateTime dataDo, int uzytId)
+        {
+            return ZWBaza.ZwrocTabele(
+                "select concat_ws('|', coalesce(u.nazwisko_imie, ''), a.prefiks, sum(p.ilosc), round(sum(p.ilosc * p.cena), 2), " +
+                "round(sum(p.ilosc * p.cena * (1 + coalesce(s.procent_vat, 0) / 100)), 2)) from dokument_mag d " +
+                "join pozycja p on p.dokmag_id = d.dokmag_id join artykul a on a.art_id = p.art_id " +
+                "left join s_stawka_vat s on s.nr_stawki_vat = p.nr_stawki_vat left join uzytkownik u on u.uzyt_id = d.uzyt_id " +
+                "where d.rodzaj = 'W' and d.data_wystawienia >= @p0::date and d.data_wystawienia < @p1::date + 1 and (@p2 = 0 or d.uzyt_id = @p2) " +
+                "group by u.nazwisko_imie, a.prefiks order by u.nazwisko_imie, a.prefiks",
+                dataOd, dataDo, uzytId).AsEnumerable().Select(w => (string)w[0]).ToArray();
+        }
+
+        /// <summary>
+        /// Towar leżący w lokalizacjach magazynu z zakresu (pusta granica nie ogranicza); komis 'T': artykuł ma
+        /// w magazynie stan z przyjęć komisowych, domyslna 'T': lokalizacja domyślna artykułu w magazynie.
+        /// </summary>
+        public DataTable RaportTowarNaLokalizacja(int magazynId, string lokalizacjaOd, string lokalizacjaDo)
+        {
+            return ZWBaza.ZwrocTabele(
+                "select a.prefiks, a.indeks, l.ilosc, l.lokalizacja, case when exists (select 1 from pozycja p " +
+                "join dokument_mag d on d.dokmag_id = p.dokmag_id where d.rodzaj = '(' and d.nr_magazynu = l.nr_magazynu " +
+                "and p.art_id = l.art_id and p.ilosc_na_stanie > 0) then 'T' else 'N' end komis, " +
+                "case when l.lokalizacja = m.lokalizacja then 'T' else 'N' end domyslna from artykul_lokalizacja l " +
+                "join artykul a on a.art_id = l.art_id left join artykul_magazyn m on m.art_id = l.art_id and m.nr_magazynu = l.nr_magazynu " +
+                "where l.nr_magazynu = @p0 and l.ilosc > 0 and (@p1 = '' or l.lokalizacja >= @p1) and (@p2 = '' or l.lokalizacja <= @p2) " +
+                "order by l.lokalizacja, a.prefiks, a.indeks",
+                magazynId, lokalizacjaOd, lokalizacjaDo);
+        }
     }
 }

@@ -1,4 +1,7 @@
+using SelroTro.ObiektyDanych;
+using SelroTro.Ogolne.Extensions;
 using SelroTro.Raporty.Services.Abstract;
+using System.Windows.Forms;
 
 namespace SelroTro.Raporty.Helpers
 {
@@ -12,9 +15,9 @@ namespace SelroTro.Raporty.Helpers
         {
             _service = service;
         }
-        public void LoadSalesStaffToComboBox()
+        public void LoadSalesStaffToComboBox(ComboBox cb)
         {
-
+            cb.AssignBindingSource(CLUzytkownik.ZwrocSprzedawcow(), "Value", "Key");
         }
     }
 
