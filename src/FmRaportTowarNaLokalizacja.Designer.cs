@@ -99,9 +99,9 @@ namespace SelroTro.Raporty
             this.gbOpcjeWydruku.Controls.Add(this.cbLocalisation);
             this.gbOpcjeWydruku.Controls.Add(this.cbCommision);
             this.gbOpcjeWydruku.Controls.Add(this.cbDefault);
-            this.gbOpcjeWydruku.Location = new System.Drawing.Point(300, 8);
+            this.gbOpcjeWydruku.Location = new System.Drawing.Point(12, 70);
             this.gbOpcjeWydruku.Name = "gbOpcjeWydruku";
-            this.gbOpcjeWydruku.Size = new System.Drawing.Size(440, 55);
+            this.gbOpcjeWydruku.Size = new System.Drawing.Size(440, 50);
             this.gbOpcjeWydruku.TabIndex = 6;
             this.gbOpcjeWydruku.TabStop = false;
             this.gbOpcjeWydruku.Text = "Opcje wydruku";
@@ -111,7 +111,7 @@ namespace SelroTro.Raporty
             this.cbPrefix.AutoSize = true;
             this.cbPrefix.Checked = true;
             this.cbPrefix.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.cbPrefix.Location = new System.Drawing.Point(10, 24);
+            this.cbPrefix.Location = new System.Drawing.Point(10, 22);
             this.cbPrefix.Name = "cbPrefix";
             this.cbPrefix.Size = new System.Drawing.Size(58, 17);
             this.cbPrefix.TabIndex = 0;
@@ -123,7 +123,7 @@ namespace SelroTro.Raporty
             this.cbIndex.AutoSize = true;
             this.cbIndex.Checked = true;
             this.cbIndex.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.cbIndex.Location = new System.Drawing.Point(78, 24);
+            this.cbIndex.Location = new System.Drawing.Point(78, 22);
             this.cbIndex.Name = "cbIndex";
             this.cbIndex.Size = new System.Drawing.Size(58, 17);
             this.cbIndex.TabIndex = 1;
@@ -135,7 +135,7 @@ namespace SelroTro.Raporty
             this.cbQuantity.AutoSize = true;
             this.cbQuantity.Checked = true;
             this.cbQuantity.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.cbQuantity.Location = new System.Drawing.Point(146, 24);
+            this.cbQuantity.Location = new System.Drawing.Point(146, 22);
             this.cbQuantity.Name = "cbQuantity";
             this.cbQuantity.Size = new System.Drawing.Size(48, 17);
             this.cbQuantity.TabIndex = 2;
@@ -147,7 +147,7 @@ namespace SelroTro.Raporty
             this.cbLocalisation.AutoSize = true;
             this.cbLocalisation.Checked = true;
             this.cbLocalisation.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.cbLocalisation.Location = new System.Drawing.Point(204, 24);
+            this.cbLocalisation.Location = new System.Drawing.Point(204, 22);
             this.cbLocalisation.Name = "cbLocalisation";
             this.cbLocalisation.Size = new System.Drawing.Size(79, 17);
             this.cbLocalisation.TabIndex = 3;
@@ -159,7 +159,7 @@ namespace SelroTro.Raporty
             this.cbCommision.AutoSize = true;
             this.cbCommision.Checked = true;
             this.cbCommision.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.cbCommision.Location = new System.Drawing.Point(293, 24);
+            this.cbCommision.Location = new System.Drawing.Point(293, 22);
             this.cbCommision.Name = "cbCommision";
             this.cbCommision.Size = new System.Drawing.Size(54, 17);
             this.cbCommision.TabIndex = 4;
@@ -171,7 +171,7 @@ namespace SelroTro.Raporty
             this.cbDefault.AutoSize = true;
             this.cbDefault.Checked = true;
             this.cbDefault.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.cbDefault.Location = new System.Drawing.Point(357, 24);
+            this.cbDefault.Location = new System.Drawing.Point(357, 22);
             this.cbDefault.Name = "cbDefault";
             this.cbDefault.Size = new System.Drawing.Size(72, 17);
             this.cbDefault.TabIndex = 5;
@@ -180,7 +180,7 @@ namespace SelroTro.Raporty
             // 
             // btPrzelicz
             // 
-            this.btPrzelicz.Location = new System.Drawing.Point(752, 12);
+            this.btPrzelicz.Location = new System.Drawing.Point(350, 10);
             this.btPrzelicz.Name = "btPrzelicz";
             this.btPrzelicz.Size = new System.Drawing.Size(75, 23);
             this.btPrzelicz.TabIndex = 7;
@@ -191,7 +191,7 @@ namespace SelroTro.Raporty
             // btPodglad
             // 
             this.btPodglad.Enabled = false;
-            this.btPodglad.Location = new System.Drawing.Point(833, 12);
+            this.btPodglad.Location = new System.Drawing.Point(431, 10);
             this.btPodglad.Name = "btPodglad";
             this.btPodglad.Size = new System.Drawing.Size(75, 23);
             this.btPodglad.TabIndex = 8;
@@ -201,7 +201,7 @@ namespace SelroTro.Raporty
             // 
             // btZamknij
             // 
-            this.btZamknij.Location = new System.Drawing.Point(914, 12);
+            this.btZamknij.Location = new System.Drawing.Point(512, 10);
             this.btZamknij.Name = "btZamknij";
             this.btZamknij.Size = new System.Drawing.Size(75, 23);
             this.btZamknij.TabIndex = 9;
@@ -224,9 +224,9 @@ namespace SelroTro.Raporty
             this.containerListViewColumnHeader6});
             this.clvTowary.DefaultItemHeight = 20;
             this.clvTowary.GridLines = SelroTro.Komponenty.TreeList.GridLines.Both;
-            this.clvTowary.Location = new System.Drawing.Point(12, 72);
+            this.clvTowary.Location = new System.Drawing.Point(12, 126);
             this.clvTowary.Name = "clvTowary";
-            this.clvTowary.Size = new System.Drawing.Size(977, 480);
+            this.clvTowary.Size = new System.Drawing.Size(576, 340);
             this.clvTowary.TabIndex = 10;
             // 
             // containerListViewColumnHeader1
@@ -277,7 +277,7 @@ namespace SelroTro.Raporty
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1000, 564);
+            this.ClientSize = new System.Drawing.Size(600, 478);
             this.Controls.Add(this.clvTowary);
             this.Controls.Add(this.btZamknij);
             this.Controls.Add(this.btPodglad);
