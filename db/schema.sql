@@ -101,7 +101,8 @@ create table if not exists trasa (
     nazwa           varchar(100)
 );
 
--- rodzaj: 'O' odbiorca, 'D' dostawca; nr_obslugi: opiekun (uzytkownik).
+-- rodzaj: 'O' odbiorca, 'D' dostawca; nr_obslugi: opiekun (uzytkownik);
+-- pochodzenie: 'K' krajowy, 'U' z Unii, 'N' spoza Unii; rodzaj_klienta: 'MP', 'BraneMex' albo null.
 create table if not exists kontrahent (
     kontr_id        serial primary key,
     skrot           varchar(30) not null,
@@ -115,7 +116,9 @@ create table if not exists kontrahent (
     sposob_platnosci_id int references s_sposob_platnosci,
     filia_id        int references filia,
     adres           varchar(200),
-    email           varchar(100)
+    email           varchar(100),
+    pochodzenie     char(1) not null default 'K',
+    rodzaj_klienta  varchar(10)
 );
 
 -- przelicznik: mnożnik ceny zbytu w walucie innej niż domyślna.
@@ -125,7 +128,8 @@ create table if not exists prefiks (
     przelicznik     numeric(12,4) not null default 1
 );
 
--- art_katalog_id: numer artykułu w katalogu online dostawcy; bez_gtu: null, gdy nie określono.
+-- art_katalog_id: numer artykułu w katalogu online dostawcy; bez_gtu: null, gdy nie określono;
+-- rodzaj: 'T' towar, 'U' usługa, 'G' wkład regeneracyjny.
 create table if not exists artykul (
     art_id          serial primary key,
     prefiks         varchar(10) not null,
@@ -164,7 +168,8 @@ create table if not exists artykul (
     art_katalog_id  int,
     kod_gtu         varchar(10),
     bez_gtu         boolean,
-    mpp             boolean not null default false
+    mpp             boolean not null default false,
+    rodzaj          char(1) not null default 'T'
 );
 
 -- Stan artykułu w magazynie.
@@ -188,7 +193,7 @@ create table if not exists artykul_kodkreskowy (
     typ             varchar(5) not null
 );
 
--- Dokument sprzedaży; rodzaj: 'F' faktura, 'P' paragon, 'K' korekta.
+-- Dokument sprzedaży; rodzaj: 'F' faktura, 'P' paragon, 'K' korekta (doksp_id_korygowany: dokument korygowany).
 create table if not exists dokument_sp (
     doksp_id        serial primary key,
     rodzaj          char(1) not null,
@@ -203,10 +208,12 @@ create table if not exists dokument_sp (
     kurs            numeric(12,4) not null default 1,
     sposob_platnosci_id int references s_sposob_platnosci,
     termin_platnosci date,
-    uwagi           text
+    uwagi           text,
+    doksp_id_korygowany int references dokument_sp
 );
 
--- Dokument magazynowy; rodzaj: 'Z' PZ, 'W' WZ, 'M' MM, '(' przyjęcie komisowe.
+-- Dokument magazynowy; rodzaj: 'Z' PZ, 'W' WZ, 'M' MM, '(' przyjęcie komisowe;
+-- nr_faktury_dostawcy, nr_waluty i kurs: faktura dostawcy i waluta PZ.
 create table if not exists dokument_mag (
     dokmag_id       serial primary key,
     rodzaj          char(1) not null,
@@ -216,9 +223,13 @@ create table if not exists dokument_mag (
     data_wystawienia timestamp not null,
     uzyt_id         int references uzytkownik,
     doksp_id        int references dokument_sp,
-    uwagi           text
+    uwagi           text,
+    nr_faktury_dostawcy varchar(40),
+    nr_waluty       int references waluta,
+    kurs            numeric(12,4) not null default 1
 );
 
+-- cena_zakupu: na PZ w walucie dokumentu; poz_id_pz: pozycja PZ, z której wydano towar.
 create table if not exists pozycja (
     poz_id          serial primary key,
     dokmag_id       int not null references dokument_mag,
@@ -228,7 +239,8 @@ create table if not exists pozycja (
     cena            numeric(12,2) not null default 0,
     cena_zakupu     numeric(12,2),
     rabat           numeric(5,2) not null default 0,
-    nr_stawki_vat   int references s_stawka_vat
+    nr_stawki_vat   int references s_stawka_vat,
+    poz_id_pz       int references pozycja
 );
 
 create table if not exists splata (
@@ -279,4 +291,17 @@ create table if not exists dostawca_online_ws (
     dostawca_id     int not null references dostawca_online,
     adres           varchar(200) not null,
     aktywny         boolean not null default false
+);
+
+-- Raporty sprzedaży
+-- Pozycja skasowana z dokumentu WZ przed jego zafakturowaniem.
+create table if not exists pozycja_wz_skasowana (
+    poz_skas_id     serial primary key,
+    dokmag_id       int not null references dokument_mag,
+    art_id          int not null references artykul,
+    ilosc           numeric(12,3) not null,
+    cena            numeric(12,2) not null default 0,
+    data_skasowania timestamp not null default now(),
+    uzyt_id         int references uzytkownik,
+    uwagi           text
 );

@@ -6,9 +6,15 @@ namespace SelroTro.Zwrotnica
 {
     public class ZWKontrahent
     {
+        /// <summary>
+        /// Odbiorcy (kontr_id, skrot, fiks, trasa); obslugaId 0: wszyscy, inaczej tylko tego opiekuna.
+        /// </summary>
         public DataTable ZaladujWszystkichKontrahentow(bool tylkoAktywni, int obslugaId)
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele(
+                "select k.kontr_id, k.skrot, k.fiks, t.kod trasa from kontrahent k left join trasa t on t.trasa_id = k.trasa_id " +
+                "where k.rodzaj = 'O' and (not @p0 or k.aktywny) and (@p1 = 0 or k.nr_obslugi = @p1) order by k.skrot",
+                tylkoAktywni, obslugaId);
         }
 
         public DataTable ZaladujNazwyWszystkichKontrahentow(int rodzaj)

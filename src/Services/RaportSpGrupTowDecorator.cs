@@ -58,7 +58,7 @@ namespace SelroTro.Raporty.Services
                     // equality. A row without '|' is compared whole.
                     if (cs.Contractors.Any(a => a == splitted[0]))
                     {
-                        if (selgrup == ProductGroupsSalesReportGrouping.ProductGroupOneLevel)
+                        if (selgrup == ProductGroupsSalesReportGrouping.ProductGroupOneLevel || selgrup == ProductGroupsSalesReportGrouping.ByArticle)
                         {
                             // Drops the leading field up to the first '|'. For example, "X|Y|Z"
                             // has IndexOf = 1, so Substring(2) gives "Y|Z".

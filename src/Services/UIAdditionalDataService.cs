@@ -26,7 +26,7 @@ namespace SelroTro.Raporty.Services
 
             // Only names are bound, so GetCustomerStaff finds the record again by name. If names
             // repeat, the first match wins.
-            cb.DataSource = new BindingSource { DataSource = CustomerStaff.Select(s => s.Name) };
+            cb.DataSource = new BindingSource { DataSource = CustomerStaff.Select(s => s.Name).ToList() };
         }
         public CustomerStaff GetCustomerStaff(ComboBox cb, bool isChecked)
         {
