@@ -567,7 +567,8 @@ namespace SelroTro.Raporty
         //-------------------------------------------------------------------------
         private void tvArtykuly_SelectedItemsChanged(object sender, EventArgs e)
         {
-            ucOpcjeArt.UstawArtykulObslugiwany(tvArtykuly.SelectedItems[0].Id);
+            if (tvArtykuly.SelectedItems.Count > 0)
+                ucOpcjeArt.UstawArtykulObslugiwany(tvArtykuly.SelectedItems[0].Id);
             UstawPrzyciski();
         }
         //-------------------------------------------------------------------------

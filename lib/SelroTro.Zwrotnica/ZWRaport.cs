@@ -75,7 +75,7 @@ namespace SelroTro.Zwrotnica
             return ZwrocLinie(
                 "select w.klucz || ';' || concat_ws('|', round(sum(w.netto), 2), round(sum(w.netto * w.vat), 2), round(sum(w.marza), 2), " +
                 (grouping == ProductGroupsSalesReportGrouping.ByContractor ? "string_agg(distinct w.nip, ', '), string_agg(distinct w.opiekun, ', '), " : "") +
-                "sum(w.ilosc)) from (select concat_ws('|', " + klucze + ") klucz, p.ilosc, p.ilosc * p.cena * sp.kurs netto, " +
+                "trim_scale(sum(w.ilosc))) from (select concat_ws('|', " + klucze + ") klucz, p.ilosc, p.ilosc * p.cena * sp.kurs netto, " +
                 "1 + coalesce(v.procent_vat, 0) / 100 vat, p.ilosc * (p.cena * sp.kurs - coalesce(p.cena_zakupu, 0)) marza, " +
                 "coalesce(k.nip, '') nip, coalesce(o.nazwisko_imie, '') opiekun " +
                 "from dokument_sp sp left join dokument_sp kor on kor.doksp_id = sp.doksp_id_korygowany " +

@@ -102,23 +102,23 @@ namespace Raporty.Tests
                         new[] { s.Filia }, ProductGroupsSalesReportDocumentsTypeConstraint.All, false, false, false, -1, wgFiks,
                         podzial, new ContractorType[0], ContractorKind.All, obsluga);
 
-                Assert.Equal(new[] { "TSGK4|FX4;100.00|123.00|40.00|444|Opiekun SG3|2.000", "TSGK5|FX4;10.00|12.30|6.00|||1.000" },
+                Assert.Equal(new[] { "TSGK4|FX4;100.00|123.00|40.00|444|Opiekun SG3|2", "TSGK5|FX4;10.00|12.30|6.00|||1" },
                     Raport(ProductGroupsSalesReportGrouping.ByContractor));
-                Assert.Equal(new[] { "FX4|FX4;110.00|135.30|46.00|, 444|, Opiekun SG3|3.000" },
+                Assert.Equal(new[] { "FX4|FX4;110.00|135.30|46.00|, 444|, Opiekun SG3|3" },
                     Raport(ProductGroupsSalesReportGrouping.ByContractor, wgFiks: true));
-                Assert.Equal("TSGK4|FX4|TSGP|A3|Nazwa A3;100.00|123.00|40.00|2.000",
+                Assert.Equal("TSGK4|FX4|TSGP|A3|Nazwa A3;100.00|123.00|40.00|2",
                     Raport(ProductGroupsSalesReportGrouping.ByContractorAndArticle)[0]);
-                Assert.Equal(new[] { "TSGP|A3|Nazwa A3;110.00|135.30|46.00|3.000" }, Raport(ProductGroupsSalesReportGrouping.ByArticle));
+                Assert.Equal(new[] { "TSGP|A3|Nazwa A3;110.00|135.30|46.00|3" }, Raport(ProductGroupsSalesReportGrouping.ByArticle));
                 ZWBaza.Wykonaj("insert into prefiks (prefiks, nazwa) values ('TSGP', 'Grupa P')");
                 try
                 {
-                    Assert.Equal(new[] { "TSGP|Grupa P;110.00|135.30|46.00|3.000" }, Raport(ProductGroupsSalesReportGrouping.ProductGroupOneLevel));
+                    Assert.Equal(new[] { "TSGP|Grupa P;110.00|135.30|46.00|3" }, Raport(ProductGroupsSalesReportGrouping.ProductGroupOneLevel));
                 }
                 finally
                 {
                     ZWBaza.Wykonaj("delete from prefiks where prefiks = 'TSGP'");
                 }
-                Assert.Equal(new[] { "TSGK4|TSGP|A3|Nazwa A3;100.00|123.00|40.00|2.000", "TSGK5|TSGP|A3|Nazwa A3;10.00|12.30|6.00|1.000" },
+                Assert.Equal(new[] { "TSGK4|TSGP|A3|Nazwa A3;100.00|123.00|40.00|2", "TSGK5|TSGP|A3|Nazwa A3;10.00|12.30|6.00|1" },
                     Raport(ProductGroupsSalesReportGrouping.ByArticle, obsluga: true));
             }
         }
@@ -200,6 +200,7 @@ namespace Raporty.Tests
                         zamowienie = new CLZamowienie(dostawca, "TSGDOST", CLUzytkownik.Uzytkownik);
                         Assert.True(zamowienie.Zapisz());
                         Assert.True(new CLPozycjaZamowienia(art, zamowienie.Zam_id, 9, 0, 7.5m, "D", "", -1, 12).Zapisz(zamowienie.MagazynGlowny));
+                        lista.SetItemSelected(Wiersz("D1"), true, true, false);
                         Uruchom(fm, "btZaladuj_Click");
                         Assert.Equal(new[] { "9", "3" }, new[] { Wiersz("D1").SubItems[5].Text, Wiersz("D1").SubItems[6].Text });
                     }
