@@ -227,12 +227,17 @@ create table if not exists pozycja (
     nr_stawki_vat   int references s_stawka_vat
 );
 
+-- Spłata należności lub zobowiązania wierz_id (wierzytelnosc); status 'S': skasowana; import: wczytana z importu.
 create table if not exists splata (
     splata_id       serial primary key,
-    doksp_id        int not null references dokument_sp,
+    doksp_id        int references dokument_sp,
     data_splaty     timestamp not null,
     kwota           numeric(12,2) not null,
-    uzyt_id         int references uzytkownik
+    uzyt_id         int references uzytkownik,
+    sposob_platnosci_id int references s_sposob_platnosci,
+    import          boolean not null default false,
+    status          char(1) not null default 'A',
+    wierz_id        int
 );
 
 -- Zamówienie do dostawcy; nr_magazynu: magazyn główny filii, do którego trafi towar.
@@ -275,4 +280,30 @@ create table if not exists dostawca_online_ws (
     dostawca_id     int not null references dostawca_online,
     adres           varchar(200) not null,
     aktywny         boolean not null default false
+);
+
+-- Rozliczenia
+-- Należność od kontrahenta albo zobowiązanie wobec niego (zobowiazanie), w walucie nr_waluty po kursie kurs;
+-- rodzaj: 'F' faktura, 'K' korekta, 'Z' zaliczka (w raporcie zobowiązań ze znakiem ujemnym);
+-- doksp_id: dokument sprzedaży należności; dokmag_id: dokument magazynowy (WZ, PZ); import: 'T' zakup z importu.
+create table if not exists wierzytelnosc (
+    wierz_id        serial primary key,
+    zobowiazanie    boolean not null default false,
+    rodzaj          char(1) not null default 'F',
+    kontr_id        int not null references kontrahent,
+    filia_id        int not null references filia,
+    doksp_id        int references dokument_sp,
+    dokmag_id       int references dokument_mag,
+    numer           varchar(40) not null,
+    nr_fakt_dostawcy varchar(40),
+    data_wystawienia timestamp not null,
+    termin_platnosci date,
+    netto           numeric(12,2) not null default 0,
+    vat             numeric(12,2) not null default 0,
+    nr_waluty       int references waluta,
+    kurs            numeric(12,4) not null default 1,
+    sposob_platnosci_id int references s_sposob_platnosci,
+    faktor          varchar(100),
+    import          char(1) not null default 'N',
+    uwagi           text
 );

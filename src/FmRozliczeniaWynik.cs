@@ -17,6 +17,7 @@ using SelroTro.Ogolne;
 using SelroTro.RaportyWydruki;
 using SelroTro.Zwrotnica;
 using SelroTro.Raporty;
+using SelroTro.Raporty.Models;
 
 namespace SelroTro.Raporty
 {
@@ -472,6 +473,8 @@ namespace SelroTro.Raporty
 
             // Initial order is by column 0, which is the issue date in the detailed layouts and
             // the counterparty in the grouped ones.
+            for (int i = 0; i < dtDane.Rows.Count; i++)
+                clvWynikiRaportu.Items[i].Tag = dtDane.Rows[i];
             clvWynikiRaportu.Sort(0, true, true);
         }
 
@@ -1469,6 +1472,24 @@ namespace SelroTro.Raporty
             }
         }
 
+        /// <summary>
+        /// Szczegóły spłat kontrahenta wiersza, w sposobie płatności wiersza (wiersz zbiorczy: wszystkie).
+        /// </summary>
+        private void clvWynikiRaportu_DoubleClick(object sender, EventArgs e)
+        {
+            DataRow natemat = (DataRow) clvWynikiRaportu.SelectedItems[0].Tag;
+            FmSzczegolySplat szczegoly = new FmSzczegolySplat(new RaportDebtDetalis
+            {
+                RaportType = _typRaportu.ToString(),
+                ContID = (int) natemat["kontr_id"],
+                PaymentMethodID = (int) natemat["sposob_platnosci_id"]
+            });
+            szczegoly.TopLevel = false;
+            szczegoly.Parent = Parent;
+            szczegoly.BringToFront();
+            szczegoly.Show();
+        }
+
         private void btnZamknij_Click(object sender, EventArgs e)
         {
             Close();
@@ -1738,6 +1759,7 @@ namespace SelroTro.Raporty
             clvWynikiRaportu.ToolTipNaCalejKolumnie = false;
             clvWynikiRaportu.VScrollBarValue = 0;
             clvWynikiRaportu.ColumnClick += clvWynikiRaportu_ColumnClick;
+            clvWynikiRaportu.DoubleClick += clvWynikiRaportu_DoubleClick;
             // 
             // clvPodsumowanie
             // 

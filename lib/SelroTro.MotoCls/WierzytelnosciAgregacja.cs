@@ -7,7 +7,8 @@ namespace SelroTro.MotoCls
     {
         public enum RodzajAgregacji
         {
-            BezAgregacji
+            BezAgregacji,
+            Kontrahent
         }
     }
 }

@@ -93,9 +93,18 @@ namespace SelroTro.Zwrotnica
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// Otwarte dziś należności zsumowane wg kontrahenta i waluty; opiekunId 0: wszyscy opiekunowie.
+        /// </summary>
         public DataTable ZwrocWierzytelnosciZestawienieRaport(int kontrId, int[] filie, bool tylkoAktywni, int opiekunId)
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele(
+                "select skrot_kontr \"Kontrahent\", nip \"NIP\", fiks \"Numer FK\", obsluga \"Obsługa\", count(*) \"Liczba dokumentów\", " +
+                "symbol_wal \"Waluta\", sum(wartosc - splacona_kwota) \"Zaległość\", sum(wartosc_pln - splacona_pln) \"Zaległość PLN\", " +
+                "sum(case when termin_platnosci < current_date then wartosc_pln - splacona_pln else 0 end) \"Po terminie PLN\" " +
+                "from (" + ZapytanieRozliczen + ") r where aktywny or not @p6 " +
+                "group by kontr_id, skrot_kontr, nip, fiks, obsluga, symbol_wal order by skrot_kontr, symbol_wal",
+                false, DateTime.Today, kontrId, filie, -1, opiekunId, tylkoAktywni);
         }
 
         public DataTable RaportDokumentyWgTras(DateTime dataOd, DateTime dataDo, int[] filie, int trasaId, int sposobPlatnosciId, bool czyZwrocDokumentyKasowe, bool czyPodzialNaUzytkownikow)
@@ -172,5 +181,46 @@ namespace SelroTro.Zwrotnica
         {
             throw new NotImplementedException();
         }
+
+        /// <summary>
+        /// Należności albo zobowiązania otwarte na dzień naDzien (wystawione do tego dnia i do tego
+        /// dnia niespłacone w całości) ze spłatami do tego dnia; splacona_zn 'T' i data_splaty, gdy
+        /// spłacono je później. Z agregacją jeden wiersz na kontrahenta i walutę. sposobPlatnosciId -1,
+        /// opiekunId 0, kontrId 0 i filie null: bez ograniczenia.
+        /// </summary>
+        public DataTable ZwrocRozliczeniaRaport(bool zobowiazania, DateTime naDzien, int kontrId, int[] filie, int sposobPlatnosciId,
+            int opiekunId, WierzytelnosciAgregacja.RodzajAgregacji agregacja)
+        {
+            string sql = agregacja == WierzytelnosciAgregacja.RodzajAgregacji.BezAgregacji
+                ? ZapytanieRozliczen + " order by data_wystawienia, numer"
+                : "select kontr_id, skrot_kontr, fiks, nip, symbol_wal, -1 sposob_platnosci_id, sum(splacona_kwota) splacona_kwota, " +
+                  "sum(splacona_pln) splacona_pln, sum(znak * wartosc) wartosc, sum(znak * wartosc_pln) wartosc_pln, " +
+                  "sum(znak * netto) wartosc_netto, sum(znak * vat) wartosc_vat from (" + ZapytanieRozliczen + ") r " +
+                  "group by kontr_id, skrot_kontr, fiks, nip, symbol_wal order by skrot_kontr, symbol_wal";
+            return ZWBaza.ZwrocTabele(sql, zobowiazania, naDzien, kontrId, filie, sposobPlatnosciId, opiekunId);
+        }
+
+        /// <summary>
+        /// Jeden wiersz na należność (@p0 false) lub zobowiązanie otwarte na dzień @p1; @p2 kontrahent,
+        /// @p3 filie, @p4 sposób płatności, @p5 opiekun. znak: -1 dla zaliczki ('Z') wśród zobowiązań.
+        /// </summary>
+        private const string ZapytanieRozliczen =
+            "select w.kontr_id, w.data_wystawienia, w.termin_platnosci, w.numer, w.nr_fakt_dostawcy, w.rodzaj, w.doksp_id, " +
+            "w.netto, w.vat, w.netto + w.vat wartosc, round((w.netto + w.vat) * w.kurs, 2) wartosc_pln, " +
+            "coalesce(s.kwota, 0) splacona_kwota, round(coalesce(s.kwota, 0) * w.kurs, 2) splacona_pln, " +
+            "case when s.kwota_razem = w.netto + w.vat then 'T' else 'N' end splacona_zn, " +
+            "case when s.kwota_razem = w.netto + w.vat then s.data_ostatniej end data_splaty, " +
+            "coalesce(wal.symbol, 'PLN') symbol_wal, k.skrot skrot_kontr, k.fiks, k.nip, k.aktywny, w.faktor, u.skrot obsluga, " +
+            "coalesce(w.sposob_platnosci_id, -1) sposob_platnosci_id, sp.nazwa sposob_platnosci, t.kod trasa_kod, w.uwagi, w.import, " +
+            "case when w.zobowiazanie and w.rodzaj = 'Z' then -1 else 1 end znak " +
+            "from wierzytelnosc w join kontrahent k on k.kontr_id = w.kontr_id " +
+            "left join uzytkownik u on u.uzyt_id = k.nr_obslugi left join trasa t on t.trasa_id = k.trasa_id " +
+            "left join waluta wal on wal.nr_waluty = w.nr_waluty " +
+            "left join s_sposob_platnosci sp on sp.sposob_platnosci_id = w.sposob_platnosci_id " +
+            "left join (select wierz_id, sum(kwota) filter (where data_splaty < @p1::date + 1) kwota, sum(kwota) kwota_razem, " +
+            "max(data_splaty) data_ostatniej from splata where status <> 'S' group by wierz_id) s on s.wierz_id = w.wierz_id " +
+            "where w.zobowiazanie = @p0 and w.data_wystawienia < @p1::date + 1 and coalesce(s.kwota, 0) <> w.netto + w.vat " +
+            "and (@p2 = 0 or w.kontr_id = @p2) and (@p3::int[] is null or w.filia_id = any(@p3::int[])) " +
+            "and (@p4 = -1 or w.sposob_platnosci_id = @p4) and (@p5 = 0 or k.nr_obslugi = @p5)";
     }
 }
