@@ -94,16 +94,16 @@ namespace SelroTro.Zwrotnica
         }
 
         /// <summary>
-        /// Otwarte dziś należności zsumowane wg kontrahenta i waluty; opiekunId 0: wszyscy opiekunowie.
+        /// Należności otwarte dziś, zsumowane w PLN wg kontrahenta; opiekunId 0: wszyscy opiekunowie.
         /// </summary>
         public DataTable ZwrocWierzytelnosciZestawienieRaport(int kontrId, int[] filie, bool tylkoAktywni, int opiekunId)
         {
             return ZWBaza.ZwrocTabele(
-                "select skrot_kontr \"Kontrahent\", nip \"NIP\", fiks \"Numer FK\", obsluga \"Obsługa\", count(*) \"Liczba dokumentów\", " +
-                "symbol_wal \"Waluta\", sum(wartosc - splacona_kwota) \"Zaległość\", sum(wartosc_pln - splacona_pln) \"Zaległość PLN\", " +
+                "select skrot_kontr \"Kontrahent\", nip \"NIP\", fiks \"Numer FK\", obsluga \"Obsługa\", count(*)::int \"Liczba dokumentów\", " +
+                "sum(wartosc_pln - splacona_pln) \"Zaległość PLN\", " +
                 "sum(case when termin_platnosci < current_date then wartosc_pln - splacona_pln else 0 end) \"Po terminie PLN\" " +
                 "from (" + ZapytanieRozliczen + ") r where aktywny or not @p6 " +
-                "group by kontr_id, skrot_kontr, nip, fiks, obsluga, symbol_wal order by skrot_kontr, symbol_wal",
+                "group by kontr_id, skrot_kontr, nip, fiks, obsluga order by skrot_kontr",
                 false, DateTime.Today, kontrId, filie, -1, opiekunId, tylkoAktywni);
         }
 

@@ -7,7 +7,6 @@ using SelroTro.Definicje;
 using SelroTro.Komponenty.TreeList;
 using SelroTro.Raporty;
 using SelroTro.Zastepniki;
-using SelroTro.Zwrotnica;
 using Xunit;
 
 namespace Raporty.Tests
@@ -146,18 +145,23 @@ namespace Raporty.Tests
         public void WierzytelnosciZestawienie_SumyOtwartychNaleznosciAktywnychKontrahentow()
         {
             using (var dane = new DaneTestowe())
+            using (var okno = new Form())
             {
                 int[] p = Podstawy(dane, "O");
                 Splata(dane, p, Naleznosc(dane, p, "TRZ/Y1", 1, 100, 23), new DateTime(2024, 3, 20), 23, p[1]);
                 Naleznosc(dane, p, "TRZ/Y2", 2, 50, 0);
                 int nieaktywny = dane.Wstaw("kontrahent", "kontr_id", new { skrot = "TRZNIEAKT", aktywny = false });
                 dane.Wstaw("wierzytelnosc", "wierz_id", new { kontr_id = nieaktywny, filia_id = p[0], numer = "TRZ/Y3", data_wystawienia = NaDzien, netto = 7 });
+                new FmRaporty(null).Dispose();
+                okno.Show();
+                var fm = new FmWierzytelnosciZestawienie { TopLevel = false, Parent = okno };
+                Pole<CheckBox>(fm, "chBFilia").Checked = true;
+                Pole<ComboBox>(fm, "cbFilia").SelectedValue = p[0];
+                Wywolaj(fm, "btPrzelicz_Click");
 
-                var wiersz = new ZWRaport().ZwrocWierzytelnosciZestawienieRaport(0, new[] { p[0] }, true, 0).Rows.Cast<System.Data.DataRow>().Single();
-                Assert.Equal("TRZKONTR", wiersz["Kontrahent"]);
-                Assert.Equal(2L, wiersz["Liczba dokumentów"]);
-                Assert.Equal(150m, wiersz["Zaległość PLN"]);
-                Assert.Equal(150m, wiersz["Po terminie PLN"]);
+                ContainerListView lista = Pole<ContainerListView>(okno.Controls.OfType<FmWynikRaportu>().Single(), "clvWynikiRaportu");
+                Assert.Equal(new[] { "TRZKONTR", "TRZH", "2", Formatowanie.DajWartosc(150m), Formatowanie.DajWartosc(150m) },
+                    new[] { 0, 3, 4, 5, 6 }.Select(k => lista.Items.Single().SubItems[k].Text));
             }
         }
 
