@@ -121,7 +121,7 @@ create table if not exists prefiks (
     przelicznik     numeric(12,4) not null default 1
 );
 
--- art_katalog_id: numer artykułu w katalogu online dostawcy; bez_gtu: null, gdy nie określono.
+-- art_katalog_id: numer artykułu w katalogu online dostawcy; bez_gtu: null, gdy nie określono; regeneracja: artykuł regenerowany.
 create table if not exists artykul (
     art_id          serial primary key,
     prefiks         varchar(10) not null,
@@ -160,7 +160,8 @@ create table if not exists artykul (
     art_katalog_id  int,
     kod_gtu         varchar(10),
     bez_gtu         boolean,
-    mpp             boolean not null default false
+    mpp             boolean not null default false,
+    regeneracja     boolean not null default false
 );
 
 -- Stan artykułu w magazynie.
@@ -202,7 +203,9 @@ create table if not exists dokument_sp (
     uwagi           text
 );
 
--- Dokument magazynowy; rodzaj: 'Z' PZ, 'W' WZ, 'M' MM, '(' przyjęcie komisowe.
+-- Dokument magazynowy; rodzaj: 'Z' PZ, 'W' WZ, 'M' MM, '(' przyjęcie komisowe, 'D' WzD (towar z PZ
+-- odłożony dla odbiorcy), 'B' brak (towar z PZ odłożony na brak odbiorcy), 'R' RZ (rezerwacja).
+-- MM: nr_magazynu źródłowy, nr_magazynu_docelowego, dokmag_wz_id: WZ, dla której przesunięto towar.
 create table if not exists dokument_mag (
     dokmag_id       serial primary key,
     rodzaj          char(1) not null,
@@ -212,9 +215,13 @@ create table if not exists dokument_mag (
     data_wystawienia timestamp not null,
     uzyt_id         int references uzytkownik,
     doksp_id        int references dokument_sp,
-    uwagi           text
+    uwagi           text,
+    nr_magazynu_docelowego int references magazyn,
+    dokmag_wz_id    int references dokument_mag,
+    data_skanowania timestamp
 );
 
+-- data_skanowania, uzyt_id_skanowania: wydanie pozycji WZ zeskanowane w magazynie; komis 'T': wydana ze stanu komisowego.
 create table if not exists pozycja (
     poz_id          serial primary key,
     dokmag_id       int not null references dokument_mag,
@@ -224,7 +231,10 @@ create table if not exists pozycja (
     cena            numeric(12,2) not null default 0,
     cena_zakupu     numeric(12,2),
     rabat           numeric(5,2) not null default 0,
-    nr_stawki_vat   int references s_stawka_vat
+    nr_stawki_vat   int references s_stawka_vat,
+    data_skanowania timestamp,
+    uzyt_id_skanowania int references uzytkownik,
+    komis           char(1) not null default 'N'
 );
 
 create table if not exists splata (
@@ -275,4 +285,46 @@ create table if not exists dostawca_online_ws (
     dostawca_id     int not null references dostawca_online,
     adres           varchar(200) not null,
     aktywny         boolean not null default false
+);
+
+-- Magazyn
+-- Stan artykułu w magazynie zapisany na początek bieżącego dnia (raport stanów, moment "początek dnia").
+create table if not exists stan_magazynu_poczatek_dnia (
+    art_id          int not null references artykul,
+    nr_magazynu     int not null references magazyn,
+    stan_calkowity  numeric(12,3),
+    stan_depozytow  numeric(12,3),
+    stan_wz         numeric(12,3),
+    stan_pzw        numeric(12,3),
+    towar_kaucjowany char(1),
+    wartosc_kaucji  numeric(12,2),
+    cena_zakupu_netto_pln numeric(12,2),
+    cena_zbytu_netto numeric(12,2),
+    waluta_zbytu    varchar(5),
+    cena_zbytu_netto_pln numeric(12,2),
+    stawka_vat      numeric(5,2),
+    jednostka_miary varchar(10),
+    grupa_rabatowa  varchar(50),
+    id_grupy_rabatowej int,
+    lokalizacja     varchar(30),
+    nr_hbase        varchar(40),
+    waluta_ceny_bazowej varchar(5),
+    stan_minimalny  numeric(12,3),
+    stan_maksymalny numeric(12,3),
+    data_pierwszej_aktualizacji date,
+    menedzer_produktu varchar(100),
+    waga            numeric(12,3),
+    cena_detal_mp_pln numeric(12,2),
+    primary key (art_id, nr_magazynu)
+);
+
+-- Kod kreskowy zeskanowany przy liczeniu remanentu; kontr_id: brygada licząca; status: kod błędu
+-- skanowania (-1 poprawny).
+create table if not exists remanent_skan (
+    skan_id         serial primary key,
+    kod_kreskowy    varchar(40) not null,
+    art_id          int references artykul,
+    kontr_id        int references kontrahent,
+    status          int not null,
+    data            timestamp not null default now()
 );

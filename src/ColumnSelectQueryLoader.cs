@@ -207,6 +207,10 @@ namespace SelroTro.Raporty
                         query.SelectedColumnsQueriesForMainSelect += "t.stan_minimalny,";
                         query.SelectedColumnsQueriesForInnerSelect += selectQueryForInnerSelect + ",";
                         break;
+                    case "Stan_Maksymalny":
+                        query.SelectedColumnsQueriesForMainSelect += "t.stan_maksymalny,";
+                        query.SelectedColumnsQueriesForInnerSelect += selectQueryForInnerSelect + ",";
+                        break;
                     case "Ilosc_W_Opakowaniu":
                         query.SelectedColumnsQueriesForMainSelect += "t.ilosc_w_opakowaniu,";
                         query.SelectedColumnsQueriesForInnerSelect += selectQueryForInnerSelect + ",";
@@ -280,8 +284,7 @@ namespace SelroTro.Raporty
                         query.SelectedColumnsQueriesForMainSelect += "t.automatyczne_wzd,";
                         query.SelectedColumnsQueriesForInnerSelect += selectQueryForInnerSelect + ",";
                         break;
-                    // Only names with a case above are accepted. Any other selected name throws,
-                    // even if a column loader offers it.
+                    // Only names with a case above are accepted. Any other selected name throws.
                     default:
                         throw new ArgumentException("selectedColumnName");
                 }

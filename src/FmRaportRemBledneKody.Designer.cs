@@ -64,16 +64,16 @@ namespace SelroTro.Raporty
                 wiersz.Tag = idtowaru;
                 wiersz.SubItems[1].Text = dataStatusu;
                 wiersz.SubItems[2].Text = dataZerowaniaStanu;
-                wiersz.SubItems[3].Text = godzinaStatusu;
-                wiersz.SubItems[4].Text = nazwaTowaru;
+                wiersz.SubItems[3].Text = nazwaTowaru;
+                wiersz.SubItems[4].Text = godzinaStatusu;
                 wiersz.SubItems[5].Text = opisBledu;
                 wiersz.SubItems[6].Text = kontrahentBrygada;
 
                 nowyWiersz[0] = kodKreskowy;
                 nowyWiersz[1] = dataStatusu;
                 nowyWiersz[2] = dataZerowaniaStanu;
-                nowyWiersz[3] = godzinaStatusu;
-                nowyWiersz[4] = nazwaTowaru;
+                nowyWiersz[3] = nazwaTowaru;
+                nowyWiersz[4] = godzinaStatusu;
                 nowyWiersz[5] = opisBledu;
                 nowyWiersz[6] = kontrahentBrygada;
                 _dtEksport.Rows.Add(nowyWiersz);

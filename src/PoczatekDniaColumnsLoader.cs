@@ -18,17 +18,17 @@ namespace SelroTro.Raporty
             columns.Add("Stan_Calkowity", "stan_calkowity");
             columns.Add("Stan_Depozytow", "stan_depozytow");
             columns.Add("Stan_Wz", "stan_wz");
-            columns.Add("Towar_Kaucjowany", "towar_kaucjowany");
+            columns.Add("Towar_Kaucjowany", "towar_kaucjowany TowarKaucjowany");
             columns.Add("Wartosc_Kaucji", "wartosc_kaucji");
             columns.Add("Cena_Zakupu_Netto_Pln", "cena_zakupu_netto_pln");
             columns.Add("Cena_Zbytu_Netto", "cena_zbytu_netto");
             columns.Add("Waluta_Zbytu", "waluta_zbytu");
             columns.Add("Cena_Zbytu_Netto_Pln", "cena_zbytu_netto_pln");
-            columns.Add("Stawka_Vat", "stawka_vat");
-            columns.Add("Jednostka_Miary", "jednostka_miary");
-            columns.Add("Grupa_Rabatowa", "grupa_rabatowa");
+            columns.Add("Stawka_Vat", "stawka_vat StawkaVat");
+            columns.Add("Jednostka_Miary", "jednostka_miary JednostkaMiary");
+            columns.Add("Grupa_Rabatowa", "grupa_rabatowa GrupaRabatowa");
             columns.Add("Id_Grupy_Rabatowej", "id_grupy_rabatowej");
-            columns.Add("Dostawca_Wiodacy", "a.dostawca_wiodacy");
+            columns.Add("Dostawca_Wiodacy", "a.dostawca_wiodacy DostawcaWiodacy");
             columns.Add("Producent", "a.producent");
             columns.Add("Lokalizacja", "lokalizacja");
             // Semicolons become commas, and line breaks and '|' become spaces. This keeps free
@@ -53,7 +53,7 @@ namespace SelroTro.Raporty
             columns.Add("Aktywny", "a.aktywny");
             columns.Add("Bank_Zastawu", "a.bank_zastawu");
             columns.Add("Taryfa_Celna", "a.taryfa_celna");
-            columns.Add("Menedzer_Produktu", "menedzer_produktu");
+            columns.Add("Menedzer_Produktu", "menedzer_produktu MenadzerProduktu");
             columns.Add("Wyprzedaz", "a.wyprzedaz");
             columns.Add("Waga", "sm.waga");
             // This yields null when the article has no replacement.

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using SelroTro.MotoCls;
 using SelroTro.MotoDB;
 using SelroTro.MotoDB.Reports.ProductGroupSales.Models.Enums;
@@ -8,6 +9,7 @@ using SelroTro.Ogolne.Enums;
 using SelroTro.Ogolne.Models.Reports;
 using ProfiBiznesRynkowy.Dostawy.DTO;
 using ProfiBiznesRynkowy.Dostawy.Queries.Queries;
+using SelroTro.Raporty;
 
 namespace SelroTro.Zwrotnica
 {
@@ -70,27 +72,91 @@ namespace SelroTro.Zwrotnica
 
         public string[] GenerateStockReport(DepotStockReportQuery query)
         {
-            throw new NotImplementedException();
+            bool poczatekDnia = query.TimeStockReport == TimeStockReport.DayBegining;
+            bool komisowy = query.StockingType.HasFlag(StockingType.OmitCommissionStockWhenZero);
+            bool kupiony = query.StockingType.HasFlag(StockingType.OmitAdditionalStockWhenZero);
+            Dictionary<string, string> fragmenty = MomentStanuMagazynoweColumnLoaderFactory.CreateLoader((int)query.TimeStockReport).LoadColumns();
+
+            string stanKomisowy = poczatekDnia
+                ? "coalesce(sm.stan_pzw, 0)"
+                : "(select coalesce(sum(p.ilosc_na_stanie), 0) from pozycja p join dokument_mag d on d.dokmag_id = p.dokmag_id where d.rodzaj = '(' and d.nr_magazynu = @p0 and p.art_id = a.art_id)";
+            string stan = komisowy && kupiony ? fragmenty["Stan_Calkowity"]
+                : komisowy ? stanKomisowy
+                : fragmenty["Stan_Calkowity"] + " - " + stanKomisowy;
+            fragmenty["Stan_Calkowity"] = stan + " stan_calkowity";
+
+            QueriesForSelects kolumny = new ColumnSelectQueryLoader(komisowy, kupiony, (int)query.TimeStockReport)
+                .WczytajListe(query.SelectedColumns.ToList(), fragmenty);
+            string sql = "select " + kolumny.SelectedColumnsQueriesForMainSelect.TrimEnd(' ', ',')
+                + " from (select " + kolumny.SelectedColumnsQueriesForInnerSelect + "a.art_id, a.prefiks kolejnosc_prefiks, a.indeks kolejnosc_indeks from artykul a "
+                + (poczatekDnia ? "left join stan_magazynu_poczatek_dnia sm on sm.art_id = a.art_id and sm.nr_magazynu = @p0"
+                                : "left join artykul_magazyn m on m.art_id = a.art_id and m.nr_magazynu = @p0")
+                + " where (@p1::text[] is null or a.prefiks = any(@p1)) and (not @p2 or coalesce(" + stan + ", 0) <> 0)"
+                + " and (@p3 and a.aktywny = 'T' or @p4 and a.aktywny = 'N') and (@p5 = -1 or coalesce(" + stan + ", 0) <= @p5)) t"
+                + " order by t.kolejnosc_prefiks, t.kolejnosc_indeks";
+
+            DataTable dt = ZWBaza.ZwrocTabele(sql, query.DepotId, ListaPrefiksow(query.Prefixes), query.HasNonZeroStockLevels,
+                query.GoodsAvailability.HasFlag(GoodsAvailability.Active), query.GoodsAvailability.HasFlag(GoodsAvailability.Inactive), query.TotalStockFrom);
+            return Wiersze(dt, poczatekDnia ? "|" : string.Empty);
         }
 
         public DataTable RaportMagazynPodsumowanie(string prefiksy, int magazynId, bool tylkoNiezerowe)
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele(
+                "select sum(m.stan_calkowity * m.cena_zakupu_srednia) srednia_cena, sum(m.stan_calkowity) stancalkowity " +
+                "from artykul_magazyn m join artykul a on a.art_id = m.art_id " +
+                "where m.nr_magazynu = @p0 and (@p1::text[] is null or a.prefiks = any(@p1)) and (not @p2 or m.stan_calkowity <> 0)",
+                magazynId, ListaPrefiksow(prefiksy), tylkoNiezerowe);
         }
 
         public string[] DajDaneDoRaportuDokumentowMM(DateTime dataOd, DateTime dataDo, int magazynId, int magazynZrodlowyId, int kontrId)
         {
-            throw new NotImplementedException();
+            return Wiersze(ZWBaza.ZwrocTabele(
+                "select d.numer, d.data_wystawienia, w.numer, k.skrot, a.prefiks, a.indeks, p.ilosc, coalesce(p.cena_zakupu, 0), d.dokmag_id " +
+                "from dokument_mag d join pozycja p on p.dokmag_id = d.dokmag_id join artykul a on a.art_id = p.art_id " +
+                "left join dokument_mag w on w.dokmag_id = d.dokmag_wz_id left join kontrahent k on k.kontr_id = w.kontr_id " +
+                "where d.rodzaj = 'M' and d.data_wystawienia::date between @p0::date and @p1::date and (@p2 = @p5 or d.nr_magazynu_docelowego = @p2) " +
+                "and (@p3 = @p5 or d.nr_magazynu = @p3) and (@p4 = @p5 or w.kontr_id = @p4) " +
+                "order by d.numer, a.prefiks, a.indeks",
+                dataOd, dataDo, magazynId, magazynZrodlowyId, kontrId, int.MinValue));
         }
 
         public string[] ZwrocRemanentBledneKodyKreskowe()
         {
-            throw new NotImplementedException();
+            return Wiersze(ZWBaza.ZwrocTabele(
+                "select coalesce(r.art_id, 0), r.kontr_id, r.kod_kreskowy, k.skrot, a.nazwa, r.status, a.prefiks, a.indeks, r.data " +
+                "from remanent_skan r left join artykul a on a.art_id = r.art_id left join kontrahent k on k.kontr_id = r.kontr_id " +
+                "where r.status <> -1 order by r.data"));
         }
 
         public DataTable RaportWydanieTowaru(DateTime dataOd, DateTime dataDo, int uzytId, int filiaId)
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele(
+                "select a.prefiks \"Prefiks\", a.indeks \"Indeks\", p.ilosc::int \"Ilość\", d.numer \"Numer Wz\", k.skrot \"Skrót Kontr\", " +
+                "d.data_wystawienia \"Data Utworzenia Wz\", case when p.data_skanowania is null then 'N' else 'T' end \"Status skanowania\", " +
+                "d.data_skanowania \"Data i godzina skanowania Wz\", p.data_skanowania \"Data i godzina skanowania pozycji\", " +
+                "u.nazwisko_imie \"Użytkownik\", m.lokalizacja \"Lokalizacja\", p.komis \"Komis\" " +
+                "from pozycja p join dokument_mag d on d.dokmag_id = p.dokmag_id join artykul a on a.art_id = p.art_id " +
+                "join magazyn g on g.nr_magazynu = d.nr_magazynu left join kontrahent k on k.kontr_id = d.kontr_id " +
+                "left join uzytkownik u on u.uzyt_id = p.uzyt_id_skanowania " +
+                "left join artykul_magazyn m on m.art_id = p.art_id and m.nr_magazynu = d.nr_magazynu " +
+                "where d.rodzaj = 'W' and d.data_wystawienia::date between @p0::date and @p1::date " +
+                "and (@p2 = -1 or p.uzyt_id_skanowania = @p2) and (@p3 = -1 or g.filia_id = @p3) " +
+                "order by d.data_wystawienia, d.numer, a.prefiks, a.indeks",
+                dataOd, dataDo, uzytId, filiaId);
+        }
+
+        /// <summary>
+        /// Prefiksy w postaci 'A','B' jako tablica; pusty tekst daje null (wszystkie prefiksy).
+        /// </summary>
+        private static string[] ListaPrefiksow(string prefiksy)
+        {
+            return string.IsNullOrEmpty(prefiksy) ? null : prefiksy.Split(',').Select(p => p.Trim().Trim('\'')).ToArray();
+        }
+
+        private static string[] Wiersze(DataTable dt, string koniec = "")
+        {
+            return dt.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray) + koniec).ToArray();
         }
 
         public DataTable ZwrocWierzytelnosciZestawienieRaport(int kontrId, int[] filie, bool tylkoAktywni, int opiekunId)
