@@ -209,6 +209,7 @@ create table if not exists dokument_sp (
 
 -- Dokument magazynowy; rodzaj: 'Z' PZ, 'W' WZ, 'M' MM, '(' przyjęcie komisowe, 'D' WzD (towar z PZ
 -- odłożony dla odbiorcy), 'B' brak (towar z PZ odłożony na brak odbiorcy), 'R' RZ (rezerwacja).
+-- docelowo: akcja docelowa WZ (także jej pozycji): 'F' na fakturę, 'G' na przymiarkę, 'N' nieokreślona.
 -- MM: nr_magazynu źródłowy, nr_magazynu_docelowego, dokmag_wz_id: WZ, dla której przesunięto towar.
 create table if not exists dokument_mag (
     dokmag_id       serial primary key,
@@ -220,6 +221,7 @@ create table if not exists dokument_mag (
     uzyt_id         int references uzytkownik,
     doksp_id        int references dokument_sp,
     uwagi           text,
+    docelowo        char(1) not null default 'N',
     nr_magazynu_docelowego int references magazyn,
     dokmag_wz_id    int references dokument_mag,
     data_skanowania timestamp
@@ -236,6 +238,7 @@ create table if not exists pozycja (
     cena_zakupu     numeric(12,2),
     rabat           numeric(5,2) not null default 0,
     nr_stawki_vat   int references s_stawka_vat,
+    docelowo        char(1) not null default 'N',
     data_skanowania timestamp,
     uzyt_id_skanowania int references uzytkownik,
     komis           char(1) not null default 'N'
@@ -289,6 +292,21 @@ create table if not exists dostawca_online_ws (
     dostawca_id     int not null references dostawca_online,
     adres           varchar(200) not null,
     aktywny         boolean not null default false
+);
+
+-- Dokumenty wg tras
+-- dni_dostaw: dni tygodnia jako bity, 1 poniedziałek, 2 wtorek, 4 środa, ... 64 niedziela.
+create table if not exists dostawa (
+    dostawa_id      serial primary key,
+    nazwa           varchar(50) not null,
+    dni_dostaw      int not null default 0
+);
+
+-- Trasy obsługiwane przez dostawę.
+create table if not exists dostawa_trasa (
+    dostawa_id      int not null references dostawa,
+    trasa_id        int not null references trasa,
+    primary key (dostawa_id, trasa_id)
 );
 
 -- Magazyn
