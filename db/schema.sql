@@ -78,9 +78,11 @@ create table if not exists s_jednostka_miary (
     oznaczenie      varchar(10) not null
 );
 
+-- rodzaj: 1 grupa rabatowa sprzedaży, 2 zakupu.
 create table if not exists grupa_rabatowa (
     gr_id           serial primary key,
-    nazwa_grupy     varchar(50) not null
+    nazwa_grupy     varchar(50) not null,
+    rodzaj          smallint not null default 1
 );
 
 -- do_rozliczen: sposób używany przy spłatach należności i zobowiązań.
@@ -111,7 +113,8 @@ create table if not exists kontrahent (
     sposob_platnosci_id int references s_sposob_platnosci,
     filia_id        int references filia,
     adres           varchar(200),
-    email           varchar(100)
+    email           varchar(100),
+    nr_profilu_rabat int
 );
 
 -- przelicznik: mnożnik ceny zbytu w walucie innej niż domyślna.
@@ -160,7 +163,9 @@ create table if not exists artykul (
     art_katalog_id  int,
     kod_gtu         varchar(10),
     bez_gtu         boolean,
-    mpp             boolean not null default false
+    mpp             boolean not null default false,
+    usluga          boolean not null default false,
+    regeneracja     boolean not null default false
 );
 
 -- Stan artykułu w magazynie.
@@ -212,7 +217,11 @@ create table if not exists dokument_mag (
     data_wystawienia timestamp not null,
     uzyt_id         int references uzytkownik,
     doksp_id        int references dokument_sp,
-    uwagi           text
+    uwagi           text,
+    nr_faktury_dostawcy varchar(40),
+    data_zakupu     date,
+    nr_waluty       int references waluta,
+    kurs            numeric(12,4) not null default 1
 );
 
 create table if not exists pozycja (
@@ -275,4 +284,53 @@ create table if not exists dostawca_online_ws (
     dostawca_id     int not null references dostawca_online,
     adres           varchar(200) not null,
     aktywny         boolean not null default false
+);
+
+-- Rabaty: przedziały cenowe i rotacje kształtowania ceny, rabaty kontrahentów i profili rabatowych.
+-- podgrupa_id: grupa, do której przedział należy zamiast gr_id; przedzial_cenowy_id 0 i rot_id 0: rabat na całą grupę.
+create table if not exists przedzial_cenowy (
+    przedzial_cenowy_id serial primary key,
+    gr_id           int not null references grupa_rabatowa,
+    podgrupa_id     int references grupa_rabatowa,
+    rot_id          int not null default 0,
+    cena_od         numeric(12,2) not null,
+    cena_do         numeric(12,2) not null,
+    wartosc_domyslna numeric(5,2) not null default 0
+);
+
+create table if not exists rotacja (
+    rot_id          serial primary key,
+    przedzial_cenowy_id int references przedzial_cenowy,
+    nazwa_rotacji   varchar(50) not null,
+    wartosc_domyslna numeric(5,2) not null default 0
+);
+
+create table if not exists rabat_kontrahenta (
+    kontr_id        int not null references kontrahent,
+    gr_id           int not null references grupa_rabatowa,
+    przedzial_cenowy_id int not null default 0,
+    rot_id          int not null default 0,
+    wartosc         numeric(5,2) not null,
+    primary key (kontr_id, gr_id, przedzial_cenowy_id, rot_id)
+);
+
+create table if not exists rabat_profilu (
+    nr_profilu_rabat int not null,
+    gr_id           int not null references grupa_rabatowa,
+    przedzial_cenowy_id int not null default 0,
+    rot_id          int not null default 0,
+    wartosc         numeric(5,2) not null,
+    primary key (nr_profilu_rabat, gr_id, przedzial_cenowy_id, rot_id)
+);
+
+-- Logowanie do PB; wylogowany: 'T' program zamknięty zwykłym wylogowaniem.
+create table if not exists logowanie (
+    logowanie_id    serial primary key,
+    uzyt_id         int not null references uzytkownik,
+    data            timestamp not null,
+    data_wylogowania timestamp,
+    pc              varchar(50),
+    wersja          varchar(20),
+    wylogowany      char(1) not null default 'N',
+    system_operacyjny varchar(100)
 );

@@ -229,7 +229,7 @@ namespace SelroTro.Raporty
                         }
 
                         var r = rotations.FirstOrDefault(x => x.PriceIntervalId == priceInterval.ID);
-                        if (r != null)
+                        if (r != null && ((priceInterval.SubGroup == 0 && discountGroupId == priceInterval.DiscoutGroup) || discountGroupId == priceInterval.SubGroup))
                         {
                             var dscw = new DiscountGroup
                             {
@@ -357,7 +357,7 @@ namespace SelroTro.Raporty
             // one Add to discountGroupsWithPriceInerval, in the same order, or values land under
             // the wrong header.
             var discount = discountGroupsWithPriceInerval[i - 2];
-            var foundContractorDiscount = contractorDiscounts.FirstOrDefault(c => c.ContractorId == contractor.ContractorId && c.DiscountGroupId == discount.DiscountGroupId && c.PriceIntervalId == discount.PriceIntervalId);
+            var foundContractorDiscount = contractorDiscounts.FirstOrDefault(c => c.ContractorId == contractor.ContractorId && c.DiscountGroupId == discount.DiscountGroupId && c.PriceIntervalId == discount.PriceIntervalId && c.RotationId == discount.RotationId);
             if (foundContractorDiscount != null)
                 lvi.SubItems[i].Text = foundContractorDiscount.Value.ToString();
             else
@@ -452,7 +452,7 @@ namespace SelroTro.Raporty
             public int RotationId { get; set; }
         }
         /// <summary>
-        /// A value set for one contractor, matched by contractor, group and price interval.
+        /// A value set for one contractor, matched by contractor, group, price interval and rotation.
         /// </summary>
         internal class ContractorDiscount
         {

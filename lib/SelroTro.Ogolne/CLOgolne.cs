@@ -18,7 +18,7 @@ namespace SelroTro.Ogolne
         public static int WalutaDomyslna { get; } = int.Parse(Ustawienie("WalutaDomyslna", "1"));
         public static bool Komis { get; set; } = bool.Parse(Ustawienie("Komis", "false"));
         public static bool AutomatyczneWzd { get; set; } = bool.Parse(Ustawienie("AutomatyczneWzd", "false"));
-        public static bool KsztaltowanieCenyRabat { get; } = bool.Parse(Ustawienie("KsztaltowanieCenyRabat", "false"));
+        public static bool KsztaltowanieCenyRabat { get; set; } = bool.Parse(Ustawienie("KsztaltowanieCenyRabat", "false"));
         public static bool NettoBrutto { get; set; } = bool.Parse(Ustawienie("NettoBrutto", "true"));
         public static ZwrotnicaRodzaj KierunekDane { get; } = (ZwrotnicaRodzaj)Enum.Parse(typeof(ZwrotnicaRodzaj), Ustawienie("KierunekDane", "Brak"));
         public static string SciezkaRaportow { get; } = Ustawienie("SciezkaRaportow", "Raporty");

@@ -11,19 +11,37 @@ namespace SelroTro.Zwrotnica
             throw new NotImplementedException();
         }
 
-        public DataTable ZaladujNazwyWszystkichKontrahentow(int rodzaj)
+        /// <summary>
+        /// typKontrahenta: 0 wszyscy, 1 odbiorcy, 2 dostawcy; aktywny jako T/N.
+        /// </summary>
+        public DataTable ZaladujNazwyWszystkichKontrahentow(int typKontrahenta)
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele(
+                "select skrot, case when aktywny then 'T' else 'N' end aktywny from kontrahent " +
+                "where @p0 = 0 or rodzaj = substr('OD', @p0, 1) order by skrot", typKontrahenta);
         }
 
         public DataTable ReturnContractorDiscountProfile(bool onlyActive)
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele(
+                "select kontr_id, skrot, nr_profilu_rabat, case when aktywny then 'T' else 'N' end aktywny from kontrahent " +
+                "where aktywny or not @p0 order by skrot", onlyActive);
         }
 
+        /// <summary>
+        /// Dane kontrahentów opiekuna obslugaId (0: wszystkich); dostawców tylko dla administratora.
+        /// </summary>
         public DataTable EksportKontrahentow(bool tylkoAktywni, int obslugaId, bool admin)
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele(
+                "select k.skrot \"Skrót\", k.nazwa \"Nazwa\", k.fiks \"FIKS\", k.nip \"NIP\", k.adres \"Adres\", k.email \"E-mail\", " +
+                "case k.rodzaj when 'D' then 'Dostawca' else 'Odbiorca' end \"Rodzaj\", t.kod \"Trasa\", s.nazwa \"Sposób płatności\", " +
+                "u.nazwisko_imie \"Opiekun\", f.skrot \"Filia\", case when k.aktywny then 'T' else 'N' end \"Aktywny\" " +
+                "from kontrahent k left join trasa t on t.trasa_id = k.trasa_id " +
+                "left join s_sposob_platnosci s on s.sposob_platnosci_id = k.sposob_platnosci_id " +
+                "left join uzytkownik u on u.uzyt_id = k.nr_obslugi left join filia f on f.filia_id = k.filia_id " +
+                "where (k.aktywny or not @p0) and (@p1 = 0 or k.nr_obslugi = @p1) and (@p2 or k.rodzaj = 'O') order by k.skrot",
+                tylkoAktywni, obslugaId, admin);
         }
 
         public DataRow ZaladujKontrahenta(int kontrId)

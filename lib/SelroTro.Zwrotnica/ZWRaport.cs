@@ -128,29 +128,90 @@ namespace SelroTro.Zwrotnica
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// Rabaty na grupy (bez przedziałów cenowych): tryb R własny kontrahenta, P z jego profilu rabatowego.
+        /// </summary>
         public DataTable RaportRabaty()
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele(
+                "select k.skrot, g.nazwa_grupy nazwa, 'R' tryb, r.wartosc from rabat_kontrahenta r " +
+                "join kontrahent k on k.kontr_id = r.kontr_id join grupa_rabatowa g on g.gr_id = r.gr_id " +
+                "where r.przedzial_cenowy_id = 0 and r.rot_id = 0 " +
+                "union all select k.skrot, g.nazwa_grupy, 'P', r.wartosc from rabat_profilu r " +
+                "join kontrahent k on k.nr_profilu_rabat = r.nr_profilu_rabat join grupa_rabatowa g on g.gr_id = r.gr_id " +
+                "where r.przedzial_cenowy_id = 0 and r.rot_id = 0");
         }
 
         public DataTable RaportRabatyKsztaltowanie()
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele("select kontr_id, gr_id, przedzial_cenowy_id, rot_id, wartosc::int rabat_procentowy from rabat_kontrahenta");
         }
 
+        /// <summary>
+        /// Wartości profili rabatowych; w kolumnie stored lista JSON {Value, ProfileId}.
+        /// </summary>
         public DataTable RaportRabatyKsztaltowanieSlowniki()
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele(
+                "select gr_id, przedzial_cenowy_id, rot_id, json_agg(json_build_object('Value', wartosc, 'ProfileId', nr_profilu_rabat))::text stored " +
+                "from rabat_profilu group by gr_id, przedzial_cenowy_id, rot_id");
         }
 
+        /// <summary>
+        /// Każde uprawnienie dla każdego użytkownika; nr_profilu pusty, gdy użytkownik nie ma uprawnienia w filii.
+        /// </summary>
         public DataTable RaportUprawnieniaUzytkownikow(bool tylkoAktywni, int filiaId)
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele(
+                "select p.nr_uprawnienia, u.nazwisko_imie, case when uu.uzyt_id is not null then coalesce(u.nr_profilu, 0) end nr_profilu " +
+                "from uzytkownik u cross join uprawnienie p left join uzytkownik_uprawnienie uu on uu.uzyt_id = u.uzyt_id " +
+                "and uu.nr_uprawnienia = p.nr_uprawnienia and uu.filia_id = @p1 where u.aktywny or not @p0", tylkoAktywni, filiaId);
         }
 
+        /// <summary>
+        /// Zakupy (pozycje PZ) wg artykułu i waluty, z podziałem na dostawców, gdy ich wybrano. Przy faDost wiersz
+        /// z kilku faktur dostawców ma Numer "...", a pod nim wiersze faktur (bez prefiksu); tylkoPodsumowanie
+        /// sumuje do prefiksu. Kolumny Numer i Data zakupu tylko przy faDost, Suma wartości netto PLN przy sumaWPln.
+        /// </summary>
         public DataTable RaportZestawieniZakupow(int[] dostawcy, string prefiksy, DateTime dataOd, DateTime dataDo, int managerUzytId, bool wgDatyZakupu, bool tylkoPodsumowanie, bool bezRegeneracji, bool sumaWPln, bool faDost, bool uslugi)
         {
-            throw new NotImplementedException();
+            DataTable dt = ZWBaza.ZwrocTabele(
+                "with z as (select case when cardinality(@p0) > 0 then k.skrot end dostawca, a.prefiks, " +
+                "case when @p6 then null else a.indeks end indeks, case when @p6 then null else a.nazwa end nazwa, w.symbol waluta, " +
+                "coalesce(d.nr_faktury_dostawcy, d.numer) numer, coalesce(d.data_zakupu, d.data_wystawienia::date) data_zakupu, " +
+                "p.ilosc, p.ilosc * p.cena_zakupu wartosc, p.ilosc * p.cena_zakupu * d.kurs wartosc_pln " +
+                "from pozycja p join dokument_mag d on d.dokmag_id = p.dokmag_id join artykul a on a.art_id = p.art_id " +
+                "join kontrahent k on k.kontr_id = d.kontr_id left join waluta w on w.nr_waluty = coalesce(d.nr_waluty, @p11) " +
+                "where d.rodzaj = 'Z' and (cardinality(@p0) = 0 or d.kontr_id = any(@p0)) " +
+                "and (@p1 = '' or a.prefiks = any(string_to_array(replace(@p1, '''', ''), ','))) " +
+                "and case when @p5 then coalesce(d.data_zakupu, d.data_wystawienia::date) else d.data_wystawienia::date end between @p2::date and @p3::date " +
+                "and (@p4 = 0 or a.manager_uzyt_id = @p4) and not (@p7 and a.regeneracja) and (a.usluga or not @p10)), " +
+                "f as (select dostawca, prefiks, indeks, nazwa, waluta, numer, data_zakupu, sum(ilosc) ilosc, sum(wartosc) wartosc, " +
+                "sum(wartosc_pln) wartosc_pln, count(*) over (partition by dostawca, prefiks, indeks, nazwa, waluta) faktur " +
+                "from z group by dostawca, prefiks, indeks, nazwa, waluta, numer, data_zakupu), " +
+                "r as (select dostawca, prefiks, indeks, nazwa, waluta, case when count(*) = 1 then min(numer) else '...' end numer, " +
+                "case when count(*) = 1 then min(data_zakupu) end data_zakupu, sum(ilosc) ilosc, sum(wartosc) wartosc, " +
+                "sum(wartosc_pln) wartosc_pln, prefiks k_prefiks, indeks k_indeks, 0 poziom from f group by dostawca, prefiks, indeks, nazwa, waluta " +
+                "union all select dostawca, null, null, null, waluta, numer, data_zakupu, ilosc, wartosc, wartosc_pln, prefiks, indeks, 1 " +
+                "from f where @p9 and faktur > 1) " +
+                "select dostawca \"Dostawca\", prefiks \"Prefiks\", indeks \"Indeks\", nazwa \"Nazwa\", numer \"Numer\", " +
+                "to_char(data_zakupu, 'YYYY-MM-DD') \"Data zakupu\", ilosc \"Ilosc\", waluta \"Waluta\", wartosc \"Wartość netto\", " +
+                "wartosc_pln \"Suma wartości netto PLN\" from r order by dostawca, k_prefiks, k_indeks, waluta, poziom, data_zakupu, numer",
+                dostawcy, prefiksy, dataOd, dataDo, managerUzytId, wgDatyZakupu, tylkoPodsumowanie, bezRegeneracji, sumaWPln, faDost, uslugi,
+                Ogolne.CLOgolne.WalutaDomyslna);
+            if (!faDost)
+            {
+                dt.Columns.Remove("Numer");
+                dt.Columns.Remove("Data zakupu");
+            }
+            if (tylkoPodsumowanie)
+            {
+                dt.Columns.Remove("Indeks");
+                dt.Columns.Remove("Nazwa");
+            }
+            if (!sumaWPln)
+                dt.Columns.Remove("Suma wartości netto PLN");
+            return dt;
         }
 
         public DataTable RaportKodyGTUNaDokumentach(DateTime dataOd, DateTime dataDo, char rodzajDokumentu)

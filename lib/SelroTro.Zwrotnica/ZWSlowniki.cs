@@ -1,29 +1,40 @@
 using System;
 using System.Data;
+using System.Linq;
 using SelroTro.MotoCls;
 
 namespace SelroTro.Zwrotnica
 {
     public class ZWSlowniki
     {
+        /// <summary>
+        /// Grupy rabatowe danego rodzaju (1 sprzedaży, 2 zakupu) jako "gr_id|nazwa_grupy", wg nazwy.
+        /// </summary>
         public string[] ZwrocGrupyRabatowe(int rodzaj)
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele("select gr_id || '|' || nazwa_grupy from grupa_rabatowa where rodzaj = @p0 order by nazwa_grupy", rodzaj)
+                .Rows.Cast<DataRow>().Select(dr => dr[0].ToString()).ToArray();
         }
 
         public DataTable ZwrocGrupyRabatoweKsztaltowanieCeny()
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele("select gr_id, nazwa_grupy from grupa_rabatowa where rodzaj = 1 order by nazwa_grupy");
         }
 
+        /// <summary>
+        /// W kolumnie data przedział zapisany w JSON (DiscoutGroup, SubGroup, Rotation, PriceTO, PriceFrom, DefaultValue).
+        /// </summary>
         public DataTable ZwrocPrzedzialyCenoweKsztaltowanieCeny()
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele(
+                "select przedzial_cenowy_id, json_build_object('DiscoutGroup', gr_id, 'SubGroup', coalesce(podgrupa_id, 0), " +
+                "'Rotation', rot_id, 'PriceTO', cena_do, 'PriceFrom', cena_od, 'DefaultValue', wartosc_domyslna)::text as data " +
+                "from przedzial_cenowy order by przedzial_cenowy_id");
         }
 
         public DataTable ZwrocRotacjeKsztaltowanieCeny()
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele("select przedzial_cenowy_id, rot_id, nazwa_rotacji, wartosc_domyslna from rotacja order by rot_id");
         }
 
         public GTUKod[] GetArticleGTU()

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using SelroTro.Ogolne.Models;
 
 namespace SelroTro.Zwrotnica
@@ -9,7 +10,9 @@ namespace SelroTro.Zwrotnica
     {
         public IEnumerable<Permission> QueryPermissions()
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele("select nr_uprawnienia, kod, opis from uprawnienie order by kod").Rows.Cast<DataRow>()
+                .Select(dr => new Permission { Number = dr["nr_uprawnienia"].ToString(), Code = dr["kod"].ToString(), Description = dr["opis"].ToString() })
+                .ToList();
         }
     }
 }
