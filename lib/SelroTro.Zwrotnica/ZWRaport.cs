@@ -179,7 +179,7 @@ namespace SelroTro.Zwrotnica
                 "with z as (select case when cardinality(@p0) > 0 then k.skrot end dostawca, a.prefiks, " +
                 "case when @p6 then null else a.indeks end indeks, case when @p6 then null else a.nazwa end nazwa, w.symbol waluta, " +
                 "coalesce(d.nr_faktury_dostawcy, d.numer) numer, coalesce(d.data_zakupu, d.data_wystawienia::date) data_zakupu, " +
-                "p.ilosc, p.ilosc * p.cena_zakupu wartosc, p.ilosc * p.cena_zakupu * d.kurs wartosc_pln " +
+                "p.ilosc, round(p.ilosc * p.cena_zakupu, 2) wartosc, round(p.ilosc * p.cena_zakupu * d.kurs, 2) wartosc_pln " +
                 "from pozycja p join dokument_mag d on d.dokmag_id = p.dokmag_id join artykul a on a.art_id = p.art_id " +
                 "join kontrahent k on k.kontr_id = d.kontr_id left join waluta w on w.nr_waluty = coalesce(d.nr_waluty, @p11) " +
                 "where d.rodzaj = 'Z' and (cardinality(@p0) = 0 or d.kontr_id = any(@p0)) " +
@@ -194,9 +194,9 @@ namespace SelroTro.Zwrotnica
                 "sum(wartosc_pln) wartosc_pln, prefiks k_prefiks, indeks k_indeks, 0 poziom from f group by dostawca, prefiks, indeks, nazwa, waluta " +
                 "union all select dostawca, null, null, null, waluta, numer, data_zakupu, ilosc, wartosc, wartosc_pln, prefiks, indeks, 1 " +
                 "from f where @p9 and faktur > 1) " +
-                "select dostawca \"Dostawca\", prefiks \"Prefiks\", indeks \"Indeks\", nazwa \"Nazwa\", numer \"Numer\", " +
-                "to_char(data_zakupu, 'YYYY-MM-DD') \"Data zakupu\", ilosc \"Ilosc\", waluta \"Waluta\", wartosc \"Wartość netto\", " +
-                "wartosc_pln \"Suma wartości netto PLN\" from r order by dostawca, k_prefiks, k_indeks, waluta, poziom, data_zakupu, numer",
+                "select prefiks \"Prefiks\", indeks \"Indeks\", nazwa \"Nazwa\", numer \"Numer\", to_char(data_zakupu, 'YYYY-MM-DD') \"Data zakupu\", " +
+                "ilosc \"Ilosc\", waluta \"Waluta\", wartosc \"Wartość netto\", wartosc_pln \"Suma wartości netto PLN\", dostawca \"Dostawca\" " +
+                "from r order by dostawca, k_prefiks, k_indeks, waluta, poziom, data_zakupu, numer",
                 dostawcy, prefiksy, dataOd, dataDo, managerUzytId, wgDatyZakupu, tylkoPodsumowanie, bezRegeneracji, sumaWPln, faDost, uslugi,
                 Ogolne.CLOgolne.WalutaDomyslna);
             if (!faDost)
