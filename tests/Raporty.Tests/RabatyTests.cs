@@ -211,6 +211,9 @@ namespace Raporty.Tests
                 var podsumowanie = raport(od, 0, false, true, false, false, false);
                 Assert.False(podsumowanie.Columns.Contains("Indeks") || podsumowanie.Columns.Contains("Numer"));
                 Assert.Equal(new[] { "TRU", "TRZ", "TRZ" }, podsumowanie.Rows.Cast<DataRow>().Select(r => (string)r["Prefiks"]));
+                var csv = (System.Collections.Generic.List<string>)typeof(FmZestawienieZakupow).GetMethod("Daj_Dane_Dla_CSV", Prywatne)
+                    .Invoke(new FmZestawienieZakupow(), new object[] { podsumowanie });
+                Assert.Equal(new[] { "Prefiks;Ilosc;Waluta;Wartość netto;Dostawca;", string.Format("TRU;1;TEU;{0:### ### ##0.00};;", 7m) }, csv.Take(2));
             }
         }
 
