@@ -10,17 +10,13 @@ using SelroTro.Ogolne;
 using SelroTro.Raporty;
 using SelroTro.Zwrotnica;
 using Xunit;
+using static Raporty.Tests.WynikRaportuTests;
 
 namespace Raporty.Tests
 {
     public class RabatyTests
     {
         private const BindingFlags Prywatne = BindingFlags.Instance | BindingFlags.NonPublic;
-
-        private static T Pole<T>(object formatka, string nazwa)
-        {
-            return (T)formatka.GetType().GetField(nazwa, Prywatne).GetValue(formatka);
-        }
 
         private static void Kliknij(object formatka, string metoda)
         {
