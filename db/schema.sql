@@ -97,7 +97,8 @@ create table if not exists trasa (
     nazwa           varchar(100)
 );
 
--- rodzaj: 'O' odbiorca, 'D' dostawca; nr_obslugi: opiekun (uzytkownik).
+-- rodzaj: 'O' odbiorca, 'D' dostawca; nr_obslugi: opiekun (uzytkownik);
+-- pochodzenie: 'K' krajowy, 'U' unijny, 'N' spoza Unii.
 create table if not exists kontrahent (
     kontr_id        serial primary key,
     skrot           varchar(30) not null,
@@ -111,7 +112,8 @@ create table if not exists kontrahent (
     sposob_platnosci_id int references s_sposob_platnosci,
     filia_id        int references filia,
     adres           varchar(200),
-    email           varchar(100)
+    email           varchar(100),
+    pochodzenie     char(1) not null default 'K'
 );
 
 -- przelicznik: mnożnik ceny zbytu w walucie innej niż domyślna.
@@ -184,7 +186,9 @@ create table if not exists artykul_kodkreskowy (
     typ             varchar(5) not null
 );
 
--- Dokument sprzedaży; rodzaj: 'F' faktura, 'P' paragon, 'K' korekta.
+-- Dokument sprzedaży; rodzaj: 'F' faktura, 'P' paragon, 'K' korekta; status 'W': korekta wprowadzana
+-- (niezatwierdzona); numer_tabeli, data_tabeli: tabela kursów NBP, z której jest kurs; numer_xpertis:
+-- numer dokumentu w systemie Xpertis.
 create table if not exists dokument_sp (
     doksp_id        serial primary key,
     rodzaj          char(1) not null,
@@ -199,7 +203,11 @@ create table if not exists dokument_sp (
     kurs            numeric(12,4) not null default 1,
     sposob_platnosci_id int references s_sposob_platnosci,
     termin_platnosci date,
-    uwagi           text
+    uwagi           text,
+    status          char(1),
+    numer_tabeli    varchar(20),
+    data_tabeli     date,
+    numer_xpertis   varchar(40)
 );
 
 -- Dokument magazynowy; rodzaj: 'Z' PZ, 'W' WZ, 'M' MM, '(' przyjęcie komisowe.
@@ -275,4 +283,30 @@ create table if not exists dostawca_online_ws (
     dostawca_id     int not null references dostawca_online,
     adres           varchar(200) not null,
     aktywny         boolean not null default false
+);
+
+-- Skasowane dokumenty
+-- Skasowane rekordy: co skasowano, kto i kiedy. rodzaj: 'D' dostawa (PZ), 'R' rezerwacja, 'W' pozycja WZ,
+-- 'S' skanowana pozycja WZ, 'B' brak, 'Z' pozycja odpięta od WzD, 'P' pozycja przygotowana, 'L' spłata.
+-- numer: numer dokumentu (PZ, RZ, WZ, WzD, dokumentu spłaty); wartosc: cena pozycji albo kwota spłaty;
+-- rodzaj_dok: 'F' lub 'P' dokumentu pozycji przygotowanej; internet: rezerwacja złożona przez internet;
+-- data_utworzenia: utworzenia rekordu (spłaty: data spłaty).
+create table if not exists skasowanie (
+    skas_id         serial primary key,
+    rodzaj          char(1) not null,
+    filia_id        int references filia,
+    kontr_id        int references kontrahent,
+    art_id          int references artykul,
+    ilosc           numeric(12,3),
+    wartosc         numeric(12,2),
+    numer           varchar(40),
+    numer_zd        varchar(40),
+    numer_pz        varchar(40),
+    rodzaj_dok      char(1),
+    internet        boolean not null default false,
+    data_utworzenia timestamp,
+    uzyt_utw        int references uzytkownik,
+    data_skasowania timestamp not null default now(),
+    uzyt_skas       int references uzytkownik,
+    uwagi           text
 );

@@ -3,6 +3,7 @@ using System.Configuration;
 using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
+using PdfSharp.Fonts;
 using SelroTro.ObiektyDanych;
 using SelroTro.Ogolne;
 
@@ -20,6 +21,7 @@ namespace SelroTro.Raporty
             Thread.CurrentThread.CurrentCulture = CultureInfo.GetCultureInfo("pl-PL");
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            GlobalFontSettings.FontResolver = new CzcionkiPdf();
 
             string login = args.Length > 0 ? args[0] : ConfigurationManager.AppSettings["Login"];
             if (!CLUzytkownik.Zaloguj(login))

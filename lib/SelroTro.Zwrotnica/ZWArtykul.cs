@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 
 namespace SelroTro.Zwrotnica
 {
@@ -10,9 +11,14 @@ namespace SelroTro.Zwrotnica
             throw new NotImplementedException();
         }
 
-        public string[] ZwrocPrefiksy(int rodzaj)
+        /// <summary>
+        /// Prefiksy artykułów, których dostawcą wiodącym jest dostawcaId; 0: wszystkie prefiksy.
+        /// </summary>
+        public string[] ZwrocPrefiksy(int dostawcaId)
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele("select p.prefiks from prefiks p where @p0 = 0 or exists (select 1 from artykul a " +
+                "where a.prefiks = p.prefiks and a.id_dostawcy_wiodacego = @p0) order by p.prefiks", dostawcaId)
+                .AsEnumerable().Select(r => r.Field<string>("prefiks")).ToArray();
         }
     }
 }

@@ -15,14 +15,21 @@ namespace SelroTro.Zwrotnica
             throw new NotImplementedException();
         }
 
-        public DataTable ZaladujNaglowekDokumentu(int dokId, bool zPozycjami)
+        /// <summary>
+        /// Wiersz dokument_sp dokumentu dokId; tylkoZatwierdzone pomija korektę wprowadzaną (status 'W').
+        /// </summary>
+        public DataTable ZaladujNaglowekDokumentu(int dokId, bool tylkoZatwierdzone)
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele("select * from dokument_sp where doksp_id = @p0 and (not @p1 or status is distinct from 'W')",
+                dokId, tylkoZatwierdzone);
         }
 
+        /// <summary>
+        /// Dokumenty zbiorcze (korekty, paragony) są w dokument_sp jak pozostałe.
+        /// </summary>
         public DataTable ZaladujNaglowekDokumentuZbiorcza(int dokId)
         {
-            throw new NotImplementedException();
+            return ZaladujNaglowekDokumentu(dokId, false);
         }
     }
 }

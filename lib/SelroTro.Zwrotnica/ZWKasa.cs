@@ -7,7 +7,8 @@ namespace SelroTro.Zwrotnica
     {
         public DataTable RaportSkasowaneSplaty(DateTime dataOd, DateTime dataDo)
         {
-            throw new NotImplementedException();
+            return ZWSkasowane.Zwroc('L', "s.data_skasowania, s.data_utworzenia as data_splaty, s.wartosc, k.skrot as kontr_skrot, " +
+                "us.nazwisko_imie as uzyt_skas, uu.nazwisko_imie as uzyt_utw, s.numer, s.uwagi", dataOd, dataDo);
         }
     }
 }

@@ -113,19 +113,48 @@ namespace SelroTro.Zwrotnica
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// Dokumenty sprzedaży filii wystawione w dniach od dataOd do dataDo. kontrId (0: każdy), prefiksy
+        /// (pusta lista: każdy; inaczej dokumenty z towarem o jednym z prefiksów), paragony tylko z
+        /// pokazParagony, rodzajKontr: litery pochodzenia kontrahenta (np. "K N"), fiks ("": każdy).
+        /// Daty jako tekst dd-MM-yyyy; termin płatności paragonu bez terminu to data wystawienia.
+        /// </summary>
         public DataTable RaportNaglowkiDokumentowSprzedazy(DateTime dataOd, DateTime dataDo, int kontrId, List<string> prefiksy, bool pokazParagony, string rodzajKontr, string fiks, int filiaId)
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele("select d.rodzaj, d.status, d.netto, d.vat, k.skrot, k.fiks, k.nip, d.numer, " +
+                "to_char(d.data_wystawienia, 'DD-MM-YYYY') as data_wystawienia, w.symbol, " +
+                "to_char(coalesce(d.termin_platnosci, d.data_wystawienia), 'DD-MM-YYYY') as termin_platnosci, trim_scale(d.kurs) as kurs, d.numer_tabeli, " +
+                "to_char(d.data_tabeli, 'DD-MM-YYYY') as data_obowiazywania, d.uwagi, d.doksp_id " +
+                "from dokument_sp d left join kontrahent k on k.kontr_id = d.kontr_id left join waluta w on w.nr_waluty = d.nr_waluty " +
+                "where d.data_wystawienia::date between @p0::date and @p1::date and (@p2 = 0 or d.kontr_id = @p2) " +
+                "and (cardinality(@p3) = 0 or exists (select 1 from dokument_mag m join pozycja p on p.dokmag_id = m.dokmag_id " +
+                "join artykul a on a.art_id = p.art_id where m.doksp_id = d.doksp_id and a.prefiks = any(@p3))) " +
+                "and (@p4 or d.rodzaj <> 'P') and strpos(@p5, coalesce(k.pochodzenie, 'K')) > 0 and (@p6 = '' or k.fiks = @p6) and d.filia_id = @p7 " +
+                "order by d.data_wystawienia, d.numer",
+                dataOd, dataDo, kontrId, prefiksy.ToArray(), pokazParagony, rodzajKontr, fiks, filiaId);
         }
 
+        /// <summary>
+        /// Dokumenty sprzedaży z numerem Xpertis wystawione w dniach od dataOd do dataDo (Tables[0]).
+        /// </summary>
         public DataSet RaportDokumentyXpertis(DateTime dataOd, DateTime dataDo)
         {
-            throw new NotImplementedException();
+            DataSet ds = new DataSet();
+            ds.Tables.Add(ZWBaza.ZwrocTabele("select d.numer, k.skrot as kontr_skrot, d.data_wystawienia, d.netto, w.symbol as waluta, " +
+                "round(d.netto * d.kurs, 2) as netto_pln, d.numer_xpertis as numerxpertis from dokument_sp d " +
+                "left join kontrahent k on k.kontr_id = d.kontr_id left join waluta w on w.nr_waluty = d.nr_waluty " +
+                "where d.numer_xpertis is not null and d.data_wystawienia::date between @p0::date and @p1::date " +
+                "order by d.data_wystawienia, d.numer", dataOd, dataDo));
+            return ds;
         }
 
+        /// <summary>
+        /// Kontrahent|prefiks|indeks|ilość|utworzył|skasował|data skasowania|numer WzD|numer ZD|numer PZ|uwagi.
+        /// </summary>
         public string[] ZwrocSkasowaneOdpietePozycjeWzd(DateTime dataOd, DateTime dataDo)
         {
-            throw new NotImplementedException();
+            return ZWSkasowane.ZwrocLinie('Z', "k.skrot, a.prefiks, a.indeks, trim_scale(s.ilosc), uu.nazwisko_imie, us.nazwisko_imie, " +
+                "to_char(s.data_skasowania, 'YYYY-MM-DD HH24:MI:SS'), s.numer, s.numer_zd, s.numer_pz, s.uwagi", dataOd, dataDo);
         }
 
         public DataTable RaportRabaty()
