@@ -15,8 +15,8 @@ namespace SelroTro.Zwrotnica
         /// </summary>
         public string[] ZaladujSkasowaneDostawy(int filiaId, DateTime dataOd, DateTime dataDo, int kontrId)
         {
-            return ZWSkasowane.ZwrocLinie('D', "k.skrot, s.numer, to_char(s.data_utworzenia, 'YYYY-MM-DD HH24:MI'), uu.nazwisko_imie, " +
-                "to_char(s.data_skasowania, 'YYYY-MM-DD HH24:MI'), us.nazwisko_imie, s.uwagi", dataOd, dataDo, filiaId, kontrId);
+            return ZWSkasowane.ZwrocLinie('D', "k.skrot, s.numer, to_char(s.data_utworzenia, 'DD.MM.YYYY HH24:MI'), uu.nazwisko_imie, " +
+                "to_char(s.data_skasowania, 'DD.MM.YYYY HH24:MI'), us.nazwisko_imie, s.uwagi", dataOd, dataDo, filiaId, kontrId);
         }
 
         /// <summary>
