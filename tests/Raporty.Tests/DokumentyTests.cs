@@ -69,11 +69,13 @@ namespace Raporty.Tests
         }
 
         /// <summary>
-        /// Dokumenty filii: F1 (prefiks 9901), F2 (9902), P1 (paragon, 9901), K1 (korekta wprowadzana, 9901)
-        /// i F3 (kontrahent unijny, 9901).
+        /// Loguje administratora, wstawia dokumenty jego filii: F1 (prefiks 9901), F2 (9902), P1 (paragon, 9901),
+        /// K1 (korekta wprowadzana, 9901) i F3 (kontrahent unijny, 9901), i otwiera raport z zaznaczonym 9901.
         /// </summary>
-        private static void WstawDokumentyPrefiksow(DaneTestowe dane, int filia)
+        private static FmRaportDokumentyPrefiksy RaportPrefiksow(DaneTestowe dane)
         {
+            dane.ZalogujAdministratora("test_dok_pref");
+            int filia = CLOgolne.AktualnieWybranaFilia = dane.Wstaw("filia", "filia_id", new { skrot = "TDP" });
             int krajowy = dane.Wstaw("kontrahent", "kontr_id", new { skrot = "TDP_KRAJ", fiks = "TDP1", nip = "111" });
             int unijny = dane.Wstaw("kontrahent", "kontr_id", new { skrot = "TDP_UE", pochodzenie = "U" });
             dane.Wstaw("prefiks", "prefiks", new { prefiks = "9901" });
@@ -88,10 +90,22 @@ namespace Raporty.Tests
                 int wz = dane.Wstaw("dokument_mag", "dokmag_id", new { rodzaj = "W", numer = "WZ " + d.n, data_wystawienia = Dzien, doksp_id = dok });
                 dane.Wstaw("pozycja", "poz_id", new { dokmag_id = wz, art_id = d.a, ilosc = 1m });
             }
+            var formatka = new FmRaportDokumentyPrefiksy();
+            UstawDaty(formatka, Dzien, Dzien);
+            Pole<CheckBox>(formatka, "cbKrajowi").Checked = true;
+            Pole<ListView>(formatka, "lvListaPrefiksow").Items.Cast<ListViewItem>().Single(i => i.Text == "9901").Checked = true;
+            return formatka;
         }
 
-        private static string[] Numery(FmRaportDokumentyPrefiksy formatka)
+        /// <summary>
+        /// Numery dokumentów testu na liście po odczycie z podanymi przełącznikami.
+        /// </summary>
+        private static string[] Czytaj(FmRaportDokumentyPrefiksy formatka, bool wybranePrefiksy, bool paragony, bool unijni)
         {
+            Pole<CheckBox>(formatka, "cbWybranePrefiksy").Checked = wybranePrefiksy;
+            Pole<CheckBox>(formatka, "cbPokazParagony").Checked = paragony;
+            Pole<CheckBox>(formatka, "cbUnijni").Checked = unijni;
+            Kliknij(formatka, "btOdczytaj_Click");
             return Pole<ListView>(formatka, "lvFaktury").Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text).Where(n => n.StartsWith("TDP/")).ToArray();
         }
 
@@ -100,16 +114,8 @@ namespace Raporty.Tests
         {
             using (var dane = new DaneTestowe())
             {
-                dane.ZalogujAdministratora("test_dok_pref");
-                CLOgolne.AktualnieWybranaFilia = dane.Wstaw("filia", "filia_id", new { skrot = "TDP" });
-                WstawDokumentyPrefiksow(dane, CLOgolne.AktualnieWybranaFilia);
-                var formatka = new FmRaportDokumentyPrefiksy();
-                UstawDaty(formatka, Dzien, Dzien);
-                Pole<RadioButton>(formatka, "rbPokazWProgramie").Checked = true;
-                Pole<CheckBox>(formatka, "cbWybranePrefiksy").Checked = true;
-                Pole<ListView>(formatka, "lvListaPrefiksow").Items.Cast<ListViewItem>().Single(i => i.Text == "9901").Checked = true;
-
-                Kliknij(formatka, "btOdczytaj_Click");
+                FmRaportDokumentyPrefiksy formatka = RaportPrefiksow(dane);
+                Assert.Equal(new[] { "TDP/F/1" }, Czytaj(formatka, true, false, false));
 
                 ListViewItem f1 = Pole<ListView>(formatka, "lvFaktury").Items.Cast<ListViewItem>().Single(i => i.SubItems[3].Text == "TDP/F/1");
                 Assert.Equal(new[] { "TDP_KRAJ", "TDP1", "111", "TDP/F/1", "14.02.2003", " 1 234,50", "  283,94", "", "14.02.2003", "4,25",
@@ -118,6 +124,7 @@ namespace Raporty.Tests
                 Assert.Equal(Dzien, eksport["Data wystawienia"]);
                 Assert.Equal("4,25", eksport["Kurs"]);
 
+                Pole<RadioButton>(formatka, "rbPokazWProgramie").Checked = true;
                 Pole<CheckBox>(formatka, "cbPokazDokNaglowek").Checked = true;
                 Pole<CheckBox>(formatka, "cbPokazDokPozycje").Checked = true;
                 _ = f1.ListView.Handle; // Mono zaznacza wiersz listy dopiero po utworzeniu jej okna.
@@ -135,25 +142,9 @@ namespace Raporty.Tests
         {
             using (var dane = new DaneTestowe())
             {
-                dane.ZalogujAdministratora("test_dok_filtry");
-                CLOgolne.AktualnieWybranaFilia = dane.Wstaw("filia", "filia_id", new { skrot = "TDF" });
-                WstawDokumentyPrefiksow(dane, CLOgolne.AktualnieWybranaFilia);
-                var formatka = new FmRaportDokumentyPrefiksy();
-                UstawDaty(formatka, Dzien, Dzien);
-                Pole<CheckBox>(formatka, "cbKrajowi").Checked = true;
-                Pole<CheckBox>(formatka, "cbUnijni").Checked = false;
-                Pole<CheckBox>(formatka, "cbPokazParagony").Checked = false;
-                Pole<CheckBox>(formatka, "cbWybranePrefiksy").Checked = false;
-                Pole<ListView>(formatka, "lvListaPrefiksow").Items.Cast<ListViewItem>().Single(i => i.Text == "9901").Checked = true;
-
-                Kliknij(formatka, "btOdczytaj_Click");
-                Assert.Equal(new[] { "TDP/F/1", "TDP/F/2" }, Numery(formatka));
-
-                Pole<CheckBox>(formatka, "cbWybranePrefiksy").Checked = true;
-                Pole<CheckBox>(formatka, "cbPokazParagony").Checked = true;
-                Pole<CheckBox>(formatka, "cbUnijni").Checked = true;
-                Kliknij(formatka, "btOdczytaj_Click");
-                Assert.Equal(new[] { "TDP/F/1", "TDP/F/3", "TDP/P/1" }, Numery(formatka));
+                FmRaportDokumentyPrefiksy formatka = RaportPrefiksow(dane);
+                Assert.Equal(new[] { "TDP/F/1", "TDP/F/2" }, Czytaj(formatka, false, false, false));
+                Assert.Equal(new[] { "TDP/F/1", "TDP/F/3", "TDP/P/1" }, Czytaj(formatka, true, true, true));
             }
         }
 
