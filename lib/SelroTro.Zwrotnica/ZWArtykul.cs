@@ -20,9 +20,14 @@ namespace SelroTro.Zwrotnica
             return dt.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
         }
 
-        public string[] ZwrocPrefiksy(int rodzaj)
+        /// <summary>
+        /// Prefiksy artykułów, których dostawcą wiodącym jest dostawcaId; 0: wszystkie prefiksy.
+        /// </summary>
+        public string[] ZwrocPrefiksy(int dostawcaId)
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele("select p.prefiks from prefiks p where @p0 = 0 or exists (select 1 from artykul a " +
+                "where a.prefiks = p.prefiks and a.id_dostawcy_wiodacego = @p0) order by p.prefiks", dostawcaId)
+                .AsEnumerable().Select(r => r.Field<string>("prefiks")).ToArray();
         }
     }
 }
