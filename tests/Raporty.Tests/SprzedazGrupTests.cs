@@ -135,8 +135,8 @@ namespace Raporty.Tests
                 int faktura = s.Sprzedaz("F", new DateTime(2003, 4, 1), krajowy);
                 int wz = s.Wz(new DateTime(2003, 4, 1), faktura);
                 s.Pozycja(wz, s.Artykul("TSGF", "T"), 1, 100, 0);
-                s.Pozycja(wz, s.Artykul("TSGF", "U", "U"), 1, 1, 0);
-                s.Pozycja(wz, s.Artykul("TSGF", "G", "G"), 1, 2, 0);
+                s.Pozycja(wz, s.Artykul("TSGF", "U", usluga: true), 1, 1, 0);
+                s.Pozycja(wz, s.Artykul("TSGF", "G", regeneracja: true), 1, 2, 0);
                 s.Pozycja(wz, s.Artykul("TSGF", "W", wyprzedaz: "T"), 1, 4, 0);
                 s.Pozycja(s.Wz(new DateTime(2003, 4, 2), s.Sprzedaz("K", new DateTime(2003, 4, 2), krajowy, faktura)), s.Artykul("TSGF", "K"), -1, 10, 0);
                 s.Pozycja(s.Dokument("P", new DateTime(2003, 4, 3), unijny), s.Artykul("TSGR", "P"), 1, 1000, 0);
@@ -179,7 +179,7 @@ namespace Raporty.Tests
                     stan_wz = 2m, stan_minimalny = 3m, stan_maksymalny = 20m, cena_zakupu_srednia = 7.5m });
                 int wz = s.Wz(new DateTime(2006, 7, 3), null);
                 s.Pozycja(wz, art, 12, 10, 7);
-                s.Pozycja(wz, s.Artykul("TSG", "D2", "U"), 1, 10, 0);
+                s.Pozycja(wz, s.Artykul("TSG", "D2", usluga: true), 1, 10, 0);
                 CLZamowienie zamowienie = null;
 
                 using (var fm = new FmArtSprzedazDzien())
@@ -384,9 +384,9 @@ namespace Raporty.Tests
                 _vat = dane.Wstaw("s_stawka_vat", "nr_stawki_vat", new { symbol = "23", procent_vat = 23m });
             }
 
-            public int Artykul(string prefiks, string indeks, string rodzaj = "T", string wyprzedaz = "N")
+            public int Artykul(string prefiks, string indeks, bool usluga = false, bool regeneracja = false, string wyprzedaz = "N")
             {
-                return _dane.Wstaw("artykul", "art_id", new { prefiks, indeks, nazwa = "Nazwa " + indeks, rodzaj, wyprzedaz });
+                return _dane.Wstaw("artykul", "art_id", new { prefiks, indeks, nazwa = "Nazwa " + indeks, usluga, regeneracja, wyprzedaz });
             }
 
             public int Sprzedaz(string rodzaj, DateTime data, int? kontrId, int? korygowany = null)
@@ -403,10 +403,9 @@ namespace Raporty.Tests
                 return Wz(data, Sprzedaz(rodzaj, data, kontrId));
             }
 
-            public int Wz(DateTime data, int? dokSp, string rodzaj = "W", int? kontrId = null)
+            public int Wz(DateTime data, int? dokSp, string rodzaj = "W")
             {
-                return _dane.Wstaw("dokument_mag", "dokmag_id", new { rodzaj, numer = rodzaj + "/TSG", nr_magazynu = Magazyn, kontr_id = kontrId,
-                    data_wystawienia = data, doksp_id = dokSp });
+                return _dane.Wstaw("dokument_mag", "dokmag_id", new { rodzaj, numer = rodzaj + "/TSG", nr_magazynu = Magazyn, data_wystawienia = data, doksp_id = dokSp });
             }
 
             public void Pozycja(int dokMag, int art, decimal ilosc, decimal cena, decimal cenaZakupu)
@@ -426,16 +425,15 @@ namespace Raporty.Tests
             public void Zakupy(int kontrId)
             {
                 int art = Artykul("TSG", "Z1");
-                int regeneracja = Artykul("TSG", "Z2", "G");
+                int regeneracja = Artykul("TSG", "Z2", regeneracja: true);
                 int faktura = Dokument("F", new DateTime(2004, 5, 3), kontrId);
                 Pozycja(faktura, art, 10, 10, 6);
                 Pozycja(faktura, regeneracja, 1, 50, 0);
                 Pozycja(Dokument("P", new DateTime(2004, 5, 4), kontrId), art, 2, 10, 6);
                 int korekta = Sprzedaz("K", new DateTime(2004, 5, 5), kontrId, Sprzedaz("F", new DateTime(2004, 4, 1), kontrId));
                 Pozycja(Wz(new DateTime(2004, 5, 5), korekta), art, -3, 10, 6);
-                int wz = Wz(new DateTime(2004, 5, 6), null, kontrId: kontrId);
-                _dane.Wstaw("pozycja_wz_skasowana", "poz_skas_id", new { dokmag_id = wz, art_id = art, ilosc = 1m, cena = 30m, data_skasowania = new DateTime(2004, 5, 6) });
-                _dane.Wstaw("pozycja_wz_skasowana", "poz_skas_id", new { dokmag_id = wz, art_id = regeneracja, ilosc = 1m, cena = 50m, data_skasowania = new DateTime(2004, 5, 6) });
+                _dane.Wstaw("skasowanie", "skas_id", new { rodzaj = "W", kontr_id = kontrId, art_id = art, ilosc = 1m, wartosc = 30m, data_skasowania = new DateTime(2004, 5, 6) });
+                _dane.Wstaw("skasowanie", "skas_id", new { rodzaj = "W", kontr_id = kontrId, art_id = regeneracja, ilosc = 1m, wartosc = 50m, data_skasowania = new DateTime(2004, 5, 6) });
                 Pozycja(Dokument("F", new DateTime(2004, 6, 1), kontrId), art, 110, 10, 6);
             }
         }
