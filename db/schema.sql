@@ -164,7 +164,8 @@ create table if not exists artykul (
     art_katalog_id  int,
     kod_gtu         varchar(10),
     bez_gtu         boolean,
-    mpp             boolean not null default false
+    mpp             boolean not null default false,
+    usluga          boolean not null default false
 );
 
 -- Stan artykułu w magazynie.
@@ -279,4 +280,17 @@ create table if not exists dostawca_online_ws (
     dostawca_id     int not null references dostawca_online,
     adres           varchar(200) not null,
     aktywny         boolean not null default false
+);
+
+-- Sprzedaż utracona
+-- Zapytanie klienta o artykuł, którego nie udało się sprzedać (np. brak na stanie).
+create table if not exists sprzedaz_utracona (
+    su_id           serial primary key,
+    data            timestamp not null default now(),
+    art_id          int not null references artykul,
+    kontr_id        int references kontrahent,
+    ilosc           numeric(12,3) not null,
+    cena            numeric(12,2),
+    przyczyna       varchar(100),
+    uzyt_id         int references uzytkownik
 );
