@@ -82,9 +82,11 @@ create table if not exists s_jednostka_miary (
     oznaczenie      varchar(10) not null
 );
 
+-- rodzaj: 1 grupa rabatowa sprzedaży, 2 zakupu.
 create table if not exists grupa_rabatowa (
     gr_id           serial primary key,
-    nazwa_grupy     varchar(50) not null
+    nazwa_grupy     varchar(50) not null,
+    rodzaj          smallint not null default 1
 );
 
 -- do_rozliczen: sposób używany przy spłatach należności i zobowiązań.
@@ -101,7 +103,8 @@ create table if not exists trasa (
     nazwa           varchar(100)
 );
 
--- rodzaj: 'O' odbiorca, 'D' dostawca; nr_obslugi: opiekun (uzytkownik).
+-- rodzaj: 'O' odbiorca, 'D' dostawca; nr_obslugi: opiekun (uzytkownik);
+-- pochodzenie: 'K' krajowy, 'U' unijny, 'N' spoza Unii.
 create table if not exists kontrahent (
     kontr_id        serial primary key,
     skrot           varchar(30) not null,
@@ -115,7 +118,9 @@ create table if not exists kontrahent (
     sposob_platnosci_id int references s_sposob_platnosci,
     filia_id        int references filia,
     adres           varchar(200),
-    email           varchar(100)
+    email           varchar(100),
+    nr_profilu_rabat int,
+    pochodzenie     char(1) not null default 'K'
 );
 
 -- przelicznik: mnożnik ceny zbytu w walucie innej niż domyślna.
@@ -125,7 +130,7 @@ create table if not exists prefiks (
     przelicznik     numeric(12,4) not null default 1
 );
 
--- art_katalog_id: numer artykułu w katalogu online dostawcy; bez_gtu: null, gdy nie określono.
+-- art_katalog_id: numer artykułu w katalogu online dostawcy; bez_gtu: null, gdy nie określono; regeneracja: artykuł regenerowany.
 create table if not exists artykul (
     art_id          serial primary key,
     prefiks         varchar(10) not null,
@@ -165,7 +170,8 @@ create table if not exists artykul (
     kod_gtu         varchar(10),
     bez_gtu         boolean,
     mpp             boolean not null default false,
-    usluga          boolean not null default false
+    usluga          boolean not null default false,
+    regeneracja     boolean not null default false
 );
 
 -- Stan artykułu w magazynie.
@@ -189,7 +195,9 @@ create table if not exists artykul_kodkreskowy (
     typ             varchar(5) not null
 );
 
--- Dokument sprzedaży; rodzaj: 'F' faktura, 'P' paragon, 'K' korekta.
+-- Dokument sprzedaży; rodzaj: 'F' faktura, 'P' paragon, 'K' korekta; status 'W': korekta wprowadzana
+-- (niezatwierdzona); numer_tabeli, data_tabeli: tabela kursów NBP, z której jest kurs; numer_xpertis:
+-- numer dokumentu w systemie Xpertis.
 create table if not exists dokument_sp (
     doksp_id        serial primary key,
     rodzaj          char(1) not null,
@@ -204,10 +212,17 @@ create table if not exists dokument_sp (
     kurs            numeric(12,4) not null default 1,
     sposob_platnosci_id int references s_sposob_platnosci,
     termin_platnosci date,
-    uwagi           text
+    uwagi           text,
+    status          char(1),
+    numer_tabeli    varchar(20),
+    data_tabeli     date,
+    numer_xpertis   varchar(40)
 );
 
--- Dokument magazynowy; rodzaj: 'Z' PZ, 'W' WZ, 'M' MM, '(' przyjęcie komisowe.
+-- Dokument magazynowy; rodzaj: 'Z' PZ, 'W' WZ, 'M' MM, '(' przyjęcie komisowe, 'D' WzD (towar z PZ
+-- odłożony dla odbiorcy), 'B' brak (towar z PZ odłożony na brak odbiorcy), 'R' RZ (rezerwacja).
+-- docelowo: akcja docelowa WZ (także jej pozycji): 'F' na fakturę, 'G' na przymiarkę, 'N' nieokreślona.
+-- MM: nr_magazynu źródłowy, nr_magazynu_docelowego, dokmag_wz_id: WZ, dla której przesunięto towar.
 create table if not exists dokument_mag (
     dokmag_id       serial primary key,
     rodzaj          char(1) not null,
@@ -217,9 +232,18 @@ create table if not exists dokument_mag (
     data_wystawienia timestamp not null,
     uzyt_id         int references uzytkownik,
     doksp_id        int references dokument_sp,
-    uwagi           text
+    uwagi           text,
+    docelowo        char(1) not null default 'N',
+    nr_magazynu_docelowego int references magazyn,
+    dokmag_wz_id    int references dokument_mag,
+    data_skanowania timestamp,
+    nr_faktury_dostawcy varchar(40),
+    data_zakupu     date,
+    nr_waluty       int references waluta,
+    kurs            numeric(12,4) not null default 1
 );
 
+-- data_skanowania, uzyt_id_skanowania: wydanie pozycji WZ zeskanowane w magazynie; komis 'T': wydana ze stanu komisowego.
 create table if not exists pozycja (
     poz_id          serial primary key,
     dokmag_id       int not null references dokument_mag,
@@ -229,15 +253,24 @@ create table if not exists pozycja (
     cena            numeric(12,2) not null default 0,
     cena_zakupu     numeric(12,2),
     rabat           numeric(5,2) not null default 0,
-    nr_stawki_vat   int references s_stawka_vat
+    nr_stawki_vat   int references s_stawka_vat,
+    docelowo        char(1) not null default 'N',
+    data_skanowania timestamp,
+    uzyt_id_skanowania int references uzytkownik,
+    komis           char(1) not null default 'N'
 );
 
+-- Spłata należności lub zobowiązania wierz_id (wierzytelnosc); status 'S': skasowana; import: wczytana z importu.
 create table if not exists splata (
     splata_id       serial primary key,
-    doksp_id        int not null references dokument_sp,
+    doksp_id        int references dokument_sp,
     data_splaty     timestamp not null,
     kwota           numeric(12,2) not null,
-    uzyt_id         int references uzytkownik
+    uzyt_id         int references uzytkownik,
+    sposob_platnosci_id int references s_sposob_platnosci,
+    import          boolean not null default false,
+    status          char(1) not null default 'A',
+    wierz_id        int
 );
 
 -- Zamówienie do dostawcy; nr_magazynu: magazyn główny filii, do którego trafi towar.
@@ -280,6 +313,184 @@ create table if not exists dostawca_online_ws (
     dostawca_id     int not null references dostawca_online,
     adres           varchar(200) not null,
     aktywny         boolean not null default false
+);
+
+-- Dokumenty wg tras
+-- dni_dostaw: dni tygodnia jako bity, 1 poniedziałek, 2 wtorek, 4 środa, ... 64 niedziela.
+create table if not exists dostawa (
+    dostawa_id      serial primary key,
+    nazwa           varchar(50) not null,
+    dni_dostaw      int not null default 0
+);
+
+-- Trasy obsługiwane przez dostawę.
+create table if not exists dostawa_trasa (
+    dostawa_id      int not null references dostawa,
+    trasa_id        int not null references trasa,
+    primary key (dostawa_id, trasa_id)
+);
+
+-- Magazyn
+-- Stan artykułu w magazynie zapisany na początek bieżącego dnia (raport stanów, moment "początek dnia").
+create table if not exists stan_magazynu_poczatek_dnia (
+    art_id          int not null references artykul,
+    nr_magazynu     int not null references magazyn,
+    stan_calkowity  numeric(12,3),
+    stan_depozytow  numeric(12,3),
+    stan_wz         numeric(12,3),
+    stan_pzw        numeric(12,3),
+    towar_kaucjowany char(1),
+    wartosc_kaucji  numeric(12,2),
+    cena_zakupu_netto_pln numeric(12,2),
+    cena_zbytu_netto numeric(12,2),
+    waluta_zbytu    varchar(5),
+    cena_zbytu_netto_pln numeric(12,2),
+    stawka_vat      numeric(5,2),
+    jednostka_miary varchar(10),
+    grupa_rabatowa  varchar(50),
+    id_grupy_rabatowej int,
+    lokalizacja     varchar(30),
+    nr_hbase        varchar(40),
+    waluta_ceny_bazowej varchar(5),
+    stan_minimalny  numeric(12,3),
+    stan_maksymalny numeric(12,3),
+    data_pierwszej_aktualizacji date,
+    menedzer_produktu varchar(100),
+    waga            numeric(12,3),
+    cena_detal_mp_pln numeric(12,2),
+    primary key (art_id, nr_magazynu)
+);
+
+-- Kod kreskowy zeskanowany przy liczeniu remanentu; kontr_id: brygada licząca; status: kod błędu
+-- skanowania (-1 poprawny).
+create table if not exists remanent_skan (
+    skan_id         serial primary key,
+    kod_kreskowy    varchar(40) not null,
+    art_id          int references artykul,
+    kontr_id        int references kontrahent,
+    status          int not null,
+    data            timestamp not null default now()
+);
+
+-- Rabaty: przedziały cenowe i rotacje kształtowania ceny, rabaty kontrahentów i profili rabatowych.
+-- podgrupa_id: grupa, do której przedział należy zamiast gr_id; przedzial_cenowy_id 0 i rot_id 0: rabat na całą grupę.
+create table if not exists przedzial_cenowy (
+    przedzial_cenowy_id serial primary key,
+    gr_id           int not null references grupa_rabatowa,
+    podgrupa_id     int references grupa_rabatowa,
+    rot_id          int not null default 0,
+    cena_od         numeric(12,2) not null,
+    cena_do         numeric(12,2) not null,
+    wartosc_domyslna numeric(5,2) not null default 0
+);
+
+create table if not exists rotacja (
+    rot_id          serial primary key,
+    przedzial_cenowy_id int references przedzial_cenowy,
+    nazwa_rotacji   varchar(50) not null,
+    wartosc_domyslna numeric(5,2) not null default 0
+);
+
+create table if not exists rabat_kontrahenta (
+    kontr_id        int not null references kontrahent,
+    gr_id           int not null references grupa_rabatowa,
+    przedzial_cenowy_id int not null default 0,
+    rot_id          int not null default 0,
+    wartosc         numeric(5,2) not null,
+    primary key (kontr_id, gr_id, przedzial_cenowy_id, rot_id)
+);
+
+create table if not exists rabat_profilu (
+    nr_profilu_rabat int not null,
+    gr_id           int not null references grupa_rabatowa,
+    przedzial_cenowy_id int not null default 0,
+    rot_id          int not null default 0,
+    wartosc         numeric(5,2) not null,
+    primary key (nr_profilu_rabat, gr_id, przedzial_cenowy_id, rot_id)
+);
+
+-- Logowanie do PB; wylogowany: 'T' program zamknięty zwykłym wylogowaniem.
+create table if not exists logowanie (
+    logowanie_id    serial primary key,
+    uzyt_id         int not null references uzytkownik,
+    data            timestamp not null,
+    data_wylogowania timestamp,
+    pc              varchar(50),
+    wersja          varchar(20),
+    wylogowany      char(1) not null default 'N',
+    system_operacyjny varchar(100)
+);
+
+-- Rozliczenia
+-- Należność od kontrahenta albo zobowiązanie wobec niego (zobowiazanie), w walucie nr_waluty po kursie kurs;
+-- rodzaj: 'F' faktura, 'K' korekta, 'Z' zaliczka (w raporcie zobowiązań ze znakiem ujemnym);
+-- doksp_id: dokument sprzedaży należności; dokmag_id: dokument magazynowy (WZ, PZ); import: 'T' zakup z importu.
+create table if not exists wierzytelnosc (
+    wierz_id        serial primary key,
+    zobowiazanie    boolean not null default false,
+    rodzaj          char(1) not null default 'F',
+    kontr_id        int not null references kontrahent,
+    filia_id        int not null references filia,
+    doksp_id        int references dokument_sp,
+    dokmag_id       int references dokument_mag,
+    numer           varchar(40) not null,
+    nr_fakt_dostawcy varchar(40),
+    data_wystawienia timestamp not null,
+    termin_platnosci date,
+    netto           numeric(12,2) not null default 0,
+    vat             numeric(12,2) not null default 0,
+    nr_waluty       int references waluta,
+    kurs            numeric(12,4) not null default 1,
+    sposob_platnosci_id int references s_sposob_platnosci,
+    faktor          varchar(100),
+    import          char(1) not null default 'N',
+    uwagi           text
+);
+
+-- Skasowane dokumenty
+-- Skasowane rekordy: co skasowano, kto i kiedy. rodzaj: 'D' dostawa (PZ), 'R' rezerwacja, 'W' pozycja WZ,
+-- 'S' skanowana pozycja WZ, 'B' brak, 'Z' pozycja odpięta od WzD, 'P' pozycja przygotowana, 'L' spłata.
+-- numer: numer dokumentu (PZ, RZ, WZ, WzD, dokumentu spłaty); wartosc: cena pozycji albo kwota spłaty;
+-- rodzaj_dok: 'F' lub 'P' dokumentu pozycji przygotowanej; internet: rezerwacja złożona przez internet;
+-- data_utworzenia: utworzenia rekordu (spłaty: data spłaty).
+create table if not exists skasowanie (
+    skas_id         serial primary key,
+    rodzaj          char(1) not null,
+    filia_id        int references filia,
+    kontr_id        int references kontrahent,
+    art_id          int references artykul,
+    ilosc           numeric(12,3),
+    wartosc         numeric(12,2),
+    numer           varchar(40),
+    numer_zd        varchar(40),
+    numer_pz        varchar(40),
+    rodzaj_dok      char(1),
+    internet        boolean not null default false,
+    data_utworzenia timestamp,
+    uzyt_utw        int references uzytkownik,
+    data_skasowania timestamp not null default now(),
+    uzyt_skas       int references uzytkownik,
+    uwagi           text
+);
+
+-- Kody GTU na dokumentach
+-- Kod GTU (JPK) oznaczony na dokumencie sprzedaży (doksp_id) albo na PZ (dokmag_id).
+create table if not exists dokument_gtu (
+    gtu_id          serial primary key,
+    doksp_id        int references dokument_sp,
+    dokmag_id       int references dokument_mag,
+    kod             varchar(10) not null
+);
+
+-- Moto Profit
+-- Historia segmentu kontrahenta w programie Moto Profit; data_do: null, gdy segment obowiązuje nadal.
+create table if not exists kontrahent_motoprofit (
+    kmp_id          serial primary key,
+    kontr_id        int not null references kontrahent,
+    segmentmotoprofit varchar(50) not null,
+    mnoznikmotoprofit numeric(6,2) not null,
+    data_od         date not null,
+    data_do         date
 );
 
 -- Sprzedaż utracona

@@ -10,6 +10,7 @@ using SelroTro.Ogolne.Enums;
 using SelroTro.Ogolne.Models.Reports;
 using ProfiBiznesRynkowy.Dostawy.DTO;
 using ProfiBiznesRynkowy.Dostawy.Queries.Queries;
+using SelroTro.Raporty;
 
 namespace SelroTro.Zwrotnica
 {
@@ -175,87 +176,291 @@ namespace SelroTro.Zwrotnica
 
         public string[] GenerateStockReport(DepotStockReportQuery query)
         {
-            throw new NotImplementedException();
+            bool poczatekDnia = query.TimeStockReport == TimeStockReport.DayBegining;
+            bool komisowy = query.StockingType.HasFlag(StockingType.OmitCommissionStockWhenZero);
+            bool kupiony = query.StockingType.HasFlag(StockingType.OmitAdditionalStockWhenZero);
+            Dictionary<string, string> fragmenty = MomentStanuMagazynoweColumnLoaderFactory.CreateLoader((int)query.TimeStockReport).LoadColumns();
+
+            string stanKomisowy = poczatekDnia
+                ? "coalesce(sm.stan_pzw, 0)"
+                : "(select coalesce(sum(p.ilosc_na_stanie), 0) from pozycja p join dokument_mag d on d.dokmag_id = p.dokmag_id where d.rodzaj = '(' and d.nr_magazynu = @p0 and p.art_id = a.art_id)";
+            string stan = komisowy && kupiony ? fragmenty["Stan_Calkowity"]
+                : komisowy ? stanKomisowy
+                : fragmenty["Stan_Calkowity"] + " - " + stanKomisowy;
+            fragmenty["Stan_Calkowity"] = stan + " stan_calkowity";
+
+            QueriesForSelects kolumny = new ColumnSelectQueryLoader(komisowy, kupiony, (int)query.TimeStockReport)
+                .WczytajListe(query.SelectedColumns.ToList(), fragmenty);
+            string sql = "select " + kolumny.SelectedColumnsQueriesForMainSelect.TrimEnd(' ', ',')
+                + " from (select " + kolumny.SelectedColumnsQueriesForInnerSelect + "a.art_id, a.prefiks kolejnosc_prefiks, a.indeks kolejnosc_indeks from artykul a "
+                + (poczatekDnia ? "left join stan_magazynu_poczatek_dnia sm on sm.art_id = a.art_id and sm.nr_magazynu = @p0"
+                                : "left join artykul_magazyn m on m.art_id = a.art_id and m.nr_magazynu = @p0")
+                + " where (@p1::text[] is null or a.prefiks = any(@p1)) and (not @p2 or coalesce(" + stan + ", 0) <> 0)"
+                + " and (@p3 and a.aktywny = 'T' or @p4 and a.aktywny = 'N') and (@p5 = -1 or coalesce(" + stan + ", 0) <= @p5)) t"
+                + " order by t.kolejnosc_prefiks, t.kolejnosc_indeks";
+
+            DataTable dt = ZWBaza.ZwrocTabele(sql, query.DepotId, ListaPrefiksow(query.Prefixes), query.HasNonZeroStockLevels,
+                query.GoodsAvailability.HasFlag(GoodsAvailability.Active), query.GoodsAvailability.HasFlag(GoodsAvailability.Inactive), query.TotalStockFrom);
+            return Wiersze(dt, poczatekDnia ? "|" : string.Empty);
         }
 
         public DataTable RaportMagazynPodsumowanie(string prefiksy, int magazynId, bool tylkoNiezerowe)
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele(
+                "select sum(m.stan_calkowity * m.cena_zakupu_srednia) srednia_cena, sum(m.stan_calkowity) stancalkowity " +
+                "from artykul_magazyn m join artykul a on a.art_id = m.art_id " +
+                "where m.nr_magazynu = @p0 and (@p1::text[] is null or a.prefiks = any(@p1)) and (not @p2 or m.stan_calkowity <> 0)",
+                magazynId, ListaPrefiksow(prefiksy), tylkoNiezerowe);
         }
 
         public string[] DajDaneDoRaportuDokumentowMM(DateTime dataOd, DateTime dataDo, int magazynId, int magazynZrodlowyId, int kontrId)
         {
-            throw new NotImplementedException();
+            return Wiersze(ZWBaza.ZwrocTabele(
+                "select d.numer, d.data_wystawienia, w.numer, k.skrot, a.prefiks, a.indeks, p.ilosc, coalesce(p.cena_zakupu, 0), d.dokmag_id " +
+                "from dokument_mag d join pozycja p on p.dokmag_id = d.dokmag_id join artykul a on a.art_id = p.art_id " +
+                "left join dokument_mag w on w.dokmag_id = d.dokmag_wz_id left join kontrahent k on k.kontr_id = w.kontr_id " +
+                "where d.rodzaj = 'M' and d.data_wystawienia::date between @p0::date and @p1::date and (@p2 = @p5 or d.nr_magazynu_docelowego = @p2) " +
+                "and (@p3 = @p5 or d.nr_magazynu = @p3) and (@p4 = @p5 or w.kontr_id = @p4) " +
+                "order by d.numer, a.prefiks, a.indeks",
+                dataOd, dataDo, magazynId, magazynZrodlowyId, kontrId, int.MinValue));
         }
 
         public string[] ZwrocRemanentBledneKodyKreskowe()
         {
-            throw new NotImplementedException();
+            return Wiersze(ZWBaza.ZwrocTabele(
+                "select coalesce(r.art_id, 0), r.kontr_id, r.kod_kreskowy, k.skrot, a.nazwa, r.status, a.prefiks, a.indeks, r.data " +
+                "from remanent_skan r left join artykul a on a.art_id = r.art_id left join kontrahent k on k.kontr_id = r.kontr_id " +
+                "where r.status <> -1 order by r.data"));
         }
 
         public DataTable RaportWydanieTowaru(DateTime dataOd, DateTime dataDo, int uzytId, int filiaId)
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele(
+                "select a.prefiks \"Prefiks\", a.indeks \"Indeks\", p.ilosc::int \"Ilość\", d.numer \"Numer Wz\", k.skrot \"Skrót Kontr\", " +
+                "d.data_wystawienia \"Data Utworzenia Wz\", case when p.data_skanowania is null then 'N' else 'T' end \"Status skanowania\", " +
+                "d.data_skanowania \"Data i godzina skanowania Wz\", p.data_skanowania \"Data i godzina skanowania pozycji\", " +
+                "u.nazwisko_imie \"Użytkownik\", m.lokalizacja \"Lokalizacja\", p.komis \"Komis\" " +
+                "from pozycja p join dokument_mag d on d.dokmag_id = p.dokmag_id join artykul a on a.art_id = p.art_id " +
+                "join magazyn g on g.nr_magazynu = d.nr_magazynu left join kontrahent k on k.kontr_id = d.kontr_id " +
+                "left join uzytkownik u on u.uzyt_id = p.uzyt_id_skanowania " +
+                "left join artykul_magazyn m on m.art_id = p.art_id and m.nr_magazynu = d.nr_magazynu " +
+                "where d.rodzaj = 'W' and d.data_wystawienia::date between @p0::date and @p1::date " +
+                "and (@p2 = -1 or p.uzyt_id_skanowania = @p2) and (@p3 = -1 or g.filia_id = @p3) " +
+                "order by d.data_wystawienia, d.numer, a.prefiks, a.indeks",
+                dataOd, dataDo, uzytId, filiaId);
         }
 
+        /// <summary>
+        /// Prefiksy w postaci 'A','B' jako tablica; pusty tekst daje null (wszystkie prefiksy).
+        /// </summary>
+        private static string[] ListaPrefiksow(string prefiksy)
+        {
+            return string.IsNullOrEmpty(prefiksy) ? null : prefiksy.Split(',').Select(p => p.Trim().Trim('\'')).ToArray();
+        }
+
+        private static string[] Wiersze(DataTable dt, string koniec = "")
+        {
+            return dt.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray) + koniec).ToArray();
+        }
+
+        /// <summary>
+        /// Należności otwarte dziś, zsumowane w PLN wg kontrahenta; opiekunId 0: wszyscy opiekunowie.
+        /// </summary>
         public DataTable ZwrocWierzytelnosciZestawienieRaport(int kontrId, int[] filie, bool tylkoAktywni, int opiekunId)
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele(
+                "select skrot_kontr \"Kontrahent\", nip \"NIP\", fiks \"Numer FK\", obsluga \"Obsługa\", count(*)::int \"Liczba dokumentów\", " +
+                "sum(wartosc_pln - splacona_pln) \"Zaległość PLN\", " +
+                "sum(case when termin_platnosci < current_date then wartosc_pln - splacona_pln else 0 end) \"Po terminie PLN\" " +
+                "from (" + ZapytanieRozliczen + ") r where aktywny or not @p6 " +
+                "group by kontr_id, skrot_kontr, nip, fiks, obsluga order by skrot_kontr",
+                false, DateTime.Today, kontrId, filie, -1, opiekunId, tylkoAktywni);
         }
 
+        /// <summary>
+        /// Dokumenty sprzedaży (paragony tylko z dokumentami kasowymi) uporządkowane wg trasy albo
+        /// wystawiającego. Kolejność kolumn numer, symbol, nazwisko_imie jest stała: formatka
+        /// szuka grupy po ItemArray[1] albo ItemArray[2]. Marża w % wartości netto, koszt z pozycji WZ.
+        /// </summary>
         public DataTable RaportDokumentyWgTras(DateTime dataOd, DateTime dataDo, int[] filie, int trasaId, int sposobPlatnosciId, bool czyZwrocDokumentyKasowe, bool czyPodzialNaUzytkownikow)
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele(
+                "select d.numer, t.kod symbol, u.nazwisko_imie, sp.nazwa sposob_platnosci, k.skrot, d.data_wystawienia, d.netto, d.netto + d.vat brutto, " +
+                "case when d.netto = 0 then 0 else round(100 * (d.netto - coalesce((select sum(p.ilosc * p.cena_zakupu) from dokument_mag w " +
+                "join pozycja p on p.dokmag_id = w.dokmag_id where w.doksp_id = d.doksp_id and w.rodzaj = 'W'), 0)) / d.netto, 2) end marza " +
+                "from dokument_sp d join kontrahent k on k.kontr_id = d.kontr_id left join trasa t on t.trasa_id = k.trasa_id " +
+                "left join uzytkownik u on u.uzyt_id = d.uzyt_id left join s_sposob_platnosci sp on sp.sposob_platnosci_id = d.sposob_platnosci_id " +
+                "where d.data_wystawienia >= @p0::date and d.data_wystawienia < @p1::date + 1 and (@p2::int[] is null or d.filia_id = any(@p2)) " +
+                "and (@p3 = 0 or k.trasa_id = @p3) and (@p4 = 0 or d.sposob_platnosci_id = @p4) and (@p5 or d.rodzaj <> 'P') " +
+                "order by case when @p6 then u.nazwisko_imie else t.kod end, d.data_wystawienia, d.numer",
+                dataOd, dataDo, filie, trasaId, sposobPlatnosciId, czyZwrocDokumentyKasowe, czyPodzialNaUzytkownikow);
         }
 
+        /// <summary>
+        /// Dokumenty WZ z okresu dla odbiorców z tras dostawy (RouteId 0: wszystkich jej tras).
+        /// </summary>
         public DocumentsWzByRouteQueryResultItem[] ZwrocDokumentyWzWgTras(DocumentsWzByRoutesQuery query)
         {
-            throw new NotImplementedException();
+            DataTable dt = ZWBaza.ZwrocTabele(
+                "select d.dokmag_id, t.nazwa, k.skrot, d.data_wystawienia, d.numer, s.numer numer_sp from dokument_mag d " +
+                "join kontrahent k on k.kontr_id = d.kontr_id join trasa t on t.trasa_id = k.trasa_id " +
+                "join dostawa_trasa dt on dt.trasa_id = t.trasa_id left join dokument_sp s on s.doksp_id = d.doksp_id " +
+                "where d.rodzaj = 'W' and d.data_wystawienia >= @p0::date and d.data_wystawienia < @p1::date + 1 " +
+                "and dt.dostawa_id = @p2 and (@p3 = 0 or t.trasa_id = @p3) order by t.nazwa, d.data_wystawienia, d.numer",
+                query.DateFrom, query.DateTo, query.DeliveryId, query.RouteId);
+            return dt.AsEnumerable().Select(r => new DocumentsWzByRouteQueryResultItem
+            {
+                DocumentId = r.Field<int>("dokmag_id"),
+                RouteName = r.Field<string>("nazwa"),
+                ContractorShort = r.Field<string>("skrot"),
+                IssueDate = r.Field<DateTime>("data_wystawienia"),
+                WarehouseDocumentNumber = r.Field<string>("numer"),
+                SalesDocumentNumber = r.Field<string>("numer_sp")
+            }).ToArray();
         }
 
+        /// <summary>
+        /// Pozycje WZ, każda z sumami swojego dokumentu; wiersze jednego dokumentu kolejno.
+        /// </summary>
         public DataTable ZwrocWzPozycjeRaport(DateTime dataOd, DateTime dataDo, int obslugaId, char akcja, bool nieprzypisane, int kontrId, bool fiks, int filiaId)
         {
-            throw new NotImplementedException();
+            return ZWDokument.ZwrocPozycjeWz(
+                "select w.dokmag_id, w.numer, sum(w.wartosc) over d netto, sum(w.poz_brutto - w.wartosc) over d vat, sum(w.poz_brutto) over d brutto, " +
+                "sum(w.poz_dozaplaty) over d dozaplaty, sum(w.poz_dozaplatybrutto) over d dozaplatybrutto, w.data_wystawienia, w.nr_obslugi, " +
+                "w.docelowo, w.skrot, w.uwagi, w.prefiks, w.indeks, w.nazwa, w.ilosc, w.cena, w.wartosc, w.poz_brutto, w.poz_dozaplaty, " +
+                "w.poz_dozaplatybrutto, w.poz_docelowo from wz w window d as (partition by w.dokmag_id) " +
+                "order by w.data_wystawienia, w.numer, w.dokmag_id, w.poz_id",
+                dataOd, dataDo, obslugaId, akcja, nieprzypisane, kontrId, fiks, new[] { filiaId }, null);
         }
 
+        /// <summary>
+        /// Dokumenty sprzedaży filii wystawione w dniach od dataOd do dataDo. kontrId (0: każdy), prefiksy
+        /// (pusta lista: każdy; inaczej dokumenty z towarem o jednym z prefiksów), paragony tylko z
+        /// pokazParagony, rodzajKontr: litery pochodzenia kontrahenta (np. "K N"), fiks ("": każdy).
+        /// Daty jako tekst dd-MM-yyyy; termin płatności paragonu bez terminu to data wystawienia.
+        /// </summary>
         public DataTable RaportNaglowkiDokumentowSprzedazy(DateTime dataOd, DateTime dataDo, int kontrId, List<string> prefiksy, bool pokazParagony, string rodzajKontr, string fiks, int filiaId)
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele("select d.rodzaj, d.status, d.netto, d.vat, k.skrot, k.fiks, k.nip, d.numer, " +
+                "to_char(d.data_wystawienia, 'DD-MM-YYYY') as data_wystawienia, w.symbol, " +
+                "to_char(coalesce(d.termin_platnosci, d.data_wystawienia), 'DD-MM-YYYY') as termin_platnosci, trim_scale(d.kurs) as kurs, d.numer_tabeli, " +
+                "to_char(d.data_tabeli, 'DD-MM-YYYY') as data_obowiazywania, d.uwagi, d.doksp_id " +
+                "from dokument_sp d left join kontrahent k on k.kontr_id = d.kontr_id left join waluta w on w.nr_waluty = d.nr_waluty " +
+                "where d.data_wystawienia::date between @p0::date and @p1::date and (@p2 = 0 or d.kontr_id = @p2) " +
+                "and (cardinality(@p3) = 0 or exists (select 1 from dokument_mag m join pozycja p on p.dokmag_id = m.dokmag_id " +
+                "join artykul a on a.art_id = p.art_id where m.doksp_id = d.doksp_id and a.prefiks = any(@p3))) " +
+                "and (@p4 or d.rodzaj <> 'P') and strpos(@p5, coalesce(k.pochodzenie, 'K')) > 0 and (@p6 = '' or k.fiks = @p6) and d.filia_id = @p7 " +
+                "order by d.data_wystawienia, d.numer",
+                dataOd, dataDo, kontrId, prefiksy.ToArray(), pokazParagony, rodzajKontr, fiks, filiaId);
         }
 
+        /// <summary>
+        /// Dokumenty sprzedaży z numerem Xpertis wystawione w dniach od dataOd do dataDo (Tables[0]).
+        /// </summary>
         public DataSet RaportDokumentyXpertis(DateTime dataOd, DateTime dataDo)
         {
-            throw new NotImplementedException();
+            DataSet ds = new DataSet();
+            ds.Tables.Add(ZWBaza.ZwrocTabele("select d.numer, k.skrot as kontr_skrot, d.data_wystawienia, d.netto, w.symbol as waluta, " +
+                "round(d.netto * d.kurs, 2) as netto_pln, d.numer_xpertis as numerxpertis from dokument_sp d " +
+                "left join kontrahent k on k.kontr_id = d.kontr_id left join waluta w on w.nr_waluty = d.nr_waluty " +
+                "where d.numer_xpertis is not null and d.data_wystawienia::date between @p0::date and @p1::date " +
+                "order by d.data_wystawienia, d.numer", dataOd, dataDo));
+            return ds;
         }
 
+        /// <summary>
+        /// Kontrahent|prefiks|indeks|ilość|utworzył|skasował|data skasowania|numer WzD|numer ZD|numer PZ|uwagi.
+        /// </summary>
         public string[] ZwrocSkasowaneOdpietePozycjeWzd(DateTime dataOd, DateTime dataDo)
         {
-            throw new NotImplementedException();
+            return ZWSkasowane.ZwrocLinie('Z', "k.skrot, a.prefiks, a.indeks, trim_scale(s.ilosc), uu.nazwisko_imie, us.nazwisko_imie, " +
+                "to_char(s.data_skasowania, 'YYYY-MM-DD HH24:MI:SS'), s.numer, s.numer_zd, s.numer_pz, s.uwagi", dataOd, dataDo);
         }
 
+        /// <summary>
+        /// Rabaty na grupy (bez przedziałów cenowych): tryb R własny kontrahenta, P z jego profilu rabatowego.
+        /// </summary>
         public DataTable RaportRabaty()
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele(
+                "select k.skrot, g.nazwa_grupy nazwa, 'R' tryb, r.wartosc from rabat_kontrahenta r " +
+                "join kontrahent k on k.kontr_id = r.kontr_id join grupa_rabatowa g on g.gr_id = r.gr_id " +
+                "where r.przedzial_cenowy_id = 0 and r.rot_id = 0 " +
+                "union all select k.skrot, g.nazwa_grupy, 'P', r.wartosc from rabat_profilu r " +
+                "join kontrahent k on k.nr_profilu_rabat = r.nr_profilu_rabat join grupa_rabatowa g on g.gr_id = r.gr_id " +
+                "where r.przedzial_cenowy_id = 0 and r.rot_id = 0");
         }
 
         public DataTable RaportRabatyKsztaltowanie()
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele("select kontr_id, gr_id, przedzial_cenowy_id, rot_id, wartosc::int rabat_procentowy from rabat_kontrahenta");
         }
 
+        /// <summary>
+        /// Wartości profili rabatowych; w kolumnie stored lista JSON {Value, ProfileId}.
+        /// </summary>
         public DataTable RaportRabatyKsztaltowanieSlowniki()
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele(
+                "select gr_id, przedzial_cenowy_id, rot_id, json_agg(json_build_object('Value', wartosc, 'ProfileId', nr_profilu_rabat))::text stored " +
+                "from rabat_profilu group by gr_id, przedzial_cenowy_id, rot_id");
         }
 
+        /// <summary>
+        /// Każde uprawnienie dla każdego użytkownika; nr_profilu pusty, gdy użytkownik nie ma uprawnienia w filii.
+        /// </summary>
         public DataTable RaportUprawnieniaUzytkownikow(bool tylkoAktywni, int filiaId)
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele(
+                "select p.nr_uprawnienia, u.nazwisko_imie, case when uu.uzyt_id is not null then coalesce(u.nr_profilu, 0) end nr_profilu " +
+                "from uzytkownik u cross join uprawnienie p left join uzytkownik_uprawnienie uu on uu.uzyt_id = u.uzyt_id " +
+                "and uu.nr_uprawnienia = p.nr_uprawnienia and uu.filia_id = @p1 where u.aktywny or not @p0", tylkoAktywni, filiaId);
         }
 
+        /// <summary>
+        /// Zakupy (pozycje PZ) wg artykułu i waluty, z podziałem na dostawców, gdy ich wybrano. Przy faDost wiersz
+        /// z kilku faktur dostawców ma Numer "...", a pod nim wiersze faktur (bez prefiksu); tylkoPodsumowanie
+        /// sumuje do prefiksu. Kolumny Numer i Data zakupu tylko przy faDost, Suma wartości netto PLN przy sumaWPln.
+        /// </summary>
         public DataTable RaportZestawieniZakupow(int[] dostawcy, string prefiksy, DateTime dataOd, DateTime dataDo, int managerUzytId, bool wgDatyZakupu, bool tylkoPodsumowanie, bool bezRegeneracji, bool sumaWPln, bool faDost, bool uslugi)
         {
-            throw new NotImplementedException();
+            DataTable dt = ZWBaza.ZwrocTabele(
+                "with z as (select case when cardinality(@p0) > 0 then k.skrot end dostawca, a.prefiks, " +
+                "case when @p6 then null else a.indeks end indeks, case when @p6 then null else a.nazwa end nazwa, w.symbol waluta, " +
+                "coalesce(d.nr_faktury_dostawcy, d.numer) numer, coalesce(d.data_zakupu, d.data_wystawienia::date) data_zakupu, " +
+                "p.ilosc, round(p.ilosc * p.cena_zakupu, 2) wartosc, round(p.ilosc * p.cena_zakupu * d.kurs, 2) wartosc_pln " +
+                "from pozycja p join dokument_mag d on d.dokmag_id = p.dokmag_id join artykul a on a.art_id = p.art_id " +
+                "join kontrahent k on k.kontr_id = d.kontr_id left join waluta w on w.nr_waluty = coalesce(d.nr_waluty, @p11) " +
+                "where d.rodzaj = 'Z' and (cardinality(@p0) = 0 or d.kontr_id = any(@p0)) " +
+                "and (@p1 = '' or a.prefiks = any(string_to_array(replace(@p1, '''', ''), ','))) " +
+                "and case when @p5 then coalesce(d.data_zakupu, d.data_wystawienia::date) else d.data_wystawienia::date end between @p2::date and @p3::date " +
+                "and (@p4 = 0 or a.manager_uzyt_id = @p4) and not (@p7 and a.regeneracja) and (a.usluga or not @p10)), " +
+                "f as (select dostawca, prefiks, indeks, nazwa, waluta, numer, data_zakupu, sum(ilosc) ilosc, sum(wartosc) wartosc, " +
+                "sum(wartosc_pln) wartosc_pln, count(*) over (partition by dostawca, prefiks, indeks, nazwa, waluta) faktur " +
+                "from z group by dostawca, prefiks, indeks, nazwa, waluta, numer, data_zakupu), " +
+                "r as (select dostawca, prefiks, indeks, nazwa, waluta, case when count(*) = 1 then min(numer) else '...' end numer, " +
+                "case when count(*) = 1 then min(data_zakupu) end data_zakupu, sum(ilosc) ilosc, sum(wartosc) wartosc, " +
+                "sum(wartosc_pln) wartosc_pln, prefiks k_prefiks, indeks k_indeks, 0 poziom from f group by dostawca, prefiks, indeks, nazwa, waluta " +
+                "union all select dostawca, null, null, null, waluta, numer, data_zakupu, ilosc, wartosc, wartosc_pln, prefiks, indeks, 1 " +
+                "from f where @p9 and faktur > 1) " +
+                "select prefiks \"Prefiks\", indeks \"Indeks\", nazwa \"Nazwa\", numer \"Numer\", to_char(data_zakupu, 'YYYY-MM-DD') \"Data zakupu\", " +
+                "ilosc \"Ilosc\", waluta \"Waluta\", wartosc \"Wartość netto\", wartosc_pln \"Suma wartości netto PLN\", dostawca \"Dostawca\" " +
+                "from r order by dostawca, k_prefiks, k_indeks, waluta, poziom, data_zakupu, numer",
+                dostawcy, prefiksy, dataOd, dataDo, managerUzytId, wgDatyZakupu, tylkoPodsumowanie, bezRegeneracji, sumaWPln, faDost, uslugi,
+                Ogolne.CLOgolne.WalutaDomyslna);
+            if (!faDost)
+            {
+                dt.Columns.Remove("Numer");
+                dt.Columns.Remove("Data zakupu");
+            }
+            if (tylkoPodsumowanie)
+            {
+                dt.Columns.Remove("Indeks");
+                dt.Columns.Remove("Nazwa");
+            }
+            if (!sumaWPln)
+                dt.Columns.Remove("Suma wartości netto PLN");
+            return dt;
         }
 
         public DataTable RaportKodyGTUNaDokumentach(DateTime dataOd, DateTime dataDo, char rodzajDokumentu)
@@ -277,5 +482,46 @@ namespace SelroTro.Zwrotnica
         {
             throw new NotImplementedException();
         }
+
+        /// <summary>
+        /// Należności albo zobowiązania otwarte na dzień naDzien (wystawione do tego dnia i do tego
+        /// dnia niespłacone w całości) ze spłatami do tego dnia; splacona_zn 'T' i data_splaty, gdy
+        /// spłacono je później. Z agregacją jeden wiersz na kontrahenta i walutę. sposobPlatnosciId -1,
+        /// opiekunId 0, kontrId 0 i filie null: bez ograniczenia.
+        /// </summary>
+        public DataTable ZwrocRozliczeniaRaport(bool zobowiazania, DateTime naDzien, int kontrId, int[] filie, int sposobPlatnosciId,
+            int opiekunId, WierzytelnosciAgregacja.RodzajAgregacji agregacja)
+        {
+            string sql = agregacja == WierzytelnosciAgregacja.RodzajAgregacji.BezAgregacji
+                ? ZapytanieRozliczen + " order by data_wystawienia, numer"
+                : "select kontr_id, skrot_kontr, fiks, nip, symbol_wal, -1 sposob_platnosci_id, sum(splacona_kwota) splacona_kwota, " +
+                  "sum(splacona_pln) splacona_pln, sum(znak * wartosc) wartosc, sum(znak * wartosc_pln) wartosc_pln, " +
+                  "sum(znak * netto) wartosc_netto, sum(znak * vat) wartosc_vat from (" + ZapytanieRozliczen + ") r " +
+                  "group by kontr_id, skrot_kontr, fiks, nip, symbol_wal order by skrot_kontr, symbol_wal";
+            return ZWBaza.ZwrocTabele(sql, zobowiazania, naDzien, kontrId, filie, sposobPlatnosciId, opiekunId);
+        }
+
+        /// <summary>
+        /// Jeden wiersz na należność (@p0 false) lub zobowiązanie otwarte na dzień @p1; @p2 kontrahent,
+        /// @p3 filie, @p4 sposób płatności, @p5 opiekun. znak: -1 dla zaliczki ('Z') wśród zobowiązań.
+        /// </summary>
+        private const string ZapytanieRozliczen =
+            "select w.kontr_id, w.data_wystawienia, w.termin_platnosci, w.numer, w.nr_fakt_dostawcy, w.rodzaj, w.doksp_id, " +
+            "w.netto, w.vat, w.netto + w.vat wartosc, round((w.netto + w.vat) * w.kurs, 2) wartosc_pln, " +
+            "coalesce(s.kwota, 0) splacona_kwota, round(coalesce(s.kwota, 0) * w.kurs, 2) splacona_pln, " +
+            "case when s.kwota_razem = w.netto + w.vat then 'T' else 'N' end splacona_zn, " +
+            "case when s.kwota_razem = w.netto + w.vat then s.data_ostatniej end data_splaty, " +
+            "coalesce(wal.symbol, 'PLN') symbol_wal, k.skrot skrot_kontr, k.fiks, k.nip, k.aktywny, w.faktor, u.skrot obsluga, " +
+            "coalesce(w.sposob_platnosci_id, -1) sposob_platnosci_id, sp.nazwa sposob_platnosci, t.kod trasa_kod, w.uwagi, w.import, " +
+            "case when w.zobowiazanie and w.rodzaj = 'Z' then -1 else 1 end znak " +
+            "from wierzytelnosc w join kontrahent k on k.kontr_id = w.kontr_id " +
+            "left join uzytkownik u on u.uzyt_id = k.nr_obslugi left join trasa t on t.trasa_id = k.trasa_id " +
+            "left join waluta wal on wal.nr_waluty = w.nr_waluty " +
+            "left join s_sposob_platnosci sp on sp.sposob_platnosci_id = w.sposob_platnosci_id " +
+            "left join (select wierz_id, sum(kwota) filter (where data_splaty < @p1::date + 1) kwota, sum(kwota) kwota_razem, " +
+            "max(data_splaty) data_ostatniej from splata where status <> 'S' group by wierz_id) s on s.wierz_id = w.wierz_id " +
+            "where w.zobowiazanie = @p0 and w.data_wystawienia < @p1::date + 1 and coalesce(s.kwota, 0) <> w.netto + w.vat " +
+            "and (@p2 = 0 or w.kontr_id = @p2) and (@p3::int[] is null or w.filia_id = any(@p3::int[])) " +
+            "and (@p4 = -1 or w.sposob_platnosci_id = @p4) and (@p5 = 0 or k.nr_obslugi = @p5)";
     }
 }

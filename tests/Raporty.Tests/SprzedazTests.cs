@@ -112,6 +112,14 @@ namespace Raporty.Tests
             return formatka;
         }
 
+        private static void UstawOkresIFilie(Form formatka, DateTime od, DateTime @do, int filia)
+        {
+            Pole<DateTimePicker>(formatka, "edDataOd").Value = od;
+            Pole<DateTimePicker>(formatka, "edDataDo").Value = @do;
+            Pole<ComboBox>(formatka, "cbFilia").SelectedValue = filia;
+            Pole<CheckBox>(formatka, "chBFilia").Checked = true;
+        }
+
         private static FmWynikRaportu Wynik(Form formatka)
         {
             return formatka.Parent.Controls.OfType<FmWynikRaportu>().Single();
@@ -157,10 +165,7 @@ namespace Raporty.Tests
             using (var sklep = new Sklep())
             {
                 var formatka = Osadz(new FmDokumentySprzed());
-                Pole<DateTimePicker>(formatka, "edDataOd").Value = Sklep.D;
-                Pole<DateTimePicker>(formatka, "edDataDo").Value = Sklep.D;
-                Pole<CheckBox>(formatka, "chBFilia").Checked = true;
-                Pole<ComboBox>(formatka, "cbFilia").SelectedValue = sklep.F1;
+                UstawOkresIFilie(formatka, Sklep.D, Sklep.D, sklep.F1);
                 Wywolaj(formatka, "btPrzelicz_Click", null, EventArgs.Empty);
                 for (int i = 0; i < 200 && !formatka.Parent.Controls.OfType<FmWynikRaportu>().Any(); i++)
                 {
@@ -207,10 +212,7 @@ namespace Raporty.Tests
             using (var sklep = new Sklep())
             {
                 var formatka = Osadz(new FmArtNierotujace());
-                Pole<DateTimePicker>(formatka, "edDataOd").Value = Sklep.D.AddDays(-10);
-                Pole<DateTimePicker>(formatka, "edDataDo").Value = Sklep.D;
-                Pole<ComboBox>(formatka, "cbFilia").SelectedValue = sklep.F1;
-                Pole<CheckBox>(formatka, "chBFilia").Checked = true;
+                UstawOkresIFilie(formatka, Sklep.D.AddDays(-10), Sklep.D, sklep.F1);
                 Wywolaj(formatka, "btOblicz_Click", null, EventArgs.Empty);
 
                 var wiersz = Rekordy(Wynik(formatka)).Single();
@@ -266,10 +268,7 @@ namespace Raporty.Tests
             using (var sklep = new Sklep())
             {
                 var formatka = Osadz(new FmRaportCaloscowy());
-                Pole<DateTimePicker>(formatka, "edDataOd").Value = Sklep.D.AddDays(-10);
-                Pole<DateTimePicker>(formatka, "edDataDo").Value = Sklep.D;
-                Pole<CheckBox>(formatka, "chBFilia").Checked = true;
-                Pole<ComboBox>(formatka, "cbFilia").SelectedValue = sklep.F1;
+                UstawOkresIFilie(formatka, Sklep.D.AddDays(-10), Sklep.D, sklep.F1);
                 Pole<CheckBox>(formatka, "chbUwzgledniajMarzeZaUslugi").Checked = true;
                 Wywolaj(formatka, "btPrzelicz_Click", null, EventArgs.Empty);
 
@@ -308,10 +307,7 @@ namespace Raporty.Tests
             using (var sklep = new Sklep())
             {
                 var formatka = Osadz(new FmRaportDokumentyPlatnosc());
-                Pole<DateTimePicker>(formatka, "edDataOd").Value = Sklep.D;
-                Pole<DateTimePicker>(formatka, "edDataDo").Value = Sklep.D;
-                Pole<CheckBox>(formatka, "chBFilia").Checked = true;
-                Pole<ComboBox>(formatka, "cbFilia").SelectedValue = sklep.F1;
+                UstawOkresIFilie(formatka, Sklep.D, Sklep.D, sklep.F1);
                 Wywolaj(formatka, "btPrzelicz_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { "FV1/WT|" + Kwota(86.1m) + "|" + Kwota(30m) + "|" + Kwota(56.1m), "PA1/WT|" + Kwota(12.3m) + "|" + Kwota(0m) + "|" + Kwota(12.3m) },
                     Rekordy(Wynik(formatka)).Select(w => string.Join("|", w["Numer"], w["Brutto"], w["Zapłacono"], w["Pozostało"])));
