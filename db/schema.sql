@@ -215,6 +215,8 @@ create table if not exists dokument_mag (
     uwagi           text
 );
 
+-- poz_id_komis: na pozycji WZ pozycja przyjęcia komisowego, z której pobrano towar;
+-- kod_gtu: kod GTU nadany pozycji na dokumencie.
 create table if not exists pozycja (
     poz_id          serial primary key,
     dokmag_id       int not null references dokument_mag,
@@ -224,7 +226,9 @@ create table if not exists pozycja (
     cena            numeric(12,2) not null default 0,
     cena_zakupu     numeric(12,2),
     rabat           numeric(5,2) not null default 0,
-    nr_stawki_vat   int references s_stawka_vat
+    nr_stawki_vat   int references s_stawka_vat,
+    poz_id_komis    int references pozycja,
+    kod_gtu         varchar(10)
 );
 
 create table if not exists splata (
@@ -275,4 +279,15 @@ create table if not exists dostawca_online_ws (
     dostawca_id     int not null references dostawca_online,
     adres           varchar(200) not null,
     aktywny         boolean not null default false
+);
+
+-- Moto Profit
+-- Historia segmentu kontrahenta w programie Moto Profit; data_do: null, gdy segment obowiązuje nadal.
+create table if not exists kontrahent_motoprofit (
+    kmp_id          serial primary key,
+    kontr_id        int not null references kontrahent,
+    segmentmotoprofit varchar(50) not null,
+    mnoznikmotoprofit numeric(6,2) not null,
+    data_od         date not null,
+    data_do         date
 );

@@ -1,18 +1,53 @@
-using System;
 using System.Data;
+using System.Net;
 
 namespace SelroTro.Zwrotnica
 {
     public class ZWKomis
     {
+        /// <summary>
+        /// Towar komisowy: pozycje WZ pobrane z przyjęć komisowych (stan 0) i niesprzedane reszty
+        /// przyjęć (stan > 0). filtr: 0 wszystkie, 1 tylko pobrane, 2 tylko niesprzedane.
+        /// </summary>
         public DataTable ZaladujRaportKomisowy(int filtr)
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele(
+                "select r.*, a.prefiks, a.indeks, a.nazwa, am.lokalizacja from (" +
+                " select k.art_id, w.numer numer_wz, p.ilosc ilosc_na_wz, 0 ilosc_na_stanie, k.cena, u.nazwisko_imie," +
+                "  w.data_wystawienia data_przyjecia_na_stan, d.nr_magazynu" +
+                " from pozycja p join dokument_mag w on w.dokmag_id = p.dokmag_id" +
+                " join pozycja k on k.poz_id = p.poz_id_komis join dokument_mag d on d.dokmag_id = k.dokmag_id" +
+                " left join uzytkownik u on u.uzyt_id = w.uzyt_id" +
+                " where @p0 <> 2" +
+                " union all" +
+                " select k.art_id, null, null, k.ilosc_na_stanie, k.cena, null, null, d.nr_magazynu" +
+                " from pozycja k join dokument_mag d on d.dokmag_id = k.dokmag_id" +
+                " where d.rodzaj = '(' and k.ilosc_na_stanie > 0 and @p0 <> 1) r" +
+                " join artykul a on a.art_id = r.art_id" +
+                " left join artykul_magazyn am on am.art_id = r.art_id and am.nr_magazynu = r.nr_magazynu" +
+                " order by r.art_id, r.numer_wz, r.data_przyjecia_na_stan", filtr);
         }
 
+        /// <summary>
+        /// Pyta usługę sieciową dostawcy o wartość komisu klienta; odpowiedź "całkowita|niesprzedana"
+        /// albo pusty tekst, gdy usługa odmówiła lub nie odpowiedziała.
+        /// </summary>
         public string ZwrocWartoscKomisu(string fiks, string cyvedor, string pin, string adresWS)
         {
-            throw new NotImplementedException();
+            using (WebClient klient = new WebClient())
+            {
+                klient.QueryString.Add("fiks", fiks);
+                klient.QueryString.Add("cyvedor", cyvedor);
+                klient.QueryString.Add("pin", pin);
+                try
+                {
+                    return klient.DownloadString(adresWS);
+                }
+                catch (WebException)
+                {
+                    return "";
+                }
+            }
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using SelroTro.MotoCls;
 using SelroTro.MotoDB;
 using SelroTro.MotoDB.Reports.ProductGroupSales.Models.Enums;
@@ -153,24 +154,66 @@ namespace SelroTro.Zwrotnica
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// Pozycje dokumentów z dat od-do (dzień) z kodem GTU pozycji (kod) i kodem GTU artykułu;
+        /// rodzajDokumentu 'F' faktury, 'K' korekty, 'P' dokumenty PZ (wartości liczone z pozycji).
+        /// </summary>
         public DataTable RaportKodyGTUNaDokumentach(DateTime dataOd, DateTime dataDo, char rodzajDokumentu)
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele(
+                "select d.numer, d.data_wystawienia, d.netto, d.vat, p.kod_gtu kod, p.poz_id," + KolumnyGtuArtykulu +
+                " from dokument_sp d join dokument_mag m on m.doksp_id = d.doksp_id join pozycja p on p.dokmag_id = m.dokmag_id" +
+                " join artykul a on a.art_id = p.art_id" +
+                " where d.rodzaj = @p2 and d.data_wystawienia::date between @p0::date and @p1::date" +
+                " union all" +
+                " select m.numer, m.data_wystawienia, sum(p.ilosc * p.cena_zakupu) over w," +
+                " sum(round(p.ilosc * p.cena_zakupu * coalesce(s.procent_vat, 0) / 100, 2)) over w, p.kod_gtu, p.poz_id," + KolumnyGtuArtykulu +
+                " from dokument_mag m join pozycja p on p.dokmag_id = m.dokmag_id join artykul a on a.art_id = p.art_id" +
+                " left join s_stawka_vat s on s.nr_stawki_vat = p.nr_stawki_vat" +
+                " where @p2 = 'P' and m.rodzaj = 'Z' and m.data_wystawienia::date between @p0::date and @p1::date" +
+                " window w as (partition by m.dokmag_id)" +
+                " order by 2, 1, 6", dataOd, dataDo, rodzajDokumentu.ToString());
         }
 
-        public DataTable GetGtuMppArticles(ArticleGtuMppFilter filter, List<GTUKod> gtuCodes, bool mpp, bool subjectToGtu, bool onlyActive)
+        /// <summary>
+        /// Artykuły według znaczników: filtr GTU (kody z listy, bez kodów listy każdy kod, albo
+        /// "nie podlega GTU") i filtr MPP; filter pomija jeden z nich. stanWiekszyOdZera: artykuły
+        /// ze stanem w którymś magazynie.
+        /// </summary>
+        public DataTable GetGtuMppArticles(ArticleGtuMppFilter filter, List<GTUKod> gtuCodes, bool mpp, bool niePodlegaGtu, bool stanWiekszyOdZera)
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele(
+                "select" + KolumnyGtuArtykulu + ", case when a.mpp then 'T' else 'N' end mpp" +
+                " from artykul a" +
+                " where (@p0 or (@p1 and a.bez_gtu) or (not @p1 and a.kod_gtu is not null and (cardinality(@p2) = 0 or a.kod_gtu = any(@p2))))" +
+                " and (@p3 or a.mpp = @p4)" +
+                " and (not @p5 or exists (select 1 from artykul_magazyn am where am.art_id = a.art_id and am.stan_calkowity > 0))" +
+                " order by a.prefiks, a.indeks",
+                filter == ArticleGtuMppFilter.GtuOrDoesNotExist, niePodlegaGtu, gtuCodes.Select(k => k.Kod).ToArray(),
+                filter == ArticleGtuMppFilter.MppOrDoesNotExist, mpp, stanWiekszyOdZera);
         }
 
+        /// <summary>
+        /// Kod GTU artykułu i znacznik: 'T' podlega GTU, 'N' nie podlega, pusty, gdy nie określono.
+        /// </summary>
+        private const string KolumnyGtuArtykulu =
+            " a.prefiks, a.indeks, a.nazwa, a.kod_gtu, case when a.bez_gtu then 'N' when not a.bez_gtu then 'T' end znacznik_gtu";
+
+        /// <summary>
+        /// Segmenty Moto Profit kontrahenta obowiązujące od dnia data lub później.
+        /// </summary>
         public DataTable GetContractorMotoProfitHistory(int kontrId, DateTime data)
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele(ZapytanieMotoProfit + " and kontr_id = @p1 order by data_od", data, kontrId);
         }
 
         public DataTable GetAllContractorsMotoProfitHistory(DateTime data)
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele(ZapytanieMotoProfit + " order by kontr_id, data_od", data);
         }
+
+        private const string ZapytanieMotoProfit =
+            "select kontr_id, segmentmotoprofit, mnoznikmotoprofit, data_od, data_do from kontrahent_motoprofit" +
+            " where (data_do is null or data_do >= @p0::date)";
     }
 }

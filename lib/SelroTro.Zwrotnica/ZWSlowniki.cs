@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using SelroTro.MotoCls;
 
 namespace SelroTro.Zwrotnica
@@ -26,9 +27,13 @@ namespace SelroTro.Zwrotnica
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// Kody GTU nadane artykułom.
+        /// </summary>
         public GTUKod[] GetArticleGTU()
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele("select distinct kod_gtu from artykul where kod_gtu is not null order by kod_gtu")
+                .Rows.Cast<DataRow>().Select(w => new GTUKod { Kod = (string)w["kod_gtu"] }).ToArray();
         }
     }
 }
