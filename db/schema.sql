@@ -215,8 +215,7 @@ create table if not exists dokument_mag (
     uwagi           text
 );
 
--- poz_id_komis: na pozycji WZ pozycja przyjęcia komisowego, z której pobrano towar;
--- kod_gtu: kod GTU nadany pozycji na dokumencie.
+-- poz_id_komis: na pozycji WZ pozycja przyjęcia komisowego, z której pobrano towar.
 create table if not exists pozycja (
     poz_id          serial primary key,
     dokmag_id       int not null references dokument_mag,
@@ -227,8 +226,7 @@ create table if not exists pozycja (
     cena_zakupu     numeric(12,2),
     rabat           numeric(5,2) not null default 0,
     nr_stawki_vat   int references s_stawka_vat,
-    poz_id_komis    int references pozycja,
-    kod_gtu         varchar(10)
+    poz_id_komis    int references pozycja
 );
 
 create table if not exists splata (
@@ -279,6 +277,15 @@ create table if not exists dostawca_online_ws (
     dostawca_id     int not null references dostawca_online,
     adres           varchar(200) not null,
     aktywny         boolean not null default false
+);
+
+-- Kody GTU na dokumentach
+-- Kod GTU (JPK) oznaczony na dokumencie sprzedaży (doksp_id) albo na PZ (dokmag_id).
+create table if not exists dokument_gtu (
+    gtu_id          serial primary key,
+    doksp_id        int references dokument_sp,
+    dokmag_id       int references dokument_mag,
+    kod             varchar(10) not null
 );
 
 -- Moto Profit

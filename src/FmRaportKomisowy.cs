@@ -232,7 +232,7 @@ namespace SelroTro.Raporty
                         {
                             // A string goes into a decimal column here. DataRow converts it on
                             // assignment.
-                            newRow["Ilość na stanie"] = pozkomis.ilosc_na_stanie.ToString();
+                            newRow["Ilość na stanie"] = sumaIlosc.ToString();
                             newRow["Cena"] = pozkomis.cena.ToString();
                             pierwsza_j = true;
                         }
@@ -252,7 +252,7 @@ namespace SelroTro.Raporty
                     newRow["Prefiks"] = first.prefiks;
                     newRow["Indeks"] = first.indeks;
                     newRow["Nazwa"] = first.nazwa;
-                    newRow["Ilość na stanie"] = first.ilosc_na_stanie.ToString();
+                    newRow["Ilość na stanie"] = sumaIlosc.ToString();
 
                     dtEksport.Rows.Add(newRow);
                 }

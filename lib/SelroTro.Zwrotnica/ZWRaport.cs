@@ -155,24 +155,25 @@ namespace SelroTro.Zwrotnica
         }
 
         /// <summary>
-        /// Pozycje dokumentów z dat od-do (dzień) z kodem GTU pozycji (kod) i kodem GTU artykułu;
-        /// rodzajDokumentu 'F' faktury, 'K' korekty, 'P' dokumenty PZ (wartości liczone z pozycji).
+        /// Pozycje dokumentów z dat od-do (dzień), każda z każdym kodem GTU dokumentu (kod, null gdy
+        /// dokument nie ma kodów) i z kodem GTU artykułu; rodzajDokumentu 'F' faktury, 'K' korekty,
+        /// 'P' dokumenty PZ (wartości liczone z pozycji).
         /// </summary>
         public DataTable RaportKodyGTUNaDokumentach(DateTime dataOd, DateTime dataDo, char rodzajDokumentu)
         {
             return ZWBaza.ZwrocTabele(
-                "select d.numer, d.data_wystawienia, d.netto, d.vat, p.kod_gtu kod, p.poz_id," + KolumnyGtuArtykulu +
+                "select d.numer, d.data_wystawienia, d.netto, d.vat, g.kod, p.poz_id," + KolumnyGtuArtykulu +
                 " from dokument_sp d join dokument_mag m on m.doksp_id = d.doksp_id join pozycja p on p.dokmag_id = m.dokmag_id" +
-                " join artykul a on a.art_id = p.art_id" +
+                " join artykul a on a.art_id = p.art_id left join dokument_gtu g on g.doksp_id = d.doksp_id" +
                 " where d.rodzaj = @p2 and d.data_wystawienia::date between @p0::date and @p1::date" +
                 " union all" +
                 " select m.numer, m.data_wystawienia, sum(p.ilosc * p.cena_zakupu) over w," +
-                " sum(round(p.ilosc * p.cena_zakupu * coalesce(s.procent_vat, 0) / 100, 2)) over w, p.kod_gtu, p.poz_id," + KolumnyGtuArtykulu +
+                " sum(round(p.ilosc * p.cena_zakupu * coalesce(s.procent_vat, 0) / 100, 2)) over w, g.kod, p.poz_id," + KolumnyGtuArtykulu +
                 " from dokument_mag m join pozycja p on p.dokmag_id = m.dokmag_id join artykul a on a.art_id = p.art_id" +
-                " left join s_stawka_vat s on s.nr_stawki_vat = p.nr_stawki_vat" +
+                " left join s_stawka_vat s on s.nr_stawki_vat = p.nr_stawki_vat left join dokument_gtu g on g.dokmag_id = m.dokmag_id" +
                 " where @p2 = 'P' and m.rodzaj = 'Z' and m.data_wystawienia::date between @p0::date and @p1::date" +
-                " window w as (partition by m.dokmag_id)" +
-                " order by 2, 1, 6", dataOd, dataDo, rodzajDokumentu.ToString());
+                " window w as (partition by m.dokmag_id, g.kod)" +
+                " order by 2, 1, 6, 5", dataOd, dataDo, rodzajDokumentu.ToString());
         }
 
         /// <summary>

@@ -63,6 +63,7 @@ namespace Raporty.Tests
                     var pobranie = artykul.Items.Cast<ContainerListViewItem>().Single(i => i.SubItems[5].Text == "WZ/KOMT/1");
                     Assert.Equal(2m, pobranie.SubItems[6].Text.ToDecimal());
                     Assert.Equal("Test tkomis", pobranie.SubItems[8].Text);
+                    Assert.Equal(3m, Pole<DataTable>(forma, "dtEksport").Select("Indeks = '1' and Prefiks = 'KOMT'")[0]["Ilość na stanie"]);
 
                     Pole<RadioButton>(forma, "rbNumerWZ").Checked = true;
                     Kliknij(forma, "btOdswiez_Click");
@@ -129,8 +130,8 @@ namespace Raporty.Tests
         }
 
         /// <summary>
-        /// Faktura GTU/T/1 (pozycja z kodem GTU_06 i pozycja artykułu niepodlegającego GTU), faktura
-        /// GTU/T/2 bez żadnego kodu, korekta, faktura spoza zakresu dat i PZ.
+        /// Faktura GTU/T/1 z kodami GTU_06 i GTU_12 (artykuł z kodem i artykuł niepodlegający GTU),
+        /// faktura GTU/T/2 bez żadnego kodu, korekta, faktura spoza zakresu dat i PZ.
         /// </summary>
         private static void WstawDokumentyGtu(DaneTestowe dane)
         {
@@ -142,14 +143,17 @@ namespace Raporty.Tests
             {
                 int dokspId = dane.Wstaw("dokument_sp", "doksp_id", new { rodzaj, numer, data_wystawienia = data, netto = 100m, vat = 23m });
                 int wzId = dane.Wstaw("dokument_mag", "dokmag_id", new { rodzaj = "W", numer = "WZ-" + numer, data_wystawienia = data, doksp_id = dokspId });
-                for (int i = 0; i < artykuly.Length; i++)
-                    dane.Wstaw("pozycja", "poz_id", new { dokmag_id = wzId, art_id = artykuly[i], ilosc = 1m, kod_gtu = kody[i] });
+                foreach (int artId in artykuly)
+                    dane.Wstaw("pozycja", "poz_id", new { dokmag_id = wzId, art_id = artId, ilosc = 1m });
+                foreach (string kod in kody)
+                    dane.Wstaw("dokument_gtu", "gtu_id", new { doksp_id = dokspId, kod });
             };
-            faktura("F", "GTU/T/1", new DateTime(2024, 3, 10), new[] { a1, a2 }, new[] { "GTU_06", null });
-            faktura("F", "GTU/T/2", new DateTime(2024, 3, 12), new[] { a3 }, new string[] { null });
+            faktura("F", "GTU/T/1", new DateTime(2024, 3, 10), new[] { a1, a2 }, new[] { "GTU_06", "GTU_12" });
+            faktura("F", "GTU/T/2", new DateTime(2024, 3, 12), new[] { a3 }, new string[0]);
             faktura("K", "GTU/T/K", new DateTime(2024, 3, 15), new[] { a1 }, new[] { "GTU_06" });
             faktura("F", "GTU/T/5", new DateTime(2024, 5, 1), new[] { a1 }, new[] { "GTU_06" });
             int pzId = dane.Wstaw("dokument_mag", "dokmag_id", new { rodzaj = "Z", numer = "PZ/GTUT/1", data_wystawienia = new DateTime(2024, 3, 11) });
+            dane.Wstaw("dokument_gtu", "gtu_id", new { dokmag_id = pzId, kod = "GTU_06" });
             dane.Wstaw("pozycja", "poz_id", new { dokmag_id = pzId, art_id = a1, ilosc = 2m, cena_zakupu = 50m, nr_stawki_vat = vat });
             dane.Wstaw("pozycja", "poz_id", new { dokmag_id = pzId, art_id = a3, ilosc = 1m, cena_zakupu = 10m, nr_stawki_vat = vat });
         }
@@ -173,7 +177,7 @@ namespace Raporty.Tests
                     var lista = Pole<ContainerListView>(forma, "clvWynikiRaportu");
                     var dokument = lista.Items.Single(i => i.SubItems[0].Text == "GTU/T/1");
                     Assert.Equal(new[] { 100m, 123m }, new[] { dokument.SubItems[2].Text.ToDecimal(), dokument.SubItems[3].Text.ToDecimal() });
-                    Assert.StartsWith("GTU_06", dokument.SubItems[4].Text);
+                    Assert.Equal("GTU_06,GTU_12", dokument.SubItems[4].Text);
                     Assert.Equal(new[] { "1 Olej GTU_06", "2 Śruba N/D" },
                         dokument.Items.Cast<ContainerListViewItem>().Select(i => $"{i.SubItems[6].Text} {i.SubItems[7].Text} {i.SubItems[8].Text}"));
                     Assert.DoesNotContain(lista.Items.Cast<ContainerListViewItem>(), i => i.SubItems[0].Text.StartsWith("GTU/T/") && i.SubItems[0].Text != "GTU/T/1");
@@ -194,11 +198,12 @@ namespace Raporty.Tests
                     .RaportKodyGTUNaDokumentach(new DateTime(2024, 3, 1, 15, 0, 0), new DateTime(2024, 3, 31, 8, 0, 0), rodzaj)
                     .Select("prefiks = 'GTUT'");
 
-                Assert.Equal(new[] { "GTU/T/1", "GTU/T/1", "GTU/T/2" }, wiersze('F').Select(w => w["numer"].ToString()));
+                Assert.Equal(new[] { "GTU/T/1:GTU_06", "GTU/T/1:GTU_12", "GTU/T/1:GTU_06", "GTU/T/1:GTU_12", "GTU/T/2:" },
+                    wiersze('F').Select(w => w["numer"] + ":" + w["kod"]));
                 Assert.Equal(new[] { "GTU/T/K" }, wiersze('K').Select(w => w["numer"].ToString()));
                 DataRow[] pz = wiersze('P');
-                Assert.Equal(new[] { "PZ/GTUT/1:110:25.30:GTU_06:T", "PZ/GTUT/1:110:25.30::" },
-                    pz.Select(w => FormattableString.Invariant($"{w["numer"]}:{w["netto"].ToDecimal():0.##}:{w["vat"].ToDecimal():0.00}:{w["kod_gtu"]}:{w["znacznik_gtu"]}")));
+                Assert.Equal(new[] { "PZ/GTUT/1:110:25.30:GTU_06:GTU_06:T", "PZ/GTUT/1:110:25.30:GTU_06::" },
+                    pz.Select(w => FormattableString.Invariant($"{w["numer"]}:{w["netto"].ToDecimal():0.##}:{w["vat"].ToDecimal():0.00}:{w["kod"]}:{w["kod_gtu"]}:{w["znacznik_gtu"]}")));
             }
         }
 
