@@ -33,7 +33,7 @@ namespace Raporty.Tests
         }
 
         /// <summary>
-        /// Przyjęcie komisowe artykułu KOMT/1 (5 szt., zostały 3) i WZ pobierająca z niego 2 szt.
+        /// Przyjęcie komisowe artykułu KOMT/1 (5 szt., zostały 3) i WZ wydająca 2 szt. ze stanu komisowego.
         /// </summary>
         private static int WstawKomis(DaneTestowe dane, int uzytId)
         {
@@ -41,9 +41,10 @@ namespace Raporty.Tests
             int artId = dane.Wstaw("artykul", "art_id", new { prefiks = "KOMT", indeks = "1", nazwa = "Filtr komisowy" });
             dane.Wstaw("artykul_magazyn", "art_id", new { art_id = artId, nr_magazynu = magazynId, lokalizacja = "A-01" });
             int przyjecieId = dane.Wstaw("dokument_mag", "dokmag_id", new { rodzaj = "(", numer = "PK/KOMT/1", nr_magazynu = magazynId, data_wystawienia = new DateTime(2024, 3, 1) });
-            int partiaId = dane.Wstaw("pozycja", "poz_id", new { dokmag_id = przyjecieId, art_id = artId, ilosc = 5m, ilosc_na_stanie = 3m, cena = 12.5m });
+            dane.Wstaw("pozycja", "poz_id", new { dokmag_id = przyjecieId, art_id = artId, ilosc = 5m, ilosc_na_stanie = 3m, cena = 12.5m });
             int wzId = dane.Wstaw("dokument_mag", "dokmag_id", new { rodzaj = "W", numer = "WZ/KOMT/1", nr_magazynu = magazynId, data_wystawienia = new DateTime(2024, 3, 5), uzyt_id = uzytId });
-            dane.Wstaw("pozycja", "poz_id", new { dokmag_id = wzId, art_id = artId, ilosc = 2m, cena = 20m, poz_id_komis = partiaId });
+            dane.Wstaw("pozycja", "poz_id", new { dokmag_id = wzId, art_id = artId, ilosc = 2m, cena = 20m, komis = "T" });
+            dane.Wstaw("pozycja", "poz_id", new { dokmag_id = wzId, art_id = artId, ilosc = 1m, cena = 20m });
             return artId;
         }
 
@@ -59,7 +60,7 @@ namespace Raporty.Tests
                     Kliknij(forma, "btOdswiez_Click");
                     var artykul = lista.Items.Single(i => i.SubItems[0].Text == "KOMT");
                     Assert.Equal(new[] { "1", "Filtr komisowy" }, new[] { artykul.SubItems[1].Text, artykul.SubItems[2].Text });
-                    Assert.Equal(new[] { 3m, 12.5m }, new[] { artykul.SubItems[3].Text.ToDecimal(), artykul.SubItems[4].Text.ToDecimal() });
+                    Assert.Equal(new[] { 3m, 20m }, new[] { artykul.SubItems[3].Text.ToDecimal(), artykul.SubItems[4].Text.ToDecimal() });
                     var pobranie = artykul.Items.Cast<ContainerListViewItem>().Single(i => i.SubItems[5].Text == "WZ/KOMT/1");
                     Assert.Equal(2m, pobranie.SubItems[6].Text.ToDecimal());
                     Assert.Equal("Test tkomis", pobranie.SubItems[8].Text);
@@ -73,7 +74,7 @@ namespace Raporty.Tests
                     object pozycja = ((System.Collections.IList)wz.Tag)[0];
                     Assert.Equal("A-01", pozycja.GetType().GetField("Lokalizacja").GetValue(pozycja));
                     DataRow eksport = Pole<DataTable>(forma, "dtEksport").Select("[Numer WZ] = 'WZ/KOMT/1'").Single();
-                    Assert.Equal(new object[] { "KOMT", 2m, 0m, 12.5m }, new[] { eksport["Prefiks"], eksport["Ilość pobrana"], eksport["Ilość na stanie"], eksport["Cena"] });
+                    Assert.Equal(new object[] { "KOMT", 2m, 0m, 20m }, new[] { eksport["Prefiks"], eksport["Ilość pobrana"], eksport["Ilość na stanie"], eksport["Cena"] });
                 }
             }
         }
