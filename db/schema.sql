@@ -472,3 +472,23 @@ create table if not exists skasowanie (
     uzyt_skas       int references uzytkownik,
     uwagi           text
 );
+
+-- Kody GTU na dokumentach
+-- Kod GTU (JPK) oznaczony na dokumencie sprzedaży (doksp_id) albo na PZ (dokmag_id).
+create table if not exists dokument_gtu (
+    gtu_id          serial primary key,
+    doksp_id        int references dokument_sp,
+    dokmag_id       int references dokument_mag,
+    kod             varchar(10) not null
+);
+
+-- Moto Profit
+-- Historia segmentu kontrahenta w programie Moto Profit; data_do: null, gdy segment obowiązuje nadal.
+create table if not exists kontrahent_motoprofit (
+    kmp_id          serial primary key,
+    kontr_id        int not null references kontrahent,
+    segmentmotoprofit varchar(50) not null,
+    mnoznikmotoprofit numeric(6,2) not null,
+    data_od         date not null,
+    data_do         date
+);
