@@ -476,3 +476,36 @@ create table if not exists skasowanie (
     uzyt_skas       int references uzytkownik,
     uwagi           text
 );
+
+-- Kody GTU na dokumentach
+-- Kod GTU (JPK) oznaczony na dokumencie sprzedaży (doksp_id) albo na PZ (dokmag_id).
+create table if not exists dokument_gtu (
+    gtu_id          serial primary key,
+    doksp_id        int references dokument_sp,
+    dokmag_id       int references dokument_mag,
+    kod             varchar(10) not null
+);
+
+-- Moto Profit
+-- Historia segmentu kontrahenta w programie Moto Profit; data_do: null, gdy segment obowiązuje nadal.
+create table if not exists kontrahent_motoprofit (
+    kmp_id          serial primary key,
+    kontr_id        int not null references kontrahent,
+    segmentmotoprofit varchar(50) not null,
+    mnoznikmotoprofit numeric(6,2) not null,
+    data_od         date not null,
+    data_do         date
+);
+
+-- Sprzedaż utracona
+-- Zapytanie klienta o artykuł, którego nie udało się sprzedać (np. brak na stanie).
+create table if not exists sprzedaz_utracona (
+    su_id           serial primary key,
+    data            timestamp not null default now(),
+    art_id          int not null references artykul,
+    kontr_id        int references kontrahent,
+    ilosc           numeric(12,3) not null,
+    cena            numeric(12,2),
+    przyczyna       varchar(100),
+    uzyt_id         int references uzytkownik
+);

@@ -37,9 +37,13 @@ namespace SelroTro.Zwrotnica
             return ZWBaza.ZwrocTabele("select przedzial_cenowy_id, rot_id, nazwa_rotacji, wartosc_domyslna from rotacja order by rot_id");
         }
 
+        /// <summary>
+        /// Kody GTU nadane artykułom.
+        /// </summary>
         public GTUKod[] GetArticleGTU()
         {
-            throw new NotImplementedException();
+            return ZWBaza.ZwrocTabele("select distinct kod_gtu from artykul where kod_gtu is not null order by kod_gtu")
+                .Rows.Cast<DataRow>().Select(w => new GTUKod { Kod = (string)w["kod_gtu"] }).ToArray();
         }
     }
 }
