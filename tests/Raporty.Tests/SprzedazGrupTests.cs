@@ -10,6 +10,7 @@ using SelroTro.Ogolne;
 using SelroTro.Raporty;
 using SelroTro.Zwrotnica;
 using Xunit;
+using static Raporty.Tests.WynikRaportuTests;
 
 namespace Raporty.Tests
 {
@@ -344,11 +345,6 @@ namespace Raporty.Tests
                 Assert.Equal(2, new ZWRaport().RaportKosztSprzedazy(new DateTime(2005, 3, 10), new DateTime(2005, 3, 10), 0)
                     .Count(w => w.StartsWith("PZ/TSG/1|")));
             }
-        }
-
-        private static T Pole<T>(Form fm, string nazwa)
-        {
-            return (T)fm.GetType().GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fm);
         }
 
         private static void Uruchom(Form fm, string metoda)
