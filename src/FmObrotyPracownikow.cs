@@ -54,6 +54,7 @@ namespace SelroTro.Raporty
             FmProgressMaly pr = new FmProgressMaly();
             pr.Pokaz();
             string[] wyniki = _service.ReturnSalesPersonResult(new ZWRaport().RaportObrotyPracownikow(edDataOd.Value, edDataDo.Value, uzytId), prefiks);
+            pr.Zamknij();
 
             DataTable dt = new DataTable();
             dt.Columns.Add("Pracownik", typeof(string));
@@ -67,30 +68,12 @@ namespace SelroTro.Raporty
                 dt.Rows.Add(pola[0], pola[1], pola[2].ToDecimal(), pola[3].ToDecimal(), pola[4].ToDecimal());
             }
 
-            DataTable dtParam = new DataTable();
-            dtParam.Prefix = TypDanychExport.FiltrRaportu.ToString();
-            dtParam.Columns.Add("", typeof(string));
-            dtParam.Columns.Add("", typeof(string));
-            dtParam.Rows.Add("Data od : ", edDataOd.Value.ToShortDateString());
-            dtParam.Rows.Add("Data do : ", edDataDo.Value.ToShortDateString());
-            string opis = "Data od : " + edDataOd.Value.ToShortDateString() + "    |    Data do : " + edDataDo.Value.ToShortDateString() + "    |    ";
+            KryteriaRaportu kryteria = new KryteriaRaportu(edDataOd.Value, edDataDo.Value);
             if (uzytId != 0)
-            {
-                dtParam.Rows.Add("Pracownik : ", cbPracownik.Text);
-                opis += "Pracownik : " + cbPracownik.Text + "    |    ";
-            }
+                kryteria.Dodaj("Pracownik : ", cbPracownik.Text);
             if (prefiks != "")
-            {
-                dtParam.Rows.Add("Prefiks : ", prefiks.Replace("'", ""));
-                opis += "Prefiks : " + prefiks.Replace("'", "") + "    |    ";
-            }
-
-            FmWynikRaportu raport = new FmWynikRaportu(dt, dtParam, FmRaporty.TypRaportu.RaportObrotyPracownikow, opis);
-            pr.Zamknij();
-            raport.TopLevel = false;
-            raport.Parent = this.Parent;
-            raport.BringToFront();
-            raport.Show();
+                kryteria.Dodaj("Prefiks : ", prefiks.Replace("'", ""));
+            kryteria.PokazWynik(this, dt, FmRaporty.TypRaportu.RaportObrotyPracownikow);
         }
 
         private void chbPracownik_CheckedChanged(object sender, EventArgs e)

@@ -43,29 +43,13 @@ namespace SelroTro.Raporty
             FmProgressMaly pr = new FmProgressMaly();
             pr.Pokaz();
             DataTable dt = new ZWRaport().RaportWartoscDokumentow(edDataOd.Value, edDataDo.Value, filie, (int)dokumenty);
-
-            DataTable dtParam = new DataTable();
-            dtParam.Prefix = TypDanychExport.FiltrRaportu.ToString();
-            dtParam.Columns.Add("", typeof(string));
-            dtParam.Columns.Add("", typeof(string));
-            dtParam.Rows.Add("Data od : ", edDataOd.Value.ToShortDateString());
-            dtParam.Rows.Add("Data do : ", edDataDo.Value.ToShortDateString());
-            string opis = "Data od : " + edDataOd.Value.ToShortDateString() + "    |    Data do : " + edDataDo.Value.ToShortDateString() + "    |    ";
-            if (chBFilia.Checked)
-            {
-                dtParam.Rows.Add("Filia : ", cbFilia.Text);
-                opis += "Filia : " + cbFilia.Text + "    |    ";
-            }
-            string rodzaje = string.Join(", ", new[] { chbFakturyParagony, chbPZ, chbZD }.Where(c => c.Checked).Select(c => c.Text));
-            dtParam.Rows.Add("Dokumenty : ", rodzaje);
-            opis += "Dokumenty : " + rodzaje + "    |    ";
-
-            FmWynikRaportu raport = new FmWynikRaportu(dt, dtParam, FmRaporty.TypRaportu.WartoscDok, opis);
             pr.Zamknij();
-            raport.TopLevel = false;
-            raport.Parent = this.Parent;
-            raport.BringToFront();
-            raport.Show();
+
+            KryteriaRaportu kryteria = new KryteriaRaportu(edDataOd.Value, edDataDo.Value);
+            if (chBFilia.Checked)
+                kryteria.Dodaj("Filia : ", cbFilia.Text);
+            kryteria.Dodaj("Dokumenty : ", string.Join(", ", new[] { chbFakturyParagony, chbPZ, chbZD }.Where(c => c.Checked).Select(c => c.Text)));
+            kryteria.PokazWynik(this, dt, FmRaporty.TypRaportu.WartoscDok);
         }
 
         private void chBFilia_CheckedChanged(object sender, EventArgs e)

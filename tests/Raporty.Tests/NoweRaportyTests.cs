@@ -13,6 +13,7 @@ using SelroTro.Raporty;
 using SelroTro.Raporty.WydrukTowaruLokalizacji;
 using SelroTro.Zwrotnica;
 using Xunit;
+using static Raporty.Tests.WynikRaportuTests;
 
 namespace Raporty.Tests
 {
@@ -20,19 +21,9 @@ namespace Raporty.Tests
     {
         private static readonly DateTime Dzien = new DateTime(2033, 4, 10);
 
-        private static T Pole<T>(object obiekt, string nazwa)
-        {
-            return (T)obiekt.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obiekt);
-        }
-
         private static object Wywolaj(object obiekt, string metoda, params object[] argumenty)
         {
             return obiekt.GetType().GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obiekt, argumenty);
-        }
-
-        private static List<string[]> Wiersze(ContainerListView lista)
-        {
-            return lista.Items.Select(i => Enumerable.Range(0, lista.Columns.Count).Select(k => i.SubItems[k].Text).ToArray()).ToList();
         }
 
         /// <summary>
@@ -46,7 +37,7 @@ namespace Raporty.Tests
             using (FmWynikRaportu wynik = okno.Controls.OfType<FmWynikRaportu>().Single())
             {
                 csv = Pole<List<string>>(wynik, "csvExport");
-                return Wiersze(Pole<ContainerListView>(wynik, "clvWynikiRaportu"));
+                return Wiersze(wynik);
             }
         }
 
@@ -69,7 +60,7 @@ namespace Raporty.Tests
             using (var okno = new Form())
             {
                 dane.ZalogujAdministratora("test_wartosc_dok");
-                new FmRaporty(null).Dispose();
+                UstawNazwyRaportow();
                 int filia = dane.Wstaw("filia", "filia_id", new { skrot = "TWD1" });
                 int inna = dane.Wstaw("filia", "filia_id", new { skrot = "TWD2" });
                 int mag = dane.Wstaw("magazyn", "nr_magazynu", new { filia_id = filia, nazwa = "TWD" });
@@ -148,7 +139,7 @@ namespace Raporty.Tests
                 int[] sprzedawcy = Sprzedawcy(dane);
                 Uzytkownik(dane, "test_obroty_rka", "RKA");
                 CLUzytkownik.Zaloguj("test_obroty_rka");
-                new FmRaporty(null).Dispose();
+                UstawNazwyRaportow();
 
                 var fm = new FmObrotyPracownikow();
                 Assert.Contains(sprzedawcy[1], ((BindingSource)Pole<ComboBox>(fm, "cbPracownik").DataSource).Cast<KeyValuePair<int, string>>().Select(p => p.Key));
@@ -178,7 +169,7 @@ namespace Raporty.Tests
             {
                 Sprzedawcy(dane, "RKP");
                 CLUzytkownik.Zaloguj("test_obroty_s1");
-                new FmRaporty(null).Dispose();
+                UstawNazwyRaportow();
 
                 var fm = new FmObrotyPracownikow();
                 Assert.False(Pole<CheckBox>(fm, "chbPracownik").Enabled);
@@ -216,7 +207,7 @@ namespace Raporty.Tests
                         new[] { "TLO", "TLO1", Formatowanie.DajIlosc(3m), "L-01", "N", "N" },
                         new[] { "TLO", "TLO1", Formatowanie.DajIlosc(5m), "L-02", "N", "T" },
                         new[] { "TLO", "TLO2", Formatowanie.DajIlosc(1m), "L-03", "T", "N" }
-                    }, Wiersze(Pole<ContainerListView>(fm, "clvTowary")));
+                    }, Pole<ContainerListView>(fm, "clvTowary").Items.Select(i => Enumerable.Range(0, 6).Select(k => i.SubItems[k].Text).ToArray()));
 
                     Pole<CheckBox>(fm, "cbCommision").Checked = false;
                     using (var podglad = (FmPodgladRaportuTowaruLokalizacji)Wywolaj(fm, "UtworzPodglad"))
