@@ -71,6 +71,9 @@ create table if not exists waluta (
     kurs_detaliczny numeric(12,4) not null default 1
 );
 
+-- Waluta domyślna (App.config: WalutaDomyslna), także domyślna waluta cen artykułów.
+insert into waluta (symbol, nazwa) select 'PLN', 'Złoty polski' where not exists (select 1 from waluta);
+
 create table if not exists s_stawka_vat (
     nr_stawki_vat   serial primary key,
     symbol          varchar(10),
@@ -140,8 +143,8 @@ create table if not exists artykul (
     nazwa           varchar(200),
     opis            text,
     kaucja          numeric(12,2),
-    podstawowa_cena_zbytu numeric(12,2),
-    nr_waluty_zbytu int references waluta,
+    podstawowa_cena_zbytu numeric(12,2) not null default 0,
+    nr_waluty_zbytu int not null default 1 references waluta,
     nr_stawki_vat   int references s_stawka_vat,
     nr_jednostki_miary int references s_jednostka_miary,
     nr_grupy_rabatowej int references grupa_rabatowa,
@@ -152,7 +155,7 @@ create table if not exists artykul (
     nr_dostawcy     varchar(40),
     nr_motonet      varchar(40),
     cena_bazowa     numeric(12,2),
-    nr_waluty_bazowej int references waluta,
+    nr_waluty_bazowej int not null default 1 references waluta,
     rotacja         varchar(5),
     ilosc_w_opakowaniu numeric(12,3),
     ilosc_sprzedazna numeric(12,3),

@@ -32,7 +32,7 @@ namespace Raporty.Tests
             return dane.Wstaw("magazyn", "nr_magazynu", new { filia_id = filiaId ?? dane.Wstaw("filia", "filia_id", new { skrot = "TMF" }), nazwa = "Magazyn testowy" });
         }
 
-        private static int Artykul(DaneTestowe dane, string prefiks, string indeks, string aktywny = "T", int? walutaId = null)
+        private static int Artykul(DaneTestowe dane, string prefiks, string indeks, string aktywny = "T", int walutaId = 1)
         {
             return dane.Wstaw("artykul", "art_id", new { prefiks, indeks, nazwa = "Art " + indeks, aktywny, podstawowa_cena_zbytu = 10m, nr_waluty_zbytu = walutaId });
         }
