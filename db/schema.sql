@@ -59,10 +59,6 @@ create table if not exists modul (
 
 insert into modul (nazwa, opis) values ('Artykuly', 'Artykuły'), ('Raporty', 'Raporty') on conflict do nothing;
 
--- Filia startowa i użytkownik, którego loguje start programu (App.config: AktualnieWybranaFilia, Login).
-insert into filia (skrot, nazwa) select 'CEN', 'Centrala' where not exists (select 1 from filia);
-insert into uzytkownik (login, nazwisko_imie, skrot, admin) values ('admin', 'Administrator', 'ADM', 'T') on conflict (login) do nothing;
-
 create table if not exists waluta (
     nr_waluty       serial primary key,
     symbol          varchar(5) not null,
@@ -70,9 +66,6 @@ create table if not exists waluta (
     kurs            numeric(12,4) not null default 1,
     kurs_detaliczny numeric(12,4) not null default 1
 );
-
--- Waluta domyślna (App.config: WalutaDomyslna), także domyślna waluta cen artykułów.
-insert into waluta (symbol, nazwa) select 'PLN', 'Złoty polski' where not exists (select 1 from waluta);
 
 create table if not exists s_stawka_vat (
     nr_stawki_vat   serial primary key,
@@ -133,6 +126,18 @@ create table if not exists prefiks (
     nazwa           varchar(100),
     przelicznik     numeric(12,4) not null default 1
 );
+
+-- Dane startowe nowej bazy: filia i użytkownik startu programu (App.config: AktualnieWybranaFilia, Login),
+-- waluta domyślna (WalutaDomyslna, też domyślna waluta cen artykułów) i po jednej pozycji słowników, które
+-- formatki raportów wiążą z listami wyboru (pod Mono BindingSource nad pustym słownikiem rzuca wyjątek).
+insert into filia (skrot, nazwa) select 'CEN', 'Centrala' where not exists (select 1 from filia);
+insert into magazyn (filia_id, skrot, nazwa, glowny) select min(filia_id), 'MG', 'Magazyn główny', true from filia
+    having not exists (select 1 from magazyn);
+insert into uzytkownik (login, nazwisko_imie, skrot, admin) values ('admin', 'Administrator', 'ADM', 'T') on conflict (login) do nothing;
+insert into waluta (symbol, nazwa) select 'PLN', 'Złoty polski' where not exists (select 1 from waluta);
+insert into s_sposob_platnosci (symbol, nazwa) select 'P', 'Przelew' where not exists (select 1 from s_sposob_platnosci);
+insert into trasa (kod, nazwa) select 'OW', 'Odbiór własny' where not exists (select 1 from trasa);
+insert into prefiks (prefiks, nazwa) select 'OG', 'Ogólny' where not exists (select 1 from prefiks);
 
 -- art_katalog_id: numer artykułu w katalogu online dostawcy; bez_gtu: null, gdy nie określono; regeneracja: artykuł regenerowany.
 create table if not exists artykul (

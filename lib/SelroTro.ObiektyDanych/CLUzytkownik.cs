@@ -71,13 +71,11 @@ namespace SelroTro.ObiektyDanych
         }
 
         /// <summary>
-        /// Użytkownicy, którzy wystawili jakiś dokument WZ.
+        /// Aktywni użytkownicy, którzy mogą wystawiać dokumenty WZ.
         /// </summary>
         public static Dictionary<int, string> ZwrocSprzedawcow()
         {
-            return Slownik.Zwroc<int, string>(
-                "select u.uzyt_id, u.nazwisko_imie from uzytkownik u where exists (select 1 from dokument_mag d " +
-                "where d.uzyt_id = u.uzyt_id and d.rodzaj = 'W') order by u.nazwisko_imie");
+            return Slownik.Zwroc<int, string>("select uzyt_id, nazwisko_imie from uzytkownik where aktywny order by nazwisko_imie");
         }
     }
 }

@@ -133,5 +133,34 @@ namespace Raporty.Tests
                 Assert.True(modul.IsDisposed);
             }
         }
+
+        [Fact]
+        public void DwuklikOtwieraKazdyRaportZListyWOknieModulu()
+        {
+            using (var dane = new DaneTestowe())
+            using (var wyborKontrahenta = new Timer { Interval = 200 })
+            {
+                dane.ZalogujAdministratora("test_raporty_otw");
+                wyborKontrahenta.Tick += (s, e) =>
+                {
+                    foreach (FmWyborKontr okno in Application.OpenForms.OfType<FmWyborKontr>().ToList())
+                        okno.DialogResult = DialogResult.Ignore;
+                };
+                wyborKontrahenta.Start();
+                using (var modul = new FmRaporty(null))
+                {
+                    modul.Show();
+                    foreach (ListViewItem item in Lista(modul).Items)
+                    {
+                        Lista(modul).SelectedItems.Clear();
+                        item.Selected = true;
+                        Wywolaj(modul, "lvRaporty_DoubleClick", modul, EventArgs.Empty);
+                        Form raport = modul.Controls.OfType<Form>().Single();
+                        Assert.True(raport.Visible, item.Text);
+                        raport.Dispose();
+                    }
+                }
+            }
+        }
     }
 }
