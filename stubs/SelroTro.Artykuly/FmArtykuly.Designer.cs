@@ -1,3 +1,4 @@
+// Designer part of the stand-in FmArtykuly (see FmArtykuly.cs).
 namespace SelroTro.Artykuly
 {
     partial class FmArtykuly

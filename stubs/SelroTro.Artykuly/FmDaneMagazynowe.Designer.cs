@@ -1,3 +1,4 @@
+// Designer part of the stand-in FmDaneMagazynowe (see FmDaneMagazynowe.cs).
 namespace SelroTro.Artykuly
 {
     partial class FmDaneMagazynowe

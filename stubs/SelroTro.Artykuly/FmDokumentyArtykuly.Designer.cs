@@ -1,3 +1,4 @@
+// Designer part of the stand-in FmDokumentyArtykuly (see FmDokumentyArtykuly.cs).
 namespace SelroTro.Artykuly
 {
     partial class FmDokumentyArtykuly

@@ -1,3 +1,4 @@
+// Designer part of the stand-in FmListaDostawcow (see FmListaDostawcow.cs).
 namespace SelroTro.Artykuly
 {
     partial class FmListaDostawcow

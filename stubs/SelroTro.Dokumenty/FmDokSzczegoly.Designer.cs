@@ -1,3 +1,4 @@
+// Designer part of the stand-in FmDokSzczegoly (see FmDokSzczegoly.cs).
 namespace SelroTro.Dokumenty
 {
     partial class FmDokSzczegoly
