@@ -103,7 +103,8 @@ create table if not exists trasa (
     nazwa           varchar(100)
 );
 
--- rodzaj: 'O' odbiorca, 'D' dostawca; nr_obslugi: opiekun (uzytkownik).
+-- rodzaj: 'O' odbiorca, 'D' dostawca; nr_obslugi: opiekun (uzytkownik);
+-- zablokowany: kontrahent zablokowany (powod_blokady, data_blokady: dlaczego i od kiedy).
 create table if not exists kontrahent (
     kontr_id        serial primary key,
     skrot           varchar(30) not null,
@@ -118,7 +119,10 @@ create table if not exists kontrahent (
     filia_id        int references filia,
     adres           varchar(200),
     email           varchar(100),
-    nr_profilu_rabat int
+    nr_profilu_rabat int,
+    zablokowany     boolean not null default false,
+    powod_blokady   varchar(200),
+    data_blokady    date
 );
 
 -- przelicznik: mnożnik ceny zbytu w walucie innej niż domyślna.
@@ -406,4 +410,17 @@ create table if not exists logowanie (
     wersja          varchar(20),
     wylogowany      char(1) not null default 'N',
     system_operacyjny varchar(100)
+);
+
+-- Log sprawdzeń stanu/ceny
+-- Sprawdzenie stanu i ceny artykułu przez odbiorcę w sklepie internetowym: data, ilość, o którą pytał,
+-- oraz podany mu stan i cena.
+create table if not exists sprawdzenie_stanu_ceny (
+    sprawdzenie_id  serial primary key,
+    data            timestamp not null default now(),
+    kontr_id        int not null references kontrahent,
+    art_id          int not null references artykul,
+    ilosc           numeric(12,3) not null,
+    stan            numeric(12,3),
+    cena            numeric(12,2)
 );

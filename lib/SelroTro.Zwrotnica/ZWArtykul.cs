@@ -24,5 +24,21 @@ namespace SelroTro.Zwrotnica
         {
             throw new NotImplementedException();
         }
+
+        /// <summary>
+        /// Artykuły z zastępnikiem (prefiks artykułu: prefiks, pusty - wszystkie): prefiks, indeks, nazwa
+        /// i stan (suma magazynów) artykułu i jego zastępnika.
+        /// </summary>
+        public DataTable ZaladujZastepniki(string prefiks)
+        {
+            return ZWBaza.ZwrocTabele(
+                "with stan as (select art_id, trim_scale(sum(stan_calkowity)) ilosc from artykul_magazyn group by art_id) " +
+                "select a.prefiks, a.indeks, a.nazwa, coalesce(sa.ilosc, 0) stan, " +
+                "z.prefiks zas_prefiks, z.indeks zas_indeks, z.nazwa zas_nazwa, coalesce(sz.ilosc, 0) zas_stan " +
+                "from artykul a join artykul z on z.art_id = a.id_zastepnika " +
+                "left join stan sa on sa.art_id = a.art_id left join stan sz on sz.art_id = z.art_id " +
+                "where (@p0 = '' or a.prefiks = @p0) order by a.prefiks, a.indeks",
+                prefiks);
+        }
     }
 }

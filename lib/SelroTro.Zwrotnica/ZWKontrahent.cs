@@ -49,5 +49,14 @@ namespace SelroTro.Zwrotnica
             DataTable dt = ZWBaza.ZwrocTabele(CLKontrahent.Zapytanie + " where k.kontr_id = @p0", kontrId);
             return dt.Rows.Count > 0 ? dt.Rows[0] : null;
         }
+
+        /// <summary>
+        /// Zablokowani kontrahenci: skrot, nazwa, powod_blokady, data_blokady.
+        /// </summary>
+        public DataTable ZaladujZablokowanychKontrahentow()
+        {
+            return ZWBaza.ZwrocTabele(
+                "select skrot, nazwa, powod_blokady, data_blokady from kontrahent where zablokowany order by skrot");
+        }
     }
 }

@@ -39,5 +39,49 @@ namespace SelroTro.Zwrotnica
         {
             throw new NotImplementedException();
         }
+
+        /// <summary>
+        /// Otwarte rezerwacje (pozycje dokumentów RZ) odbiorcy kontrId (0: wszystkich): skrot, prefiks,
+        /// indeks, nazwa, ilosc, data, magazyn.
+        /// </summary>
+        public DataTable ZaladujRezerwacje(int kontrId)
+        {
+            return ZWBaza.ZwrocTabele(
+                "select k.skrot, a.prefiks, a.indeks, a.nazwa, trim_scale(p.ilosc) ilosc, d.data_wystawienia, m.nazwa magazyn " +
+                "from dokument_mag d join pozycja p on p.dokmag_id = d.dokmag_id join artykul a on a.art_id = p.art_id " +
+                "left join kontrahent k on k.kontr_id = d.kontr_id left join magazyn m on m.nr_magazynu = d.nr_magazynu " +
+                "where d.rodzaj = 'R' and (@p0 = 0 or d.kontr_id = @p0) order by k.skrot, d.data_wystawienia, a.prefiks, a.indeks",
+                kontrId);
+        }
+
+        /// <summary>
+        /// Sprawdzenia stanu i ceny przez odbiorców w sklepie internetowym w dniach od dataOd do dataDo:
+        /// data (z godziną), skrot, prefiks, indeks, nazwa, ilosc (zapytana), stan i cena (podane).
+        /// </summary>
+        public DataTable ZaladujSprawdzeniaStanuCeny(DateTime dataOd, DateTime dataDo)
+        {
+            return ZWBaza.ZwrocTabele(
+                "select to_char(s.data, 'YYYY-MM-DD HH24:MI:SS') data, k.skrot, a.prefiks, a.indeks, a.nazwa, " +
+                "trim_scale(s.ilosc) ilosc, trim_scale(s.stan) stan, s.cena " +
+                "from sprawdzenie_stanu_ceny s join kontrahent k on k.kontr_id = s.kontr_id join artykul a on a.art_id = s.art_id " +
+                "where s.data::date between @p0::date and @p1::date order by s.data",
+                dataOd, dataDo);
+        }
+
+        /// <summary>
+        /// Pozycje dokumentów sprzedaży z dni od dataOd do dataDo z artykułami z wyprzedaży: numer, data,
+        /// skrot, prefiks, indeks, nazwa, ilosc, cena, wartosc_pln (netto).
+        /// </summary>
+        public DataTable ZaladujSprzedazWyprzedazy(DateTime dataOd, DateTime dataDo)
+        {
+            return ZWBaza.ZwrocTabele(
+                "select sp.numer, sp.data_wystawienia, k.skrot, a.prefiks, a.indeks, a.nazwa, trim_scale(p.ilosc) ilosc, p.cena, " +
+                "round(p.ilosc * p.cena * sp.kurs, 2) wartosc_pln " +
+                "from dokument_sp sp join dokument_mag d on d.doksp_id = sp.doksp_id join pozycja p on p.dokmag_id = d.dokmag_id " +
+                "join artykul a on a.art_id = p.art_id left join kontrahent k on k.kontr_id = sp.kontr_id " +
+                "where a.wyprzedaz = 'T' and sp.data_wystawienia::date between @p0::date and @p1::date " +
+                "order by sp.data_wystawienia, sp.numer, a.prefiks, a.indeks",
+                dataOd, dataDo);
+        }
     }
 }
