@@ -59,10 +59,6 @@ create table if not exists modul (
 
 insert into modul (nazwa, opis) values ('Artykuly', 'Artykuły'), ('Raporty', 'Raporty') on conflict do nothing;
 
--- Filia startowa i użytkownik, którego loguje start programu (App.config: AktualnieWybranaFilia, Login).
-insert into filia (skrot, nazwa) select 'CEN', 'Centrala' where not exists (select 1 from filia);
-insert into uzytkownik (login, nazwisko_imie, skrot, admin) values ('admin', 'Administrator', 'ADM', 'T') on conflict (login) do nothing;
-
 create table if not exists waluta (
     nr_waluty       serial primary key,
     symbol          varchar(5) not null,
@@ -104,6 +100,7 @@ create table if not exists trasa (
 );
 
 -- rodzaj: 'O' odbiorca, 'D' dostawca; nr_obslugi: opiekun (uzytkownik);
+-- pochodzenie: 'K' krajowy, 'U' unijny, 'N' spoza Unii; rodzaj_klienta: 'MP', 'BraneMex' albo null;
 -- zablokowany: kontrahent zablokowany (powod_blokady, data_blokady: dlaczego i od kiedy).
 create table if not exists kontrahent (
     kontr_id        serial primary key,
@@ -120,6 +117,8 @@ create table if not exists kontrahent (
     adres           varchar(200),
     email           varchar(100),
     nr_profilu_rabat int,
+    pochodzenie     char(1) not null default 'K',
+    rodzaj_klienta  varchar(10),
     zablokowany     boolean not null default false,
     powod_blokady   varchar(200),
     data_blokady    date
@@ -132,6 +131,18 @@ create table if not exists prefiks (
     przelicznik     numeric(12,4) not null default 1
 );
 
+-- Dane startowe nowej bazy: filia i użytkownik startu programu (App.config: AktualnieWybranaFilia, Login),
+-- waluta domyślna (WalutaDomyslna, też domyślna waluta cen artykułów) i po jednej pozycji słowników, które
+-- formatki raportów wiążą z listami wyboru (pod Mono BindingSource nad pustym słownikiem rzuca wyjątek).
+insert into filia (skrot, nazwa) select 'CEN', 'Centrala' where not exists (select 1 from filia);
+insert into magazyn (filia_id, skrot, nazwa, glowny) select min(filia_id), 'MG', 'Magazyn główny', true from filia
+    having not exists (select 1 from magazyn);
+insert into uzytkownik (login, nazwisko_imie, skrot, admin) values ('admin', 'Administrator', 'ADM', 'T') on conflict (login) do nothing;
+insert into waluta (symbol, nazwa) select 'PLN', 'Złoty polski' where not exists (select 1 from waluta);
+insert into s_sposob_platnosci (symbol, nazwa) select 'P', 'Przelew' where not exists (select 1 from s_sposob_platnosci);
+insert into trasa (kod, nazwa) select 'OW', 'Odbiór własny' where not exists (select 1 from trasa);
+insert into prefiks (prefiks, nazwa) select 'OG', 'Ogólny' where not exists (select 1 from prefiks);
+
 -- art_katalog_id: numer artykułu w katalogu online dostawcy; bez_gtu: null, gdy nie określono; regeneracja: artykuł regenerowany.
 create table if not exists artykul (
     art_id          serial primary key,
@@ -141,8 +152,8 @@ create table if not exists artykul (
     nazwa           varchar(200),
     opis            text,
     kaucja          numeric(12,2),
-    podstawowa_cena_zbytu numeric(12,2),
-    nr_waluty_zbytu int references waluta,
+    podstawowa_cena_zbytu numeric(12,2) not null default 0,
+    nr_waluty_zbytu int not null default 1 references waluta,
     nr_stawki_vat   int references s_stawka_vat,
     nr_jednostki_miary int references s_jednostka_miary,
     nr_grupy_rabatowej int references grupa_rabatowa,
@@ -153,7 +164,7 @@ create table if not exists artykul (
     nr_dostawcy     varchar(40),
     nr_motonet      varchar(40),
     cena_bazowa     numeric(12,2),
-    nr_waluty_bazowej int references waluta,
+    nr_waluty_bazowej int not null default 1 references waluta,
     rotacja         varchar(5),
     ilosc_w_opakowaniu numeric(12,3),
     ilosc_sprzedazna numeric(12,3),
@@ -197,7 +208,9 @@ create table if not exists artykul_kodkreskowy (
     typ             varchar(5) not null
 );
 
--- Dokument sprzedaży; rodzaj: 'F' faktura, 'P' paragon, 'K' korekta.
+-- Dokument sprzedaży; rodzaj: 'F' faktura, 'P' paragon, 'K' korekta; status 'W': korekta wprowadzana
+-- (niezatwierdzona); numer_tabeli, data_tabeli: tabela kursów NBP, z której jest kurs; numer_xpertis:
+-- numer dokumentu w systemie Xpertis; doksp_id_korygowany: dokument korygowany przez korektę.
 create table if not exists dokument_sp (
     doksp_id        serial primary key,
     rodzaj          char(1) not null,
@@ -212,7 +225,12 @@ create table if not exists dokument_sp (
     kurs            numeric(12,4) not null default 1,
     sposob_platnosci_id int references s_sposob_platnosci,
     termin_platnosci date,
-    uwagi           text
+    uwagi           text,
+    status          char(1),
+    numer_tabeli    varchar(20),
+    data_tabeli     date,
+    numer_xpertis   varchar(40),
+    doksp_id_korygowany int references dokument_sp
 );
 
 -- Dokument magazynowy; rodzaj: 'Z' PZ, 'W' WZ, 'M' MM, '(' przyjęcie komisowe, 'D' WzD (towar z PZ
@@ -239,7 +257,8 @@ create table if not exists dokument_mag (
     kurs            numeric(12,4) not null default 1
 );
 
--- data_skanowania, uzyt_id_skanowania: wydanie pozycji WZ zeskanowane w magazynie; komis 'T': wydana ze stanu komisowego.
+-- data_skanowania, uzyt_id_skanowania: wydanie pozycji WZ zeskanowane w magazynie; komis 'T': wydana ze stanu komisowego;
+-- cena_zakupu: na PZ w walucie dokumentu; poz_id_pz: pozycja PZ, z której wydano towar.
 create table if not exists pozycja (
     poz_id          serial primary key,
     dokmag_id       int not null references dokument_mag,
@@ -253,15 +272,21 @@ create table if not exists pozycja (
     docelowo        char(1) not null default 'N',
     data_skanowania timestamp,
     uzyt_id_skanowania int references uzytkownik,
-    komis           char(1) not null default 'N'
+    komis           char(1) not null default 'N',
+    poz_id_pz       int references pozycja
 );
 
+-- Spłata należności lub zobowiązania wierz_id (wierzytelnosc); status 'S': skasowana; import: wczytana z importu.
 create table if not exists splata (
     splata_id       serial primary key,
-    doksp_id        int not null references dokument_sp,
+    doksp_id        int references dokument_sp,
     data_splaty     timestamp not null,
     kwota           numeric(12,2) not null,
-    uzyt_id         int references uzytkownik
+    uzyt_id         int references uzytkownik,
+    sposob_platnosci_id int references s_sposob_platnosci,
+    import          boolean not null default false,
+    status          char(1) not null default 'A',
+    wierz_id        int
 );
 
 -- Zamówienie do dostawcy; nr_magazynu: magazyn główny filii, do którego trafi towar.
@@ -410,6 +435,91 @@ create table if not exists logowanie (
     wersja          varchar(20),
     wylogowany      char(1) not null default 'N',
     system_operacyjny varchar(100)
+);
+
+-- Rozliczenia
+-- Należność od kontrahenta albo zobowiązanie wobec niego (zobowiazanie), w walucie nr_waluty po kursie kurs;
+-- rodzaj: 'F' faktura, 'K' korekta, 'Z' zaliczka (w raporcie zobowiązań ze znakiem ujemnym);
+-- doksp_id: dokument sprzedaży należności; dokmag_id: dokument magazynowy (WZ, PZ); import: 'T' zakup z importu.
+create table if not exists wierzytelnosc (
+    wierz_id        serial primary key,
+    zobowiazanie    boolean not null default false,
+    rodzaj          char(1) not null default 'F',
+    kontr_id        int not null references kontrahent,
+    filia_id        int not null references filia,
+    doksp_id        int references dokument_sp,
+    dokmag_id       int references dokument_mag,
+    numer           varchar(40) not null,
+    nr_fakt_dostawcy varchar(40),
+    data_wystawienia timestamp not null,
+    termin_platnosci date,
+    netto           numeric(12,2) not null default 0,
+    vat             numeric(12,2) not null default 0,
+    nr_waluty       int references waluta,
+    kurs            numeric(12,4) not null default 1,
+    sposob_platnosci_id int references s_sposob_platnosci,
+    faktor          varchar(100),
+    import          char(1) not null default 'N',
+    uwagi           text
+);
+
+-- Skasowane dokumenty
+-- Skasowane rekordy: co skasowano, kto i kiedy. rodzaj: 'D' dostawa (PZ), 'R' rezerwacja, 'W' pozycja WZ,
+-- 'S' skanowana pozycja WZ, 'B' brak, 'Z' pozycja odpięta od WzD, 'P' pozycja przygotowana, 'L' spłata.
+-- numer: numer dokumentu (PZ, RZ, WZ, WzD, dokumentu spłaty); wartosc: cena pozycji albo kwota spłaty;
+-- rodzaj_dok: 'F' lub 'P' dokumentu pozycji przygotowanej; internet: rezerwacja złożona przez internet;
+-- data_utworzenia: utworzenia rekordu (spłaty: data spłaty).
+create table if not exists skasowanie (
+    skas_id         serial primary key,
+    rodzaj          char(1) not null,
+    filia_id        int references filia,
+    kontr_id        int references kontrahent,
+    art_id          int references artykul,
+    ilosc           numeric(12,3),
+    wartosc         numeric(12,2),
+    numer           varchar(40),
+    numer_zd        varchar(40),
+    numer_pz        varchar(40),
+    rodzaj_dok      char(1),
+    internet        boolean not null default false,
+    data_utworzenia timestamp,
+    uzyt_utw        int references uzytkownik,
+    data_skasowania timestamp not null default now(),
+    uzyt_skas       int references uzytkownik,
+    uwagi           text
+);
+
+-- Kody GTU na dokumentach
+-- Kod GTU (JPK) oznaczony na dokumencie sprzedaży (doksp_id) albo na PZ (dokmag_id).
+create table if not exists dokument_gtu (
+    gtu_id          serial primary key,
+    doksp_id        int references dokument_sp,
+    dokmag_id       int references dokument_mag,
+    kod             varchar(10) not null
+);
+
+-- Moto Profit
+-- Historia segmentu kontrahenta w programie Moto Profit; data_do: null, gdy segment obowiązuje nadal.
+create table if not exists kontrahent_motoprofit (
+    kmp_id          serial primary key,
+    kontr_id        int not null references kontrahent,
+    segmentmotoprofit varchar(50) not null,
+    mnoznikmotoprofit numeric(6,2) not null,
+    data_od         date not null,
+    data_do         date
+);
+
+-- Sprzedaż utracona
+-- Zapytanie klienta o artykuł, którego nie udało się sprzedać (np. brak na stanie).
+create table if not exists sprzedaz_utracona (
+    su_id           serial primary key,
+    data            timestamp not null default now(),
+    art_id          int not null references artykul,
+    kontr_id        int references kontrahent,
+    ilosc           numeric(12,3) not null,
+    cena            numeric(12,2),
+    przyczyna       varchar(100),
+    uzyt_id         int references uzytkownik
 );
 
 -- Log sprawdzeń stanu/ceny
