@@ -67,6 +67,9 @@ create table if not exists waluta (
     kurs_detaliczny numeric(12,4) not null default 1
 );
 
+-- Waluta domyślna (App.config: WalutaDomyslna), także domyślna waluta cen artykułów.
+insert into waluta (symbol, nazwa) select 'PLN', 'Złoty polski' where not exists (select 1 from waluta);
+
 create table if not exists s_stawka_vat (
     nr_stawki_vat   serial primary key,
     symbol          varchar(10),
@@ -520,6 +523,17 @@ create table if not exists sprzedaz_utracona (
     cena            numeric(12,2),
     przyczyna       varchar(100),
     uzyt_id         int references uzytkownik
+);
+
+-- Towar na lokalizację
+-- Towar leżący w lokalizacji magazynu (artykuł może leżeć w kilku); domyślna lokalizacja artykułu
+-- to artykul_magazyn.lokalizacja.
+create table if not exists artykul_lokalizacja (
+    art_id          int not null references artykul,
+    nr_magazynu     int not null references magazyn,
+    lokalizacja     varchar(30) not null,
+    ilosc           numeric(12,3) not null default 0,
+    primary key (art_id, nr_magazynu, lokalizacja)
 );
 
 -- Log sprawdzeń stanu/ceny
