@@ -103,7 +103,8 @@ create table if not exists trasa (
 );
 
 -- rodzaj: 'O' odbiorca, 'D' dostawca; nr_obslugi: opiekun (uzytkownik);
--- pochodzenie: 'K' krajowy, 'U' unijny, 'N' spoza Unii; rodzaj_klienta: 'MP', 'BraneMex' albo null.
+-- pochodzenie: 'K' krajowy, 'U' unijny, 'N' spoza Unii; rodzaj_klienta: 'MP', 'BraneMex' albo null;
+-- zablokowany: kontrahent zablokowany (powod_blokady, data_blokady: dlaczego i od kiedy).
 create table if not exists kontrahent (
     kontr_id        serial primary key,
     skrot           varchar(30) not null,
@@ -120,7 +121,10 @@ create table if not exists kontrahent (
     email           varchar(100),
     nr_profilu_rabat int,
     pochodzenie     char(1) not null default 'K',
-    rodzaj_klienta  varchar(10)
+    rodzaj_klienta  varchar(10),
+    zablokowany     boolean not null default false,
+    powod_blokady   varchar(200),
+    data_blokady    date
 );
 
 -- przelicznik: mnożnik ceny zbytu w walucie innej niż domyślna.
@@ -530,4 +534,17 @@ create table if not exists artykul_lokalizacja (
     lokalizacja     varchar(30) not null,
     ilosc           numeric(12,3) not null default 0,
     primary key (art_id, nr_magazynu, lokalizacja)
+);
+
+-- Log sprawdzeń stanu/ceny
+-- Sprawdzenie stanu i ceny artykułu przez odbiorcę w sklepie internetowym: data, ilość, o którą pytał,
+-- oraz podany mu stan i cena.
+create table if not exists sprawdzenie_stanu_ceny (
+    sprawdzenie_id  serial primary key,
+    data            timestamp not null default now(),
+    kontr_id        int not null references kontrahent,
+    art_id          int not null references artykul,
+    ilosc           numeric(12,3) not null,
+    stan            numeric(12,3),
+    cena            numeric(12,2)
 );
