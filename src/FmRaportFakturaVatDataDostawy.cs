@@ -33,12 +33,12 @@ namespace SelroTro.Raporty
         /// </summary>
         private enum KolumnyWZ
         {
-            Numer  = 0,
-            DataWystawienia = 1,
-            DataDostawy = 2,
-            WartoscNetto = 3,
-            WartoscVat = 4,
-            WartoscBrutto = 5
+            Numer  = 1,
+            DataWystawienia = 2,
+            DataDostawy = 3,
+            WartoscNetto = 4,
+            WartoscVat = 5,
+            WartoscBrutto = 6
         };
 
         #endregion

@@ -1477,12 +1477,12 @@ namespace SelroTro.Raporty
         /// </summary>
         private void clvWynikiRaportu_DoubleClick(object sender, EventArgs e)
         {
-            DataRow natemat = (DataRow) clvWynikiRaportu.SelectedItems[0].Tag;
+            DataRow wiersz = (DataRow) clvWynikiRaportu.SelectedItems[0].Tag;
             FmSzczegolySplat szczegoly = new FmSzczegolySplat(new RaportDebtDetalis
             {
                 RaportType = _typRaportu.ToString(),
-                ContID = (int) natemat["kontr_id"],
-                PaymentMethodID = (int) natemat["sposob_platnosci_id"]
+                ContID = (int) wiersz["kontr_id"],
+                PaymentMethodID = (int) wiersz["sposob_platnosci_id"]
             });
             szczegoly.TopLevel = false;
             szczegoly.Parent = Parent;

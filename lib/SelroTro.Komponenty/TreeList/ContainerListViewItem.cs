@@ -112,7 +112,8 @@ namespace SelroTro.Komponenty.TreeList
         {
             var kopia = new ContainerListViewItem(Text) { Tag = Tag, Id = Id, BackColor = BackColor, CheckEnabled = CheckEnabled, _stan = _stan, Rozwiniety = Rozwiniety };
             foreach (ContainerListViewSubItem komorka in SubItems)
-                kopia.SubItems.Add(new ContainerListViewSubItem(komorka.ColumnIndex) { Text = komorka.Text, ForeColor = komorka.ForeColor });
+                if (komorka.ColumnIndex > 0)
+                    kopia.SubItems.Add(new ContainerListViewSubItem(komorka.ColumnIndex) { Text = komorka.Text, ForeColor = komorka.ForeColor });
             foreach (ContainerListViewItem item in Items)
                 kopia.Items.Add((ContainerListViewItem)item.Clone());
             return kopia;

@@ -16,7 +16,7 @@ namespace SelroTro.Komponenty.TreeList
             ColumnIndex = kolumna;
         }
 
-        public int ColumnIndex { get; }
+        public int ColumnIndex { get; internal set; }
         public Color ForeColor { get; set; }
 
         public string Text

@@ -35,11 +35,15 @@ namespace SelroTro.Komponenty.TreeList
             }
         }
 
+        /// <summary>
+        /// Dopisuje komórkę za ostatnią.
+        /// </summary>
         public ContainerListViewSubItem Add(ContainerListViewSubItem subItem)
         {
-            Uzupelnij(subItem.ColumnIndex + 1);
+            Uzupelnij(0);
             subItem.Item = _item;
-            _komorki[subItem.ColumnIndex] = subItem;
+            subItem.ColumnIndex = _komorki.Count;
+            _komorki.Add(subItem);
             _item.ListView?.Przerysuj();
             return subItem;
         }
