@@ -19,6 +19,7 @@ using SelroTro.Ogolne;
 using SelroTro.Raporty;
 using SelroTro.Zwrotnica;
 using Xunit;
+using static Raporty.Tests.Odbicie;
 
 namespace Raporty.Tests
 {
@@ -35,31 +36,6 @@ namespace Raporty.Tests
         public void Dispose()
         {
             Thread.CurrentThread.CurrentCulture = _kultura;
-        }
-
-        private static MemberInfo Czlonek(object formatka, string nazwa)
-        {
-            for (Type typ = formatka.GetType(); ; typ = typ.BaseType)
-            {
-                MemberInfo[] czlonki = typ.GetMember(nazwa, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (czlonki.Length > 0)
-                    return czlonki[0];
-            }
-        }
-
-        private static T Pole<T>(object formatka, string nazwa)
-        {
-            return (T)((FieldInfo)Czlonek(formatka, nazwa)).GetValue(formatka);
-        }
-
-        private static object Wywolaj(object formatka, string metoda, params object[] argumenty)
-        {
-            return ((MethodInfo)Czlonek(formatka, metoda)).Invoke(formatka, argumenty);
-        }
-
-        private static void Kliknij(object formatka, string metoda)
-        {
-            Wywolaj(formatka, metoda, null, EventArgs.Empty);
         }
 
         private static void UstawDaty(Form formatka, DateTime od, DateTime @do)

@@ -6,23 +6,14 @@ using SelroTro.Kontrahenci;
 using SelroTro.ObiektyDanych;
 using SelroTro.Ogolne;
 using SelroTro.Raporty;
-using SelroTro.Zwrotnica;
 using Xunit;
 using TypRaportu = SelroTro.Raporty.FmRaporty.TypRaportu;
+using static Raporty.Tests.Odbicie;
 
 namespace Raporty.Tests
 {
     public class FmRaportyTests
     {
-        private static T Pole<T>(object obiekt, string nazwa)
-        {
-            return (T)obiekt.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obiekt);
-        }
-
-        private static void Wywolaj(object obiekt, string metoda, params object[] argumenty)
-        {
-            obiekt.GetType().GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obiekt, argumenty);
-        }
 
         private static ListView Lista(FmRaporty modul)
         {

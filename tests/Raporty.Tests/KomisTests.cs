@@ -17,20 +17,12 @@ using SelroTro.Raporty;
 using SelroTro.Zwrotnica;
 using SerwisKomisu;
 using Xunit;
+using static Raporty.Tests.Odbicie;
 
 namespace Raporty.Tests
 {
     public class KomisTests
     {
-        private static T Pole<T>(object forma, string nazwa)
-        {
-            return (T)forma.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(forma);
-        }
-
-        private static void Kliknij(object forma, string metoda)
-        {
-            forma.GetType().GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(forma, new object[] { null, EventArgs.Empty });
-        }
 
         /// <summary>
         /// Przyjęcie komisowe artykułu KOMT/1 (5 szt., zostały 3) i WZ wydająca 2 szt. ze stanu komisowego.

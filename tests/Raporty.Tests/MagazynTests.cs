@@ -10,22 +10,13 @@ using SelroTro.Ogolne;
 using SelroTro.Raporty;
 using SelroTro.Zwrotnica;
 using Xunit;
+using static Raporty.Tests.Odbicie;
 
 namespace Raporty.Tests
 {
     public class MagazynTests
     {
         private const BindingFlags Prywatne = BindingFlags.NonPublic | BindingFlags.Instance;
-
-        private static T Pole<T>(object okno, string nazwa)
-        {
-            return (T)okno.GetType().GetField(nazwa, Prywatne).GetValue(okno);
-        }
-
-        private static void Kliknij(object okno, string metoda)
-        {
-            okno.GetType().GetMethod(metoda, Prywatne).Invoke(okno, new object[] { null, EventArgs.Empty });
-        }
 
         private static int Magazyn(DaneTestowe dane, int? filiaId = null)
         {

@@ -14,17 +14,13 @@ using SelroTro.Raporty.WydrukTowaruLokalizacji;
 using SelroTro.Zwrotnica;
 using Xunit;
 using static Raporty.Tests.WynikRaportuTests;
+using static Raporty.Tests.Odbicie;
 
 namespace Raporty.Tests
 {
     public class NoweRaportyTests
     {
         private static readonly DateTime Dzien = new DateTime(2033, 4, 10);
-
-        private static object Wywolaj(object obiekt, string metoda, params object[] argumenty)
-        {
-            return obiekt.GetType().GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obiekt, argumenty);
-        }
 
         /// <summary>
         /// Klika "Oblicz" formatki osadzonej w oknie i zwraca okno wyniku (zamykając je po odczycie wierszy).

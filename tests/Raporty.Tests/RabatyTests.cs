@@ -11,17 +11,13 @@ using SelroTro.Raporty;
 using SelroTro.Zwrotnica;
 using Xunit;
 using static Raporty.Tests.WynikRaportuTests;
+using static Raporty.Tests.Odbicie;
 
 namespace Raporty.Tests
 {
     public class RabatyTests
     {
         private const BindingFlags Prywatne = BindingFlags.Instance | BindingFlags.NonPublic;
-
-        private static void Kliknij(object formatka, string metoda)
-        {
-            formatka.GetType().GetMethod(metoda, Prywatne).Invoke(formatka, new object[] { null, EventArgs.Empty });
-        }
 
         private static string[] Naglowki(ContainerListView lista)
         {

@@ -8,6 +8,7 @@ using SelroTro.Komponenty.TreeList;
 using SelroTro.Raporty;
 using SelroTro.Zastepniki;
 using Xunit;
+using static Raporty.Tests.Odbicie;
 
 namespace Raporty.Tests
 {
@@ -42,16 +43,6 @@ namespace Raporty.Tests
             dane.Wstaw("splata", "splata_id", new { wierz_id = wierzId, data_splaty = data, kwota, uzyt_id = p[3], sposob_platnosci_id = sposob, status });
         }
 
-        private static T Pole<T>(object obiekt, string nazwa)
-        {
-            return (T)obiekt.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obiekt);
-        }
-
-        private static void Wywolaj(object obiekt, string metoda)
-        {
-            obiekt.GetType().GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obiekt, new object[] { obiekt, EventArgs.Empty });
-        }
-
         /// <summary>
         /// Uruchamia raport filii w oknie (jak w module) i zwraca okno wyniku, które raport w nim otworzył.
         /// </summary>
@@ -64,7 +55,7 @@ namespace Raporty.Tests
             Pole<CheckBox>(fm, "chbFilia").Checked = true;
             Pole<ComboBox>(fm, "cbFilia").SelectedValue = filia;
             Pole<CheckBox>(fm, "chbAgregacja").Checked = agregacja;
-            Wywolaj(fm, "btOblicz_Click");
+            Kliknij(fm, "btOblicz_Click");
             return okno.Controls.OfType<FmRozliczeniaWynik>().Single();
         }
 
@@ -157,7 +148,7 @@ namespace Raporty.Tests
                 var fm = new FmWierzytelnosciZestawienie { TopLevel = false, Parent = okno };
                 Pole<CheckBox>(fm, "chBFilia").Checked = true;
                 Pole<ComboBox>(fm, "cbFilia").SelectedValue = p[0];
-                Wywolaj(fm, "btPrzelicz_Click");
+                Kliknij(fm, "btPrzelicz_Click");
 
                 ContainerListView lista = Pole<ContainerListView>(okno.Controls.OfType<FmWynikRaportu>().Single(), "clvWynikiRaportu");
                 Assert.Equal(new[] { "TRZKONTR", "TRZH", "2", Formatowanie.DajWartosc(150m), Formatowanie.DajWartosc(150m) },
@@ -181,7 +172,7 @@ namespace Raporty.Tests
                 FmRozliczeniaWynik wynik = Uruchom(okno, FmRaporty.TypRaportu.Wierzytelnosci, p[0], true);
                 ContainerListView lista = Pole<ContainerListView>(wynik, "clvWynikiRaportu");
                 lista.SetItemSelected(lista.Items[0], true, true, false);
-                Wywolaj(wynik, "clvWynikiRaportu_DoubleClick");
+                Kliknij(wynik, "clvWynikiRaportu_DoubleClick");
 
                 ContainerListViewItem pozycja = Pole<ContainerListView>(okno.Controls.OfType<FmSzczegolySplat>().Single(), "clvSettlement").Items.Single();
                 Assert.Equal(new[] { "TRZ/S1", "Mieszany", 73m.ToString("### ### ##0.00") },
@@ -210,7 +201,7 @@ namespace Raporty.Tests
                         komunikat.DialogResult = DialogResult.Yes;
                 };
                 zegar.Start();
-                Wywolaj(wynik, "btWyslijRap_Click");
+                Kliknij(wynik, "btWyslijRap_Click");
 
                 string wiadomosc = serwer.Wiadomosci.Single();
                 Assert.Contains("trzh@example.com", wiadomosc);

@@ -11,6 +11,7 @@ using SelroTro.Raporty;
 using SelroTro.Zwrotnica;
 using Xunit;
 using static Raporty.Tests.WynikRaportuTests;
+using static Raporty.Tests.Odbicie;
 
 namespace Raporty.Tests
 {

@@ -9,6 +9,7 @@ using SelroTro.Raporty;
 using SelroTro.Zwrotnica;
 using Xunit;
 using static Raporty.Tests.WynikRaportuTests;
+using static Raporty.Tests.Odbicie;
 
 namespace Raporty.Tests
 {
@@ -93,11 +94,6 @@ namespace Raporty.Tests
                 ZWBaza.Wykonaj("delete from artykul_magazyn where art_id = any(@p0)", new[] { A, S, N, Z });
                 Dane.Dispose();
             }
-        }
-
-        private static void Wywolaj(object obiekt, string metoda, params object[] argumenty)
-        {
-            obiekt.GetType().GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obiekt, argumenty);
         }
 
         /// <summary>

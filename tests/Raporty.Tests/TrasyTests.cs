@@ -10,27 +10,13 @@ using SelroTro.Ogolne;
 using SelroTro.Raporty;
 using SelroTro.Zwrotnica;
 using Xunit;
+using static Raporty.Tests.Odbicie;
 
 namespace Raporty.Tests
 {
     public class TrasyTests
     {
         private static readonly DateTime Marzec = new DateTime(2031, 3, 3);
-
-        private static T Pole<T>(object forma, string nazwa)
-        {
-            return (T)forma.GetType().GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(forma);
-        }
-
-        private static void Wywolaj(object forma, string metoda, params object[] argumenty)
-        {
-            forma.GetType().GetMethod(metoda, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(forma, argumenty);
-        }
-
-        private static void Kliknij(object forma, string metoda)
-        {
-            Wywolaj(forma, metoda, null, EventArgs.Empty);
-        }
 
         private static string[] Teksty(ContainerListViewItem item, params int[] kolumny)
         {

@@ -11,15 +11,12 @@ using SelroTro.Ogolne;
 using SelroTro.Raporty;
 using Xunit;
 using TypRaportu = SelroTro.Raporty.FmRaporty.TypRaportu;
+using static Raporty.Tests.Odbicie;
 
 namespace Raporty.Tests
 {
     public class WynikRaportuTests
     {
-        internal static T Pole<T>(object obiekt, string nazwa)
-        {
-            return (T)obiekt.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obiekt);
-        }
 
         internal static void UstawNazwyRaportow()
         {
