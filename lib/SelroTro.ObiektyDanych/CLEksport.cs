@@ -3,7 +3,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text;
-using System.Windows.Forms;
 using SelroTro.Ogolne;
 
 namespace SelroTro.ObiektyDanych
@@ -28,15 +27,9 @@ namespace SelroTro.ObiektyDanych
         {
             if (pytajOSciezke)
             {
-                using (SaveFileDialog okno = new SaveFileDialog())
-                {
-                    okno.InitialDirectory = Path.GetFullPath(CLOgolne.SciezkaRaportow);
-                    okno.FileName = plik;
-                    okno.Filter = "Pliki CSV (*.csv)|*.csv";
-                    if (okno.ShowDialog() != DialogResult.OK)
-                        return;
-                    plik = okno.FileName;
-                }
+                plik = new CLExport().Export_SciezkaCSV(plik, true);
+                if (plik == "")
+                    return;
             }
             List<string> linie = new List<string> { Linia(dane.Columns.Cast<DataColumn>().Select(k => k.ColumnName)) };
             foreach (DataRow wiersz in dane.Rows)

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
-using System.Data;
-using SelroTro.Zwrotnica;
+using System.Linq;
 
 namespace SelroTro.ObiektyDanych
 {
@@ -13,10 +12,7 @@ namespace SelroTro.ObiektyDanych
 
         public static Dictionary<int, CLFilia> ZwrocWszystkieFilie()
         {
-            Dictionary<int, CLFilia> filie = new Dictionary<int, CLFilia>();
-            foreach (DataRow wiersz in ZWBaza.ZwrocTabele("select filia_id, skrot from filia order by filia_id").Rows)
-                filie.Add((int)wiersz["filia_id"], new CLFilia((int)wiersz["filia_id"], wiersz["skrot"].ToString()));
-            return filie;
+            return ZwrocSlownikIdSkrot().ToDictionary(f => f.Key, f => new CLFilia(f.Key, f.Value));
         }
     }
 }

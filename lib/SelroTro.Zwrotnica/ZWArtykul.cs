@@ -11,13 +11,12 @@ namespace SelroTro.Zwrotnica
         /// </summary>
         public string[] ZaladujArtykulyStany(string prefiks, bool tylkoRegeneracja, int magazynId)
         {
-            DataTable dt = ZWBaza.ZwrocTabele(
+            return ZWBaza.Wiersze(ZWBaza.ZwrocTabele(
                 "select a.art_id, a.prefiks, a.indeks, sum(m.stan_calkowity), sum(m.stan_wz), sum(m.stan_rezerwacji) " +
                 "from artykul a join artykul_magazyn m on m.art_id = a.art_id " +
                 "where (@p0 = '' or a.prefiks = @p0) and (not @p1 or a.regeneracja) and (@p2 = 0 or m.nr_magazynu = @p2) " +
                 "group by a.art_id, a.prefiks, a.indeks",
-                prefiks, tylkoRegeneracja, magazynId);
-            return dt.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
+                prefiks, tylkoRegeneracja, magazynId));
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Data;
+using System.Linq;
 using Npgsql;
 
 namespace SelroTro.Zwrotnica
@@ -52,6 +53,14 @@ namespace SelroTro.Zwrotnica
             {
                 return polecenie.ExecuteNonQuery();
             }
+        }
+
+        /// <summary>
+        /// Wiersze tabeli jako pola rozdzielone "|" (wartości w bieżącej kulturze), każdy zakończony tekstem koniec.
+        /// </summary>
+        internal static string[] Wiersze(DataTable dt, string koniec = "")
+        {
+            return dt.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray) + koniec).ToArray();
         }
 
         private static NpgsqlCommand Polecenie(NpgsqlConnection polaczenie, string sql, object[] parametry)

@@ -177,7 +177,7 @@ namespace SelroTro.Zwrotnica
                 : documentsType == ProductGroupsSalesReportDocumentsTypeConstraint.ReceiptOnly ? "P" : null;
             string[] pochodzenie = contractorTypes.Select(t => t == ContractorType.Domestic ? "K" : t == ContractorType.UE ? "U" : "N").ToArray();
 
-            return Wiersze(ZWBaza.ZwrocTabele(
+            return ZWBaza.Wiersze(ZWBaza.ZwrocTabele(
                 "select w.klucz || ';' || concat_ws('|', round(sum(w.netto), 2), round(sum(w.netto * w.vat), 2), round(sum(w.marza), 2), " +
                 (grouping == ProductGroupsSalesReportGrouping.ByContractor ? "string_agg(distinct w.nip, ', '), string_agg(distinct w.opiekun, ', '), " : "") +
                 "trim_scale(sum(w.ilosc))) from (select concat_ws('|', " + klucze + ") klucz, p.ilosc, p.ilosc * p.cena * sp.kurs netto, " +
@@ -272,7 +272,7 @@ namespace SelroTro.Zwrotnica
         /// </summary>
         public string[] RaportKosztSprzedazy(DateTime dataOd, DateTime dataDo, int kontrId)
         {
-            return Wiersze(ZWBaza.ZwrocTabele(
+            return ZWBaza.Wiersze(ZWBaza.ZwrocTabele(
                 "select concat_ws('|', pz.numer, sp.numer, coalesce(pz.nr_faktury_dostawcy, ''), " +
                 "round(sum(w.ilosc * pzl.cena_zakupu * pz.kurs), 2), round(sum(w.ilosc * pzl.cena_zakupu), 2), coalesce(pz.nr_waluty, @p3), " +
                 "round(sum(w.ilosc * w.cena * sp.kurs), 2), round(sum(w.ilosc * w.cena), 2), coalesce(sp.nr_waluty, @p3), " +
@@ -312,7 +312,7 @@ namespace SelroTro.Zwrotnica
 
             DataTable dt = ZWBaza.ZwrocTabele(sql, query.DepotId, ListaPrefiksow(query.Prefixes), query.HasNonZeroStockLevels,
                 query.GoodsAvailability.HasFlag(GoodsAvailability.Active), query.GoodsAvailability.HasFlag(GoodsAvailability.Inactive), query.TotalStockFrom);
-            return Wiersze(dt, poczatekDnia ? "|" : string.Empty);
+            return ZWBaza.Wiersze(dt, poczatekDnia ? "|" : string.Empty);
         }
 
         public DataTable RaportMagazynPodsumowanie(string prefiksy, int magazynId, bool tylkoNiezerowe)
@@ -326,7 +326,7 @@ namespace SelroTro.Zwrotnica
 
         public string[] DajDaneDoRaportuDokumentowMM(DateTime dataOd, DateTime dataDo, int magazynId, int magazynZrodlowyId, int kontrId)
         {
-            return Wiersze(ZWBaza.ZwrocTabele(
+            return ZWBaza.Wiersze(ZWBaza.ZwrocTabele(
                 "select d.numer, d.data_wystawienia, w.numer, k.skrot, a.prefiks, a.indeks, p.ilosc, coalesce(p.cena_zakupu, 0), d.dokmag_id " +
                 "from dokument_mag d join pozycja p on p.dokmag_id = d.dokmag_id join artykul a on a.art_id = p.art_id " +
                 "left join dokument_mag w on w.dokmag_id = d.dokmag_wz_id left join kontrahent k on k.kontr_id = w.kontr_id " +
@@ -338,7 +338,7 @@ namespace SelroTro.Zwrotnica
 
         public string[] ZwrocRemanentBledneKodyKreskowe()
         {
-            return Wiersze(ZWBaza.ZwrocTabele(
+            return ZWBaza.Wiersze(ZWBaza.ZwrocTabele(
                 "select coalesce(r.art_id, 0), r.kontr_id, r.kod_kreskowy, k.skrot, a.nazwa, r.status, a.prefiks, a.indeks, r.data " +
                 "from remanent_skan r left join artykul a on a.art_id = r.art_id left join kontrahent k on k.kontr_id = r.kontr_id " +
                 "where r.status <> -1 order by r.data"));
@@ -367,11 +367,6 @@ namespace SelroTro.Zwrotnica
         private static string[] ListaPrefiksow(string prefiksy)
         {
             return string.IsNullOrEmpty(prefiksy) ? null : prefiksy.Split(',').Select(p => p.Trim().Trim('\'')).ToArray();
-        }
-
-        private static string[] Wiersze(DataTable dt, string koniec = "")
-        {
-            return dt.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray) + koniec).ToArray();
         }
 
         /// <summary>
