@@ -8,6 +8,7 @@ using SelroTro.Kontrahenci;
 using SelroTro.MotoCls;
 using SelroTro.ObiektyDanych;
 using SelroTro.Ogolne;
+using SelroTro.Ogolne.Extensions;
 using SelroTro.Zwrotnica;
 
 namespace SelroTro.Raporty
@@ -28,9 +29,9 @@ namespace SelroTro.Raporty
             Text = FmRaporty.nazwaRaportu[typ];
             _filieZUprawnieniem = CLUzytkownik.ZwrocFilieZUprawnieniem(typ == FmRaporty.TypRaportu.Zobowiazania ? "RZO" : "RWI");
 
-            UstawListe(cbFilia, _filieZUprawnieniem);
-            UstawListe(cbSposobPlatnosci, SposobPlatnosci.ZwrocSposobyPlatnosciRozliczenia());
-            UstawListe(cbOpiekun, Uzytkownicy.ZwrocUzytkownikow());
+            cbFilia.AssignBindingSource(_filieZUprawnieniem, "Value", "Key");
+            cbSposobPlatnosci.AssignBindingSource(SposobPlatnosci.ZwrocSposobyPlatnosciRozliczenia(), "Value", "Key");
+            cbOpiekun.AssignBindingSource(Uzytkownicy.ZwrocUzytkownikow(), "Value", "Key");
             cbOpiekun.SelectedValue = CLUzytkownik.Uzytkownik.Uzyt_id;
 
             // Bez akcji "KWK" raport obejmuje tylko kontrahentów zalogowanego opiekuna.
@@ -40,13 +41,6 @@ namespace SelroTro.Raporty
                 chbOpiekun.Enabled = false;
             }
             UstawFiltry(this, EventArgs.Empty);
-        }
-
-        private static void UstawListe(ComboBox lista, Dictionary<int, string> pozycje)
-        {
-            lista.DataSource = new BindingSource(pozycje, null);
-            lista.DisplayMember = "Value";
-            lista.ValueMember = "Key";
         }
 
         private void UstawFiltry(object sender, EventArgs e)
