@@ -282,7 +282,6 @@ create table if not exists pozycja (
 -- Spłata należności lub zobowiązania wierz_id (wierzytelnosc); status 'S': skasowana; import: wczytana z importu.
 create table if not exists splata (
     splata_id       serial primary key,
-    doksp_id        int references dokument_sp,
     data_splaty     timestamp not null,
     kwota           numeric(12,2) not null,
     uzyt_id         int references uzytkownik,

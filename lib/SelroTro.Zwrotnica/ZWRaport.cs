@@ -118,7 +118,8 @@ namespace SelroTro.Zwrotnica
                 "select ds.numer as \"Numer\", ds.data_wystawienia::date as \"Data wystawienia\", k.skrot as \"Kontrahent\", f.skrot as \"Filia\", " +
                 "sp.nazwa as \"Sposób płatności\", ds.termin_platnosci as \"Termin płatności\", w.symbol as \"Waluta\", ds.netto as \"Netto\", ds.vat as \"VAT\", " +
                 "ds.netto + ds.vat as \"Brutto\", s.kwota as \"Zapłacono\", ds.netto + ds.vat - s.kwota as \"Pozostało\" " +
-                "from dokument_sp ds cross join lateral (select coalesce(sum(kwota), 0) kwota from splata where doksp_id = ds.doksp_id) s " +
+                "from dokument_sp ds cross join lateral (select coalesce(sum(s.kwota), 0) kwota from splata s join wierzytelnosc w on w.wierz_id = s.wierz_id " +
+                "where w.doksp_id = ds.doksp_id and s.status <> 'S') s " +
                 "left join kontrahent k on k.kontr_id = ds.kontr_id left join filia f on f.filia_id = ds.filia_id " +
                 "left join s_sposob_platnosci sp on sp.sposob_platnosci_id = ds.sposob_platnosci_id left join waluta w on w.nr_waluty = ds.nr_waluty " +
                 "where ds.data_wystawienia >= @p0 and ds.data_wystawienia < @p1 and (@p2 = 0 or ds.kontr_id = @p2) " +

@@ -60,7 +60,8 @@ namespace Raporty.Tests
                 Pozycja(Magazynowy("(", M2, D.AddDays(-5), null), N, 1, 0, 20);
 
                 int fv1 = Sprzedaz("F", "FV1/WT", F1, K1, uzyt, 70m, 16.1m, Przelew, D.AddHours(10));
-                Dane.Wstaw("splata", "splata_id", new { doksp_id = fv1, data_splaty = D, kwota = 30m });
+                int naleznosc = Dane.Wstaw("wierzytelnosc", "wierz_id", new { kontr_id = K1, filia_id = F1, doksp_id = fv1, numer = "FV1/WT", data_wystawienia = D, netto = 70m, vat = 16.1m });
+                Dane.Wstaw("splata", "splata_id", new { wierz_id = naleznosc, data_splaty = D, kwota = 30m });
                 int wz1 = Magazynowy("W", M1, D, fv1);
                 Pozycja(wz1, A, 2, 10, 6);
                 Pozycja(wz1, S, 1, 50, 0);
