@@ -35,7 +35,8 @@ namespace SelroTro.Raporty
             // 
             // flowLayoutPanel1
             // 
-            this.flowLayoutPanel1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.flowLayoutPanel1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
             this.flowLayoutPanel1.Controls.Add(this.btEksport);
             this.flowLayoutPanel1.Controls.Add(this.btExportCSV);
             this.flowLayoutPanel1.Controls.Add(this.butDrukuj);
@@ -43,7 +44,7 @@ namespace SelroTro.Raporty
             this.flowLayoutPanel1.Controls.Add(this.ftbFiltr);
             this.flowLayoutPanel1.Location = new System.Drawing.Point(12, 666);
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";
-            this.flowLayoutPanel1.Size = new System.Drawing.Size(600, 29);
+            this.flowLayoutPanel1.Size = new System.Drawing.Size(833, 29);
             this.flowLayoutPanel1.TabIndex = 1;
             // 
             // btEksport

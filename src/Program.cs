@@ -11,7 +11,8 @@ namespace SelroTro.Raporty
 {
     /// <summary>
     /// Start modułu bez programu głównego ERP: loguje użytkownika z App.config (login może podać
-    /// pierwszy argument) i otwiera okno modułu raportów.
+    /// pierwszy argument) i otwiera okno modułu raportów na obszarze roboczym ekranu, jak program
+    /// główny pokazuje swoje moduły.
     /// </summary>
     static class Program
     {
@@ -30,7 +31,7 @@ namespace SelroTro.Raporty
                 return;
             }
             CLOgolne.AktualnieWybranaFilia = int.Parse(ConfigurationManager.AppSettings["AktualnieWybranaFilia"]);
-            Application.Run(new FmRaporty(null));
+            Application.Run(new FmRaporty(null) { StartPosition = FormStartPosition.Manual, Bounds = Screen.PrimaryScreen.WorkingArea });
         }
     }
 }

@@ -75,6 +75,20 @@ namespace Raporty.Tests
         }
 
         [Fact]
+        public void WynikRaportu_WWaskimOknieListaPrzyciskowNieZaslaniaZamknij()
+        {
+            UstawNazwyRaportow();
+            var dt = new DataTable();
+            dt.Columns.Add("Indeks", typeof(string));
+            using (var okno = new FmWynikRaportu(dt, Naglowek(), TypRaportu.ArtykulyNierotujace, ""))
+            {
+                okno.ClientSize = new System.Drawing.Size(630, 560);
+                Assert.False(Pole<System.Windows.Forms.Control>(okno, "flowLayoutPanel1").Bounds
+                    .IntersectsWith(Pole<System.Windows.Forms.Control>(okno, "btZamknij").Bounds));
+            }
+        }
+
+        [Fact]
         public void WynikRaportu_DokumentySprzedazy_PolaWierszaPodNaglowkamiEksportu()
         {
             UstawNazwyRaportow();
