@@ -22,15 +22,16 @@ namespace SelroTro.ObiektyDanych
         }
 
         /// <summary>
-        /// Plik PDF to numer dokumentu z '/' i '\' zamienionymi na '_' i rozszerzeniem .pdf,
-        /// szukany w CLOgolne.SciezkaFaPDF i jej podkatalogach, np. FV/12/2024 -> FV_12_2024.pdf.
-        /// Gdy go nie ma, SciezkaPDF jest pusta.
+        /// Plik PDF archiwum faktur to przedrostek K_, E_ albo O_ (w tej kolejności) i numer dokumentu
+        /// ze spacjami, '/' i '\' zamienionymi na '_', z rozszerzeniem .pdf, szukany w CLOgolne.SciezkaFaPDF
+        /// i jej podkatalogach, np. FV/12/2024 -> K_FV_12_2024.pdf. Gdy go nie ma, SciezkaPDF jest pusta.
         /// </summary>
         public void ZaladujSciezkePDF()
         {
-            string plik = Numer.Replace('/', '_').Replace('\\', '_') + ".pdf";
+            string plik = Numer.Replace(' ', '_').Replace('/', '_').Replace('\\', '_') + ".pdf";
             SciezkaPDF = Directory.Exists(CLOgolne.SciezkaFaPDF)
-                ? Directory.GetFiles(CLOgolne.SciezkaFaPDF, plik, SearchOption.AllDirectories).FirstOrDefault() ?? ""
+                ? new[] { "K_", "E_", "O_" }.Select(przedrostek => Directory.GetFiles(CLOgolne.SciezkaFaPDF, przedrostek + plik,
+                    SearchOption.AllDirectories).FirstOrDefault()).FirstOrDefault(sciezka => sciezka != null) ?? ""
                 : "";
         }
 

@@ -581,7 +581,7 @@ namespace SelroTro.Zwrotnica
                 "select d.numer, d.data_wystawienia, d.netto, d.vat, g.kod, p.poz_id," + KolumnyGtuArtykulu +
                 " from dokument_sp d join dokument_mag m on m.doksp_id = d.doksp_id join pozycja p on p.dokmag_id = m.dokmag_id" +
                 " join artykul a on a.art_id = p.art_id left join dokument_gtu g on g.doksp_id = d.doksp_id" +
-                " where d.rodzaj = @p2 and d.data_wystawienia::date between @p0::date and @p1::date" +
+                " where @p2 in ('F', 'K') and d.rodzaj = @p2 and d.data_wystawienia::date between @p0::date and @p1::date" +
                 " union all" +
                 " select m.numer, m.data_wystawienia, sum(p.ilosc * p.cena_zakupu) over w," +
                 " sum(round(p.ilosc * p.cena_zakupu * coalesce(s.procent_vat, 0) / 100, 2)) over w, g.kod, p.poz_id," + KolumnyGtuArtykulu +

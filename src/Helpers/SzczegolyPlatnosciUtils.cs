@@ -30,15 +30,15 @@ namespace SelroTro.Raporty.Helpers
         {
             bool suspectDoubledRecord = false;
             // IndexOf returns -1 for a record not in the list, which gives index 0. The last
-            // record in the list is never flagged, because nothing follows it.
+            // record of each debt is never flagged, because no later row repeats it.
             int index = result.IndexOf(raport) + 1;
             bool b = result.Count > index;
             if (result.Count > 1 && b)
             {
-                // Both counts are taken separately. Some row must share the DebtNumber and some
-                // row the DebtID, though not necessarily the same row.
-                bool c3 = result.Where(w => w.DebtNumber == raport.DebtNumber).Count() > 1;
-                bool c2 = result.Where(w => w.DebtID == raport.DebtID).Count() > 1;
+                // Both counts are taken separately over the rows after this one. Some later row
+                // must share the DebtNumber and some the DebtID, though not necessarily the same row.
+                bool c3 = result.Skip(index).Where(w => w.DebtNumber == raport.DebtNumber).Count() > 0;
+                bool c2 = result.Skip(index).Where(w => w.DebtID == raport.DebtID).Count() > 0;
                 if (c3 && c2)
                     suspectDoubledRecord = true;
             }

@@ -25,9 +25,10 @@ namespace Raporty.Tests
     {
 
         /// <summary>
-        /// Przyjęcie komisowe artykułu KOMT/1 (5 szt., zostały 3) i WZ wydająca 2 szt. ze stanu komisowego.
+        /// Przyjęcie komisowe artykułu KOMT/1 (5 szt., zostały 3), WZ/KOMT/1 wydająca 2 szt. i WZ/KOMT/2
+        /// wydająca 1 szt. ze stanu komisowego; KOMT/2 przyjęty w komis (4 szt.) i niewydany.
         /// </summary>
-        private static int WstawKomis(DaneTestowe dane, int uzytId)
+        private static int[] WstawKomis(DaneTestowe dane, int uzytId)
         {
             int magazynId = dane.Wstaw("magazyn", "nr_magazynu", new { skrot = "KOMT" });
             int artId = dane.Wstaw("artykul", "art_id", new { prefiks = "KOMT", indeks = "1", nazwa = "Filtr komisowy" });
@@ -37,7 +38,11 @@ namespace Raporty.Tests
             int wzId = dane.Wstaw("dokument_mag", "dokmag_id", new { rodzaj = "W", numer = "WZ/KOMT/1", nr_magazynu = magazynId, data_wystawienia = new DateTime(2024, 3, 5), uzyt_id = uzytId });
             dane.Wstaw("pozycja", "poz_id", new { dokmag_id = wzId, art_id = artId, ilosc = 2m, cena = 20m, komis = "T" });
             dane.Wstaw("pozycja", "poz_id", new { dokmag_id = wzId, art_id = artId, ilosc = 1m, cena = 20m });
-            return artId;
+            int wz2Id = dane.Wstaw("dokument_mag", "dokmag_id", new { rodzaj = "W", numer = "WZ/KOMT/2", nr_magazynu = magazynId, data_wystawienia = new DateTime(2024, 3, 6), uzyt_id = uzytId });
+            dane.Wstaw("pozycja", "poz_id", new { dokmag_id = wz2Id, art_id = artId, ilosc = 1m, cena = 20m, komis = "T" });
+            int art2Id = dane.Wstaw("artykul", "art_id", new { prefiks = "KOMT", indeks = "2", nazwa = "Olej komisowy" });
+            dane.Wstaw("pozycja", "poz_id", new { dokmag_id = przyjecieId, art_id = art2Id, ilosc = 4m, ilosc_na_stanie = 4m, cena = 30m });
+            return new[] { artId, art2Id };
         }
 
         [Fact]
@@ -50,23 +55,32 @@ namespace Raporty.Tests
                 {
                     var lista = Pole<ContainerListView>(forma, "tvKomis");
                     Kliknij(forma, "btOdswiez_Click");
-                    var artykul = lista.Items.Single(i => i.SubItems[0].Text == "KOMT");
-                    Assert.Equal(new[] { "1", "Filtr komisowy" }, new[] { artykul.SubItems[1].Text, artykul.SubItems[2].Text });
+                    var artykul = lista.Items.Single(i => i.SubItems[0].Text == "KOMT" && i.SubItems[1].Text == "1");
+                    Assert.Equal("Filtr komisowy", artykul.SubItems[2].Text);
                     Assert.Equal(new[] { 3m, 20m }, new[] { artykul.SubItems[3].Text.ToDecimal(), artykul.SubItems[4].Text.ToDecimal() });
-                    var pobranie = artykul.Items.Cast<ContainerListViewItem>().Single(i => i.SubItems[5].Text == "WZ/KOMT/1");
+                    Assert.Equal(new[] { "WZ/KOMT/1", "WZ/KOMT/2" }, artykul.Items.Cast<ContainerListViewItem>().Select(i => i.SubItems[5].Text));
+                    var pobranie = artykul.Items[0];
                     Assert.Equal(2m, pobranie.SubItems[6].Text.ToDecimal());
                     Assert.Equal("Test tkomis", pobranie.SubItems[8].Text);
-                    Assert.Equal(3m, Pole<DataTable>(forma, "dtEksport").Select("Indeks = '1' and Prefiks = 'KOMT'")[0]["Ilość na stanie"]);
+                    var niewydany = lista.Items.Single(i => i.SubItems[0].Text == "KOMT" && i.SubItems[1].Text == "2");
+                    Assert.Equal(new[] { 4m, 0m }, new[] { niewydany.SubItems[3].Text.ToDecimal(), niewydany.Items.Count });
+                    Assert.Equal(new object[] { 3m, "WZ/KOMT/1", DBNull.Value, "WZ/KOMT/2", 4m, DBNull.Value },
+                        Pole<DataTable>(forma, "dtEksport").Select("Prefiks = 'KOMT'").SelectMany(w => new[] { w["Ilość na stanie"], w["Numer WZ"] }));
 
+                    // Każde odświeżenie buduje kolumny od nowa i sortuje rosnąco po numerze WZ.
                     Pole<RadioButton>(forma, "rbNumerWZ").Checked = true;
-                    Kliknij(forma, "btOdswiez_Click");
+                    for (int odswiezenie = 0; odswiezenie < 2; odswiezenie++)
+                    {
+                        Kliknij(forma, "btOdswiez_Click");
+                        Assert.Equal(new[] { "WZ/KOMT/1", "WZ/KOMT/2" }, lista.Items.Select(i => i.SubItems[0].Text).Where(n => n.StartsWith("WZ/KOMT/")));
+                    }
                     var wz = lista.Items.Single(i => i.SubItems[0].Text == "WZ/KOMT/1");
                     Assert.Equal("Test tkomis", wz.SubItems[2].Text);
                     Assert.Equal(new[] { "KOMT", "1" }, new[] { wz.Items[0].SubItems[3].Text, wz.Items[0].SubItems[4].Text });
                     object pozycja = ((System.Collections.IList)wz.Tag)[0];
                     Assert.Equal("A-01", pozycja.GetType().GetField("Lokalizacja").GetValue(pozycja));
                     DataRow eksport = Pole<DataTable>(forma, "dtEksport").Select("[Numer WZ] = 'WZ/KOMT/1'").Single();
-                    Assert.Equal(new object[] { "KOMT", 2m, 0m, 20m }, new[] { eksport["Prefiks"], eksport["Ilość pobrana"], eksport["Ilość na stanie"], eksport["Cena"] });
+                    Assert.Equal(new object[] { "KOMT", 2m, 3m, 20m }, new[] { eksport["Prefiks"], eksport["Ilość pobrana"], eksport["Ilość na stanie"], eksport["Cena"] });
                 }
             }
         }
@@ -76,13 +90,14 @@ namespace Raporty.Tests
         {
             using (var dane = new DaneTestowe())
             {
-                int artId = WstawKomis(dane, dane.ZalogujAdministratora("tkomisf"));
-                Func<int, string[]> wiersze = filtr => new ZWKomis().ZaladujRaportKomisowy(filtr).Select("art_id = " + artId)
-                    .Select(w => w["numer_wz"] + ":" + w["ilosc_na_stanie"].ToDecimal().ToString("0.##", CultureInfo.InvariantCulture)).ToArray();
+                int[] artId = WstawKomis(dane, dane.ZalogujAdministratora("tkomisf"));
+                Func<int, string[]> wiersze = filtr => new ZWKomis().ZaladujRaportKomisowy(filtr).Select($"art_id in ({artId[0]}, {artId[1]})")
+                    .Select(w => w["indeks"] + ":" + w["numer_wz"] + ":" + w["ilosc_na_stanie"].ToDecimal().ToString("0.##", CultureInfo.InvariantCulture)).ToArray();
 
-                Assert.Equal(new[] { "WZ/KOMT/1:0", ":3" }, wiersze(0));
-                Assert.Equal(new[] { "WZ/KOMT/1:0" }, wiersze(1));
-                Assert.Equal(new[] { ":3" }, wiersze(2));
+                // Resztę niesie pierwsza WZ artykułu; osobny wiersz stanu ma tylko artykuł bez WZ.
+                Assert.Equal(new[] { "1:WZ/KOMT/1:3", "1:WZ/KOMT/2:0", "2::4" }, wiersze(0));
+                Assert.Equal(new[] { "1:WZ/KOMT/1:0", "1:WZ/KOMT/2:0" }, wiersze(1));
+                Assert.Equal(new[] { "1::3", "2::4" }, wiersze(2));
             }
         }
 
@@ -124,7 +139,7 @@ namespace Raporty.Tests
 
         /// <summary>
         /// Faktura GTU/T/1 z kodami GTU_06 i GTU_12 (artykuł z kodem i artykuł niepodlegający GTU),
-        /// faktura GTU/T/2 bez żadnego kodu, korekta, faktura spoza zakresu dat i PZ.
+        /// faktura GTU/T/2 bez żadnego kodu, korekta, paragon, faktura spoza zakresu dat i PZ.
         /// </summary>
         private static void WstawDokumentyGtu(DaneTestowe dane)
         {
@@ -144,6 +159,7 @@ namespace Raporty.Tests
             faktura("F", "GTU/T/1", new DateTime(2024, 3, 10), new[] { a1, a2 }, new[] { "GTU_06", "GTU_12" });
             faktura("F", "GTU/T/2", new DateTime(2024, 3, 12), new[] { a3 }, new string[0]);
             faktura("K", "GTU/T/K", new DateTime(2024, 3, 15), new[] { a1 }, new[] { "GTU_06" });
+            faktura("P", "GTU/T/P", new DateTime(2024, 3, 16), new[] { a1 }, new[] { "GTU_06" });
             faktura("F", "GTU/T/5", new DateTime(2024, 5, 1), new[] { a1 }, new[] { "GTU_06" });
             int pzId = dane.Wstaw("dokument_mag", "dokmag_id", new { rodzaj = "Z", numer = "PZ/GTUT/1", data_wystawienia = new DateTime(2024, 3, 11) });
             dane.Wstaw("dokument_gtu", "gtu_id", new { dokmag_id = pzId, kod = "GTU_06" });

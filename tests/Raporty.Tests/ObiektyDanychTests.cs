@@ -139,21 +139,22 @@ namespace Raporty.Tests
         }
 
         [Fact]
-        public void CLDokumentSp_SzukaPDFWgNumeruWPodkatalogach()
+        public void CLDokumentSp_SzukaPDFWgNazwArchiwumWPodkatalogach()
         {
             var dt = new DataTable();
             dt.Columns.Add("doksp_id", typeof(int));
             dt.Columns.Add("numer");
             string katalog = Path.Combine(CLOgolne.SciezkaFaPDF, "TOB");
             Directory.CreateDirectory(katalog);
-            File.WriteAllText(Path.Combine(katalog, "FV_9_TOB.pdf"), "");
+            foreach (string plik in new[] { "O_FV_9_TOB.pdf", "E_FV_9_TOB.pdf", "FV_10_TOB.pdf" })
+                File.WriteAllText(Path.Combine(katalog, plik), "");
             try
             {
-                var jest = new CLDokumentSp(dt.Rows.Add(1, "FV/9/TOB"));
+                var jest = new CLDokumentSp(dt.Rows.Add(1, "FV 9/TOB"));
                 var brak = new CLDokumentSp(dt.Rows.Add(2, "FV/10/TOB"));
                 jest.ZaladujSciezkePDF();
                 brak.ZaladujSciezkePDF();
-                Assert.Equal(Path.Combine(katalog, "FV_9_TOB.pdf"), jest.SciezkaPDF);
+                Assert.Equal(Path.Combine(katalog, "E_FV_9_TOB.pdf"), jest.SciezkaPDF);
                 Assert.Equal("", brak.SciezkaPDF);
             }
             finally

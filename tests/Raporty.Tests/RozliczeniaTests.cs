@@ -168,17 +168,24 @@ namespace Raporty.Tests
                 Splata(dane, p, naleznosc, new DateTime(2024, 3, 10), 20, p[1]);
                 Splata(dane, p, naleznosc, new DateTime(2024, 3, 11), 30, karta);
                 Splata(dane, p, naleznosc, new DateTime(2024, 3, 12), 40, p[1], "S");
+                int druga = Naleznosc(dane, p, "TRZ/S2", 2, 500, 0);
+                Splata(dane, p, druga, new DateTime(2024, 3, 10), 300, p[1]);
+                Splata(dane, p, druga, new DateTime(2024, 3, 11), 200, karta);
 
                 FmRozliczeniaWynik wynik = Uruchom(okno, FmRaporty.TypRaportu.Wierzytelnosci, p[0], true);
                 ContainerListView lista = Pole<ContainerListView>(wynik, "clvWynikiRaportu");
                 lista.SetItemSelected(lista.Items[0], true, true, false);
                 Kliknij(wynik, "clvWynikiRaportu_DoubleClick");
 
-                ContainerListViewItem pozycja = Pole<ContainerListView>(okno.Controls.OfType<FmSzczegolySplat>().Single(), "clvSettlement").Items.Single();
-                Assert.Equal(new[] { "TRZ/S1", "Mieszany", 73m.ToString("### ### ##0.00") },
-                    new[] { pozycja.SubItems[0].Text, pozycja.SubItems[17].Text, pozycja.SubItems[15].Text });
+                // Każda należność spłacana dwoma sposobami ma jeden wiersz, także gdy nie jest ostatnia na liście.
+                ContainerListViewItem[] pozycje = Pole<ContainerListView>(okno.Controls.OfType<FmSzczegolySplat>().Single(), "clvSettlement").Items
+                    .OrderBy(i => i.SubItems[0].Text).ToArray();
+                Assert.Equal(new[] { "TRZ/S1", "TRZ/S2" }, pozycje.Select(i => i.SubItems[0].Text));
+                ContainerListViewItem pozycja = pozycje[0];
+                Assert.Equal(new[] { "Mieszany", 73m.ToString("### ### ##0.00") }, new[] { pozycja.SubItems[17].Text, pozycja.SubItems[15].Text });
                 Assert.Equal(new[] { "Przelew TRZ", "Karta TRZ", "Przelew TRZ" }, pozycja.Items.Select(s => s.SubItems[17].Text));
                 Assert.Equal("Skasowana", pozycja.Items[2].SubItems[20].Text);
+                Assert.Equal(new[] { "Przelew TRZ", "Karta TRZ" }, pozycje[1].Items.Select(s => s.SubItems[17].Text));
             }
         }
 

@@ -185,6 +185,15 @@ namespace SelroTro.Komponenty.TreeList
         }
 
         /// <summary>
+        /// Nowe kolumny (po Columns.Clear) zaczynają nieposortowane: następne Sort bierze DefaultSortOrder.
+        /// Numer kolumny sortowania zostaje, bo formatki odbudowujące te same kolumny czytają go z SortColumns.
+        /// </summary>
+        internal void WyczyscSortowanie()
+        {
+            _kierunekSortowania = SortOrder.None;
+        }
+
+        /// <summary>
         /// Sortuje ponownie po zapamiętanej kolumnie sortowania.
         /// </summary>
         public void Sort(bool zmienKierunek)

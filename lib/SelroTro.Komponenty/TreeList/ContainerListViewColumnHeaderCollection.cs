@@ -53,6 +53,7 @@ namespace SelroTro.Komponenty.TreeList
             foreach (ContainerListViewColumnHeader kolumna in _kolumny)
                 kolumna.Lista = null;
             _kolumny.Clear();
+            _lista.WyczyscSortowanie();
             _lista.Odswiez();
         }
 
