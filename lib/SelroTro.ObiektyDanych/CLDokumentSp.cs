@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
@@ -29,10 +30,16 @@ namespace SelroTro.ObiektyDanych
         public void ZaladujSciezkePDF()
         {
             string plik = Numer.Replace(' ', '_').Replace('/', '_').Replace('\\', '_') + ".pdf";
-            SciezkaPDF = Directory.Exists(CLOgolne.SciezkaFaPDF)
-                ? new[] { "K_", "E_", "O_" }.Select(przedrostek => Directory.GetFiles(CLOgolne.SciezkaFaPDF, przedrostek + plik,
-                    SearchOption.AllDirectories).FirstOrDefault()).FirstOrDefault(sciezka => sciezka != null) ?? ""
-                : "";
+            if (!Directory.Exists(CLOgolne.SciezkaFaPDF))
+            {
+                SciezkaPDF = "";
+                return;
+            }
+            // Archiwum przegląda się raz; przedrostki wybierane są potem w kolejności K_, E_, O_.
+            string[] pliki = Directory.GetFiles(CLOgolne.SciezkaFaPDF, "?_" + plik, SearchOption.AllDirectories);
+            SciezkaPDF = new[] { "K_", "E_", "O_" }.Select(przedrostek => pliki.FirstOrDefault(sciezka =>
+                string.Equals(Path.GetFileName(sciezka), przedrostek + plik, StringComparison.OrdinalIgnoreCase)))
+                .FirstOrDefault(sciezka => sciezka != null) ?? "";
         }
 
         public void WyswietlDokumentPDF()

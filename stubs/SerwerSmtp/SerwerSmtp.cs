@@ -84,9 +84,10 @@ namespace SelroTro.Zastepniki
                     string wiersz;
                     while ((wiersz = czytnik.ReadLine()) != null && wiersz != ".")
                         tresc.AppendLine(wiersz.StartsWith(".") ? wiersz.Substring(1) : wiersz);
+                    string wiadomosc = tresc.ToString();
                     lock (_wiadomosci)
-                        _wiadomosci.Add(tresc.ToString());
-                    Wypisz(nadawca, odbiorcy, tresc.ToString());
+                        _wiadomosci.Add(wiadomosc);
+                    Wypisz(nadawca, odbiorcy, wiadomosc);
                 }
                 pisarz.WriteLine("250 OK");
             }
