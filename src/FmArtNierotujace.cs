@@ -68,7 +68,7 @@ namespace SelroTro.Raporty
                 // they have the "RAN" right for.
                 filia = CLUzytkownik.Uzytkownik.Admin ? null : _filieZUprawnieniem.Keys.ToArray();
             }
-            if (chBMagazyn.Checked) { magazyn = string.IsNullOrEmpty(cbMagazyn.SelectedText)?0:(int)cbMagazyn.SelectedValue; }
+            if (chBMagazyn.Checked) { magazyn = cbMagazyn.SelectedValue == null?0:(int)cbMagazyn.SelectedValue; }
 
             FmProgressMaly progres = new FmProgressMaly(1);
             progres.Pokaz();
@@ -90,8 +90,8 @@ namespace SelroTro.Raporty
             if (chbNiezerowe.Checked) { dtHeader.Rows.Add(new object[] { Teksty.ZwrocTekst(1753), "" }); filtr += $"{Teksty.ZwrocTekst(1753)}    |    "; }
             if(chBFilia.Checked) { dtHeader.Rows.Add(new object[] { $"{Teksty.ZwrocTekst(409)}: {cbFilia.Text}" }); filtr += $"{Teksty.ZwrocTekst(409)}: {cbFilia.Text}    |    "; }
             // The header row always shows the combo text, but filtr shows a fixed message when
-            // SelectedText is empty.
-            if (chBMagazyn.Checked) { dtHeader.Rows.Add(new object[] { $"{Teksty.ZwrocTekst(296)}: {cbMagazyn.Text}" }); filtr += $"{Teksty.ZwrocTekst(296)}: {(string.IsNullOrEmpty(cbMagazyn.SelectedText)?"brak magazynu !!!":cbMagazyn.Text)}    |    "; }
+            // no warehouse is selected.
+            if (chBMagazyn.Checked) { dtHeader.Rows.Add(new object[] { $"{Teksty.ZwrocTekst(296)}: {cbMagazyn.Text}" }); filtr += $"{Teksty.ZwrocTekst(296)}: {(cbMagazyn.SelectedValue == null?"brak magazynu !!!":cbMagazyn.Text)}    |    "; }
             
             var f = new FmWynikRaportu(dt, dtHeader, FmRaporty.TypRaportu.ArtykulyNierotujace, filtr);
             progres.Zamknij();
