@@ -93,6 +93,7 @@ namespace SelroTro.Raporty {
         }
 
         private void btPrzelicz_Click(object sender, EventArgs e) {
+            if (this.backgroundWorker1.IsBusy) { return; }
             // backgroundWorker1_RunWorkerCompleted reads this flag to choose between showing
             // results and writing CSV. btCSV_Click sets it to false.
             this.pokazWyniki = true;
@@ -178,9 +179,18 @@ namespace SelroTro.Raporty {
             ZWRaport aZw = new ZWRaport();
             object[] argmenty = (object[])e.Argument;
             e.Result = aZw.RaportDokumentySprzedazy((DateTime)argmenty[0], (DateTime)argmenty[1], (int)argmenty[2], (string)argmenty[3], (int[])argmenty[4], (int)argmenty[5]);
+            if (((BackgroundWorker)sender).CancellationPending) {
+                e.Cancel = true;
+            }
         }
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+            if (e.Cancelled || this.IsDisposed) { return; }
+            if (e.Error != null) {
+                this.pbLoad.Visible = false;
+                MessageBox.Show(e.Error.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             DataTable dtCriteriaFilter = new DataTable();
             dtCriteriaFilter.Prefix = TypDanychExport.FiltrRaportu.ToString();
             dtCriteriaFilter.Columns.Add("", typeof(String));
@@ -234,6 +244,7 @@ namespace SelroTro.Raporty {
         }
 
         private void btCSV_Click(object sender, EventArgs e) {
+            if (this.backgroundWorker1.IsBusy) { return; }
             this.pokazWyniki = false;
 
             int[] filie;
