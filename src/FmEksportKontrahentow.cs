@@ -246,9 +246,10 @@ namespace SelroTro.Raporty
                 csv.Close();
                 frmProgres.Zamknij();
             }
-            catch
+            catch (Exception ex)
             {
                 frmProgres.Zamknij();
+                MessageBox.Show("Eksport do pliku CSV nie powiódł się: " + ex.Message, "Eksport", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }
