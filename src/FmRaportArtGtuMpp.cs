@@ -188,6 +188,8 @@ namespace SelroTro.Raporty
 		private void tvArticles_EditArticle(object sender, EventArgs e)
 		{
 			tvArticles.Focus();
+			if (tvArticles.SelectedItems.Count == 0)
+				return;
 			ContainerListViewItem selectedIitem = tvArticles.SelectedItems[0];
 
 			// The article key is the prefix followed directly by the index, e.g. "AB" and "123"
