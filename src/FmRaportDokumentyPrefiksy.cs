@@ -638,6 +638,9 @@ namespace SelroTro.Raporty
         private void lvFaktury_ItemCheck(object sender, ItemCheckEventArgs e)
         {
             UstawPrzyciski();
+            // ItemCheck fires before the change, so the count is adjusted by the pending new value.
+            if (rbPokazPDF.Checked)
+                pbPokazZaznaczone.Enabled = lvFaktury.CheckedItems.Count + (e.NewValue == CheckState.Checked ? 1 : 0) - (e.CurrentValue == CheckState.Checked ? 1 : 0) > 0;
         }
 
         private void FmRaportDokumentyPrefiksy_KeyDown(object sender, KeyEventArgs e)
