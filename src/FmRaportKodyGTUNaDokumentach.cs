@@ -80,6 +80,8 @@ namespace SelroTro.Raporty
         private void tvArticles_EditArticle(object sender, EventArgs e)
         {
             clvWynikiRaportu.Focus();
+            if (clvWynikiRaportu.SelectedItems.Count == 0)
+                return;
             var item = clvWynikiRaportu.SelectedItems[0];
 
             // Document rows carry the invoice number in the first column, while article rows are
@@ -213,11 +215,11 @@ namespace SelroTro.Raporty
             clvWynikiRaportu.Items.Clear();
 
             // Checked shows documents with no article code and an empty document code; unchecked
-            // shows the rest. Only the first distinct document code is tested. GtuKod always has
+            // shows the rest. Every distinct document code is tested. GtuKod always has
             // at least one entry, because a document's filter always matches the row it was built
             // from.
-            var lista = chbShowGtu.Checked ? _lista.Where(d => d.articleGTUs.All(a => string.IsNullOrEmpty(a.GTUKod)) && string.IsNullOrEmpty(d.GtuKod[0])).ToList()
-                                            : _lista.Where(d => d.articleGTUs.Any(a => !string.IsNullOrEmpty(a.GTUKod)) || !string.IsNullOrEmpty(d.GtuKod[0])).ToList();
+            var lista = chbShowGtu.Checked ? _lista.Where(d => d.articleGTUs.All(a => string.IsNullOrEmpty(a.GTUKod)) && d.GtuKod.All(k => string.IsNullOrEmpty(k))).ToList()
+                                            : _lista.Where(d => d.articleGTUs.Any(a => !string.IsNullOrEmpty(a.GTUKod)) || d.GtuKod.Any(k => !string.IsNullOrEmpty(k))).ToList();
 
             foreach (var dokument in lista)
             {
