@@ -1269,6 +1269,8 @@ namespace SelroTro.Raporty
                         dane = string.Empty;
                         string prefiks = wpis.Key.Split('|')[0];
                         int ddd = 0;
+                        decimal marzaWiersza = 0m;
+                        decimal nettoWiersza = 0m;
                         Dictionary<TypPrzedzialu, List<string>> kolPrzed = new Dictionary<TypPrzedzialu, List<string>>{
                                 {TypPrzedzialu.Brutto, new List<string>()},
                                 {TypPrzedzialu.Netto, new List<string>()},
@@ -1287,6 +1289,8 @@ namespace SelroTro.Raporty
                             string klucz = prefiks + "|" + ddd.ToString();
                             if (tempx.TryGetValue(klucz, out dane1))
                             {
+                                marzaWiersza += dane1.marza;
+                                nettoWiersza += dane1.netto;
                                 if (kolumnyEksportu[(int)KolumnyEksportu.ZbytBrutto])
                                 {
                                     kolPrzed[TypPrzedzialu.Brutto].Add(string.Format("{0}", dane1.brutto));
@@ -1374,6 +1378,8 @@ namespace SelroTro.Raporty
                             if (czySumowanieWierszy)
                             {
                                 decimal suma = lista.Value.Sum(x => x.ToDecimal());
+                                if (lista.Key == TypPrzedzialu.Procent)
+                                    suma = nettoWiersza != 0m ? Math.Round((marzaWiersza / nettoWiersza) * 100m, 2, MidpointRounding.AwayFromZero) : 0m;
                                 lista.Value.Add(suma.ToString());
                                 sumyOgolne[lista.Key].dodajWartosc(ddd, suma);
                             }
@@ -1391,6 +1397,8 @@ namespace SelroTro.Raporty
                     foreach (KeyValuePair<string, Dane.DaneKontrahenta> para in reportData.kluczeUnikalne)
                     {
                         int ee = 0;
+                        decimal marzaWiersza = 0m;
+                        decimal nettoWiersza = 0m;
                         string cosia = string.Empty;
                         string[] klucz = para.Key.Split('|');
                         // The number of key parts written matches the header: 3 for articles, 2
@@ -1429,6 +1437,8 @@ namespace SelroTro.Raporty
                             {
                                 daneP = new Dane.DanePozycji();
                             }
+                            marzaWiersza += daneP.marza;
+                            nettoWiersza += daneP.netto;
                             if (kolumnyEksportu[(int)KolumnyEksportu.ZbytBrutto])
                             {
                                 kolPrzed[TypPrzedzialu.Brutto].Add(string.Format("{0}", daneP.brutto));
@@ -1471,6 +1481,8 @@ namespace SelroTro.Raporty
                             if (czySumowanieWierszy)
                             {
                                 decimal suma = lista.Value.Sum(x => x.ToDecimal());
+                                if (lista.Key == TypPrzedzialu.Procent)
+                                    suma = nettoWiersza != 0m ? Math.Round((marzaWiersza / nettoWiersza) * 100m, 2, MidpointRounding.AwayFromZero) : 0m;
                                 lista.Value.Add(suma.ToString());
                                 sumyOgolne[lista.Key].dodajWartosc(ee, suma);
                             }
