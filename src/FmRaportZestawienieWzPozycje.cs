@@ -414,7 +414,7 @@ namespace SelroTro.Raporty
                     else
                     {
                         // Line breaks are removed so that each exported row stays on one CSV line.
-                        dane = dane + "\"" + dr[c].ToString().Replace("\n", "").Replace("\r", "") + "\";";
+                        dane = dane + "\"" + dr[c].ToString().Replace("\n", "").Replace("\r", "").Replace("\"", "\"\"") + "\";";
                     }
                 }
                 // Drops the trailing separator left by the loop.
