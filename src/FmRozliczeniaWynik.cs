@@ -563,7 +563,7 @@ namespace SelroTro.Raporty
                 row[4] = pozostalaNaleznoscWal;
                 row[5] = symbolWaluty;
                 row[6] = kwotaSplaty;
-                row[7] = splaconaKwotaPLN;
+                row[7] = splaconaKwotaPLN ?? DBNull.Value;
                 row[8] = natemat["wartosc_netto"];
                 row[9] = natemat["wartosc_vat"];
                 row[10] = natemat["wartosc_pln"];
@@ -757,7 +757,7 @@ namespace SelroTro.Raporty
                 // stray "\r" is left.
                 row[15] = natemat["Uwagi"].ToString().Replace("\r\n", " ").Replace("\n", " ");
                 row[16] = kwotaSplaty.ToString();
-                row[17] = splaconaKwotaPLN.ToString();
+                row[17] = splaconaKwotaPLN ?? DBNull.Value;
                 row[18] = Formatowanie.DajKrotkaData(natemat["data_splaty"]);
                 row[19] = (decimal.Parse(natemat["netto"].ToString()) + decimal.Parse(natemat["vat"].ToString()));
                 row[20] = (natemat["import"].ToString() == "T" ? "import" : "");
@@ -830,7 +830,7 @@ namespace SelroTro.Raporty
                 row[1] = cliWiersz.SubItems[1].Text;
                 row[2] = cliWiersz.SubItems[2].Text;
 
-                dane = cliWiersz.SubItems[0].Text + ";" + cliWiersz.SubItems[1]?.ToString() + ";" + cliWiersz.SubItems[2].Text;
+                dane = cliWiersz.SubItems[0].Text + ";" + cliWiersz.SubItems[1].Text + ";" + cliWiersz.SubItems[2].Text;
 
                 decimal kwotaSplaty = decimal.Parse(natemat["splacona_kwota"].ToString());
 
@@ -1305,48 +1305,42 @@ namespace SelroTro.Raporty
                     // Attachment keeps the file open until it is disposed below. The file must be
                     // released there, or the next run's Directory.Delete cannot remove it.
                     Attachment attFile = new Attachment(plik);
-
-                    MailHostAdres = mail_host;
-                    MailHostLogin = mail_user;
-                    MailHostHaslo = mail_pass;
-
-                    myMail.From = new MailAddress(mail_from, mail_nazwa);
-                    // A user with an empty Email still gets a file written above but is sent
-                    // nothing. Such a user is not added to listNieWyslane, so the final message
-                    // can still report success.
-                    if (us.Email != "")
+                    try
                     {
-                        MailAddress pTo = new MailAddress(us.Email.Trim());
-                        myMail.To.Add(pTo);
-                        if (us.RW_DW != "")
+                        MailHostAdres = mail_host;
+                        MailHostLogin = mail_user;
+                        MailHostHaslo = mail_pass;
+
+                        myMail.From = new MailAddress(mail_from, mail_nazwa);
+                        // A user with an empty Email still gets a file written above but is sent
+                        // nothing. Such a user is not added to listNieWyslane, so the final message
+                        // can still report success.
+                        if (us.Email != "")
                         {
-                            // Each address in RW_DW is separated by ";" and trimmed before use.
-                            foreach (String cadres in us.RW_DW.Split(';'))
+                            MailAddress pTo = new MailAddress(us.Email.Trim());
+                            myMail.To.Add(pTo);
+                            if (us.RW_DW != "")
                             {
-                                MailAddress pCc = new MailAddress(cadres.Trim());
-                                myMail.CC.Add(pCc);
+                                // Each address in RW_DW is separated by ";" and trimmed before use.
+                                foreach (String cadres in us.RW_DW.Split(';'))
+                                {
+                                    MailAddress pCc = new MailAddress(cadres.Trim());
+                                    myMail.CC.Add(pCc);
+                                }
                             }
-                        }
 
-                        myMail.Subject = M_Temat;
-                        myMail.Body = M_Wiadomosc;
-                        myMail.Attachments.Add(attFile);
+                            myMail.Subject = M_Temat;
+                            myMail.Body = M_Wiadomosc;
+                            myMail.Attachments.Add(attFile);
 
-                        SmtpClient mailClient = new SmtpClient();
-                        mailClient.Credentials = new NetworkCredential(MailHostLogin, MailHostHaslo);
-                        mailClient.Host = MailHostAdres;
-                        // There are at most three send attempts, 2 seconds apart. Thread.Sleep
-                        // runs on the UI thread, so the window does not respond during the pauses.
-                        // Only after the third failure is the user added to the failure list.
-                        try
-                        {
-                            mailClient.Send(myMail);
-                        }
-                        catch
-                        {
+                            SmtpClient mailClient = new SmtpClient();
+                            mailClient.Credentials = new NetworkCredential(MailHostLogin, MailHostHaslo);
+                            mailClient.Host = MailHostAdres;
+                            // There are at most three send attempts, 2 seconds apart. Thread.Sleep
+                            // runs on the UI thread, so the window does not respond during the pauses.
+                            // Only after the third failure is the user added to the failure list.
                             try
                             {
-                                Thread.Sleep(2000); //wywalenie było wynikiem problemu z serwerem pocztowym
                                 mailClient.Send(myMail);
                             }
                             catch
@@ -1358,14 +1352,25 @@ namespace SelroTro.Raporty
                                 }
                                 catch
                                 {
-                                    listNieWyslane.Add(us.NazwiskoImie + " - " + us.Skrot + ".xls");
+                                    try
+                                    {
+                                        Thread.Sleep(2000); //wywalenie było wynikiem problemu z serwerem pocztowym
+                                        mailClient.Send(myMail);
+                                    }
+                                    catch
+                                    {
+                                        listNieWyslane.Add(us.NazwiskoImie + " - " + us.Skrot + ".xls");
+                                    }
                                 }
                             }
+                            // The attachment is removed from the message and disposed after every
+                            // user, sent or not, so the file is released before the next user is
+                            // handled.
+                            myMail.Attachments.Clear();
                         }
-                        // The attachment is removed from the message and disposed after every
-                        // user, sent or not, so the file is released before the next user is
-                        // handled.
-                        myMail.Attachments.Clear();
+                    }
+                    finally
+                    {
                         attFile.Dispose();
                     }
                 }
@@ -1440,7 +1445,7 @@ namespace SelroTro.Raporty
             // column and sorts on its own.
             if (_typRaportu == FmRaporty.TypRaportu.Zobowiazania)
             {
-                if (e.ColumnHeader.Index == 4)
+                if (e.ColumnHeader.Index == 4 && _rodzajAgregacji == WierzytelnosciAgregacja.RodzajAgregacji.BezAgregacji)
                 {
                     clvWynikiRaportu.FixedSortColumn = 18;
                     clvWynikiRaportu.Sort(e.ColumnHeader.Index, true, true);
@@ -1456,7 +1461,7 @@ namespace SelroTro.Raporty
             }
             else
             {
-                if (e.ColumnHeader.Index == 4)
+                if (e.ColumnHeader.Index == 4 && _rodzajAgregacji == WierzytelnosciAgregacja.RodzajAgregacji.BezAgregacji)
                 {
                     clvWynikiRaportu.FixedSortColumn = 18;
                     clvWynikiRaportu.Sort(e.ColumnHeader.Index, true, true);
@@ -1556,8 +1561,8 @@ namespace SelroTro.Raporty
 
         /// <summary>
         /// Copies the CSV lines and adds a final line with totals of the given field positions. The
-        /// first line is the header and is not summed. If any summed cell fails to parse, including
-        /// an empty one, the original list is returned unchanged, with no total line.
+        /// first line is the header and is not summed. If any summed cell is missing or fails to
+        /// parse, including an empty one, the original list is returned unchanged, with no total line.
         /// </summary>
         private List<string> DodajWierszSumaKolumn(List<string> Lista, int[] NumeryKolumn, string SlowoKluczowe)
         {
@@ -1573,6 +1578,7 @@ namespace SelroTro.Raporty
                     for (int i = 0; i < NumeryKolumn.Length; i++)
                     {
                         int indexColWartosci_do_Sumy = NumeryKolumn[i];
+                        if (indexColWartosci_do_Sumy >= tabl.Length) return Lista;
                         string kol_z_wart = tabl[indexColWartosci_do_Sumy].ToString();
                         kol_z_wart = kol_z_wart.Trim();
                         // Spaces are removed so that a value written with space digit grouping
