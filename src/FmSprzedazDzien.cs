@@ -36,6 +36,11 @@ namespace SelroTro.Raporty
 
         private void btOblicz_Click(object sender, EventArgs e)
         {
+	        if (cbFilia.SelectedValue == null)
+	        {
+		        MessageBox.Show("Wybierz filię.");
+		        return;
+	        }
 	        var pr = new FmProgressMaly();
 	        pr.Pokaz();
 	        // SelectedValue must hold an int branch key, or the cast fails.
@@ -48,8 +53,8 @@ namespace SelroTro.Raporty
             edMarzaNetto.Text = obiekty[3].ToDefaultUiFormat();
             edKaucje.Text = obiekty[4].ToDefaultUiFormat();
 			// Margin percent is net margin / net sales * 100, e.g. 250 / 1000 * 100 = 25. When
-			// slot 0 is zero the percent shows "0" and no division is done.
-			if (obiekty[0] != Decimal.Zero) //Check dla dnia w ktorym nie bylo rozchodu
+			// slot 0 or slot 1 is zero the percent shows "0" and no division is done.
+			if (obiekty[0] != Decimal.Zero && obiekty[1] != Decimal.Zero) //Check dla dnia w ktorym nie bylo rozchodu
 				edMarzaProc.Text = (obiekty[3] / obiekty[1] * 100).ToDefaultUiFormat();
 			else edMarzaProc.Text = "0";
             edUslugiNetto.Text = obiekty[5].ToDefaultUiFormat();
