@@ -386,9 +386,11 @@ namespace SelroTro.Raporty
                 {
                     ContainerListViewItem item = TreeViewAvailableColumns.Items.Add(string.Empty);
                     item.SubItems[0].Text = pair.Key;
-                    item.SubItems[1].Text = pair.Value;
 
                     _availableColumnsQueriesForInnerSelect[pair.Key] = pair.Value;
+                    if (pair.Key == "Stan_Calkowity")
+                        ModyfikujStanCalkowity(_zmiennaPomocniczaStanCalkowity, CzyZaznaczonyStanKomisowy, CzyZaznaczonyStanKupiony);
+                    item.SubItems[1].Text = _availableColumnsQueriesForInnerSelect[pair.Key];
                 }
             }
             TreeViewAvailableColumns.EndUpdate();
@@ -456,6 +458,7 @@ namespace SelroTro.Raporty
             {
                 _availableColumnsQueriesForInnerSelect[pair.Key] = pair.Value;
             }
+            ModyfikujStanCalkowity(_zmiennaPomocniczaStanCalkowity, CzyZaznaczonyStanKomisowy, CzyZaznaczonyStanKupiony);
 
             TreeViewAvailableColumns.BeginUpdate();
             TreeViewAvailableColumns.Items.Clear();
