@@ -98,16 +98,16 @@ namespace SelroTro.Raporty
       {
         ciag = "";
         //kolejne kolumny
-        for (int col = 0; col < clvSettlement.Columns.Count - 1; col++)
+        for (int col = 0; col < clvSettlement.Columns.Count; col++)
         {
-          // Columns 13 and 14 hold amounts formatted with "### ### ##0.00", whose literal spaces
+          // Columns 7, 10, 11, 13, 14 and 15 hold amounts formatted with "### ### ##0.00", whose literal spaces
           // would stop a spreadsheet reading them as numbers. 1234567.5 is therefore written as
           // 1234567 plus its decimals, with no gaps.
           var wartoscKomorki = row.SubItems[col].Text;
 
           //cyfry są ze spacjami, więc podmieniam, bo by w excelu nie odczytało
 
-          if (13 == col || 14 == col)
+          if (7 == col || 10 == col || 11 == col || 13 == col || 14 == col || 15 == col)
             wartoscKomorki = wartoscKomorki.Replace(" ", "");
 
           ciag += wartoscKomorki;
@@ -125,13 +125,13 @@ namespace SelroTro.Raporty
           {
              ciag = "";
             //kolejne kolumny
-            for (int col = 0; col < clvSettlement.Columns.Count - 1; col++)
+            for (int col = 0; col < clvSettlement.Columns.Count; col++)
             {
               var wartoscKomorki = aggregation.SubItems[col].Text;
 
               //cyfry są ze spacjami, więc podmieniam, bo by w excelu nie odczytało
 
-              if (13 == col || 14 == col)
+              if (7 == col || 10 == col || 11 == col || 13 == col || 14 == col || 15 == col)
                 wartoscKomorki = wartoscKomorki.Replace(" ", "");
 
               ciag += wartoscKomorki;
@@ -429,7 +429,8 @@ namespace SelroTro.Raporty
     private void SetSecondLevelOfContainerListView(CLSplata r, Dictionary<int, List<CLSplata>> repayment, ref ContainerListViewItem it1, ContainerListViewItem it)
     {
       it1 = it.Items.Add("");
-      it.SubItems[21].Text = Uzytkownicy.ZwrocUzytkownikow()[repayment[it.Id][repayment[it.Id].Count - 1].Uzyt_id];
+      if (0 != repayment[it.Id][repayment[it.Id].Count - 1].Uzyt_id)
+        it.SubItems[21].Text = Uzytkownicy.ZwrocUzytkownikow()[repayment[it.Id][repayment[it.Id].Count - 1].Uzyt_id];
       it1.BackColor = Color.Beige;
       it1.Tag = r;
       it1.Id = r.Splata_id;
@@ -535,8 +536,9 @@ namespace SelroTro.Raporty
         }
         else 
         {
-          if(repayment.Count == 1)  // czesciowa platnosc
-            AddUserToSingleRowPayment(repayment, cp);          
+          var ownRepayment = CLSplata.ZwrocSlownikSplat(new List<int> { cp.Id });
+          if(ownRepayment.ContainsKey(cp.Id) && ownRepayment[cp.Id].Count == 1)  // czesciowa platnosc
+            AddUserToSingleRowPayment(ownRepayment, cp);          
           // These rows add their repaid column (13) to Count instead of individual repayments.
           Count += cp.SubItems[13].ToDecimal();          
         }
@@ -550,7 +552,8 @@ namespace SelroTro.Raporty
     private void AddUserToSingleRowPayment(Dictionary<int, List<CLSplata>> repayment, ContainerListViewItem it)
     {
      CLSplata r = repayment.First().Value[0];
-      it.SubItems[21].Text = Uzytkownicy.ZwrocUzytkownikow()[r.Uzyt_id];
+      if (0 != r.Uzyt_id)
+        it.SubItems[21].Text = Uzytkownicy.ZwrocUzytkownikow()[r.Uzyt_id];
     }
 
     /// <summary>
