@@ -220,6 +220,8 @@ namespace SelroTro.Raporty
             NumberFormatInfo cultureDla = (NumberFormatInfo)
                 System.Globalization.CultureInfo.InstalledUICulture.NumberFormat.Clone();
             cultureDla.NumberDecimalSeparator = ".";
+            if (cbKontrahent.Checked && kontrah == null)
+                return;
             FmProgressMaly fp = new FmProgressMaly();
             fp.Pokaz();
             // The full customer list is loaded once and reused by later runs until
@@ -262,8 +264,7 @@ namespace SelroTro.Raporty
                 {
                     // Rows matched here are left out of the group totals entirely. The progress
                     // bar has already been stepped for them.
-                    if (row["skrot"].ToString().IndexOf("GPA ") != -1 || row["skrot"].ToString().IndexOf("KEJ ") != -1 || 
-                        row["skrot"].ToString().IndexOf("FLT ") != -1 || string.IsNullOrEmpty(row["FIKS"].ToString()) || row["FIKS"].ToString().StartsWith("-"))
+                    if (CzyPominac(row))
                         continue;
                     // Sums reset only when a FIKS is first met, so they accumulate across all
                     // customers of that group.
@@ -416,12 +417,15 @@ namespace SelroTro.Raporty
                 {
                     if(p.Anuluj)
                         break;
-                    // The group total is written only at the group's last row. While the next row
-                    // has the same FIKS, sums keep growing under the same header item. The cancel
-                    // check above is needed because this continue skips the one at the end of the
-                    // loop.
-                    if(iKon+1 < kontrah.Rows.Count)
-                        if (row["FIKS"].ToString() == kontrah.Rows[iKon + 1]["FIKS"].ToString())
+                    // The group total is written only at the group's last included row. While the
+                    // next included row has the same FIKS, sums keep growing under the same header
+                    // item. The cancel check above is needed because this continue skips the one at
+                    // the end of the loop.
+                    int iNast = iKon + 1;
+                    while (iNast < kontrah.Rows.Count && CzyPominac(kontrah.Rows[iNast]))
+                        iNast++;
+                    if(iNast < kontrah.Rows.Count)
+                        if (row["FIKS"].ToString() == kontrah.Rows[iNast]["FIKS"].ToString())
                             continue;
                 }
                 // Totals are recomputed from the sums rather than by averaging the per-range
@@ -499,6 +503,14 @@ namespace SelroTro.Raporty
             p.Zamknij();
         }
 
+
+        private static bool CzyPominac(DataRow row)
+        {
+            string skrot = row["skrot"].ToString();
+            string fiks = row["FIKS"].ToString();
+            return skrot.IndexOf("GPA ") != -1 || skrot.IndexOf("KEJ ") != -1 ||
+                skrot.IndexOf("FLT ") != -1 || string.IsNullOrEmpty(fiks) || fiks.StartsWith("-");
+        }
 
         private void btnEksportXls_Click(object sender, EventArgs e)
         {
