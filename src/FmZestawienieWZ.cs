@@ -611,7 +611,7 @@ namespace SelroTro.Raporty
             {
                 // Column 6 holds a DateTime, so {6:d} gives the current culture's short date.
                 // Separator rows produce empty fields. Values are joined with ';' without quoting.
-                dane.Add(Formatowanie.DajTekst_RN(string.Format("{0};{1};{2};{3};{4};{5};{6:d};{7};{8};{9}", dtExport.Rows[i].ItemArray)));
+                dane.Add(Formatowanie.DajTekst_RN(string.Format("{0};{1};{2};{3};{4};{5};{6:d};{7};{8};{9};{10}", dtExport.Rows[i].ItemArray)));
             }
 
             delEksportDoCSV(this, dane);
