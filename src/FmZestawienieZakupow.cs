@@ -311,6 +311,7 @@ namespace SelroTro.Raporty
             groupBox1.Visible = chbDostawca.Checked;
             // Setting Checked fires chbFaDost_CheckedChanged, which sets chbFaDost.Enabled. The
             // next line must come after it so the lock wins.
+            if (chbDostawca.Checked) chbTylkoPodsumowanie.Checked = false;
             chbFaDost.Checked = chbDostawca.Checked;
             chbFaDost.Enabled = !chbDostawca.Checked;
         }
