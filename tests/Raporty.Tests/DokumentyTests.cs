@@ -121,6 +121,8 @@ namespace Raporty.Tests
                 FmRaportDokumentyPrefiksy formatka = RaportPrefiksow(dane);
                 Assert.Equal(new[] { "TDP/F/1", "TDP/F/2" }, Czytaj(formatka, false, false, false));
                 Assert.Equal(new[] { "TDP/F/1", "TDP/F/3", "TDP/P/1" }, Czytaj(formatka, true, true, true));
+                Pole<ListView>(formatka, "lvFaktury").Items[0].Checked = true;
+                Assert.True(Pole<Button>(formatka, "pbPokazZaznaczone").Enabled);
             }
         }
 

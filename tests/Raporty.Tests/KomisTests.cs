@@ -239,6 +239,7 @@ namespace Raporty.Tests
                 using (var forma = new FmRaportArtGtuMpp())
                 {
                     forma.Show();
+                    Wywolaj(forma, "HandleKeyDown", null, new KeyEventArgs(Keys.Return));
                     var kody = Pole<PBR.Common.Controls.MeldanoCheckedComboBox>(forma, "cbGtuCode");
                     int t1 = kody.Items.Cast<GTUKod>().ToList().FindIndex(k => k.Kod == "GTU_T1");
                     Assert.Contains(kody.Items.Cast<GTUKod>(), k => k.Kod == "GTU_T2");

@@ -128,7 +128,10 @@ namespace Raporty.Tests
                 Assert.Equal(Formatowanie.DajWartosc(1000m), faktura[6]);
                 Assert.Equal(Formatowanie.DajWartosc(-200m), zaliczka[6]);
                 Assert.Equal(Formatowanie.DajWartosc(-200m), zaliczka[21]);
-                Assert.Equal(Formatowanie.DajWartosc(800m), Wiersze(Uruchom(oknoZbiorcze, FmRaporty.TypRaportu.Zobowiazania, p[0], true)).Single()[3]);
+                FmRozliczeniaWynik zbiorczy = Uruchom(oknoZbiorcze, FmRaporty.TypRaportu.Zobowiazania, p[0], true);
+                Assert.Equal(Formatowanie.DajWartosc(800m), Wiersze(zbiorczy).Single()[3]);
+                ContainerListView lista = Pole<ContainerListView>(zbiorczy, "clvWynikiRaportu");
+                Wywolaj(zbiorczy, "clvWynikiRaportu_ColumnClick", lista, new ContainerListViewEventArgs(lista.Columns[4]));
             }
         }
 
@@ -171,6 +174,9 @@ namespace Raporty.Tests
                 int druga = Naleznosc(dane, p, "TRZ/S2", 2, 500, 0);
                 Splata(dane, p, druga, new DateTime(2024, 3, 10), 300, p[1]);
                 Splata(dane, p, druga, new DateTime(2024, 3, 11), 200, karta);
+                int kasjer = dane.Wstaw("uzytkownik", "uzyt_id", new { login = "test_rozl_k", nazwisko_imie = "Kasjer TRZ" });
+                int trzecia = Naleznosc(dane, p, "TRZ/S3", 3, 100, 0);
+                dane.Wstaw("splata", "splata_id", new { wierz_id = trzecia, data_splaty = new DateTime(2024, 3, 12), kwota = 40m, uzyt_id = kasjer, sposob_platnosci_id = p[1] });
 
                 FmRozliczeniaWynik wynik = Uruchom(okno, FmRaporty.TypRaportu.Wierzytelnosci, p[0], true);
                 ContainerListView lista = Pole<ContainerListView>(wynik, "clvWynikiRaportu");
@@ -180,7 +186,8 @@ namespace Raporty.Tests
                 // Każda należność spłacana dwoma sposobami ma jeden wiersz, także gdy nie jest ostatnia na liście.
                 ContainerListViewItem[] pozycje = Pole<ContainerListView>(okno.Controls.OfType<FmSzczegolySplat>().Single(), "clvSettlement").Items
                     .OrderBy(i => i.SubItems[0].Text).ToArray();
-                Assert.Equal(new[] { "TRZ/S1", "TRZ/S2" }, pozycje.Select(i => i.SubItems[0].Text));
+                Assert.Equal(new[] { "TRZ/S1", "TRZ/S2", "TRZ/S3" }, pozycje.Select(i => i.SubItems[0].Text));
+                Assert.Equal("Kasjer TRZ", pozycje[2].SubItems[21].Text);
                 ContainerListViewItem pozycja = pozycje[0];
                 Assert.Equal(new[] { "Mieszany", 73m.ToString("### ### ##0.00") }, new[] { pozycja.SubItems[17].Text, pozycja.SubItems[15].Text });
                 Assert.Equal(new[] { "Przelew TRZ", "Karta TRZ", "Przelew TRZ" }, pozycja.Items.Select(s => s.SubItems[17].Text));

@@ -352,6 +352,7 @@ namespace Raporty.Tests
                 Assert.Equal(4, csv.Last().Count);
                 Assert.StartsWith("Kontrahent;Nr dokumentu;Netto PLN;", csv.Last()[0]);
                 Assert.StartsWith("KA7;W7/2;100", csv.Last()[2]);
+                Assert.Equal(csv.Last()[0].Split(';').Length, csv.Last()[2].Split(';').Length);
                 Assert.Contains(";" + Marzec.AddDays(1).ToString("d") + ";", csv.Last()[2]);
             }
         }
