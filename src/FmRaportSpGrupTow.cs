@@ -1269,8 +1269,7 @@ namespace SelroTro.Raporty
                         dane = string.Empty;
                         string prefiks = wpis.Key.Split('|')[0];
                         int ddd = 0;
-                        decimal marzaWiersza = 0m;
-                        decimal nettoWiersza = 0m;
+                        Dane.DanePozycji sumaWiersza = new Dane.DanePozycji();
                         Dictionary<TypPrzedzialu, List<string>> kolPrzed = new Dictionary<TypPrzedzialu, List<string>>{
                                 {TypPrzedzialu.Brutto, new List<string>()},
                                 {TypPrzedzialu.Netto, new List<string>()},
@@ -1289,8 +1288,7 @@ namespace SelroTro.Raporty
                             string klucz = prefiks + "|" + ddd.ToString();
                             if (tempx.TryGetValue(klucz, out dane1))
                             {
-                                marzaWiersza += dane1.marza;
-                                nettoWiersza += dane1.netto;
+                                sumaWiersza.Dodaj(dane1.netto, dane1.brutto, dane1.marza, dane1.ilosc);
                                 if (kolumnyEksportu[(int)KolumnyEksportu.ZbytBrutto])
                                 {
                                     kolPrzed[TypPrzedzialu.Brutto].Add(string.Format("{0}", dane1.brutto));
@@ -1379,7 +1377,10 @@ namespace SelroTro.Raporty
                             {
                                 decimal suma = lista.Value.Sum(x => x.ToDecimal());
                                 if (lista.Key == TypPrzedzialu.Procent)
-                                    suma = nettoWiersza != 0m ? Math.Round((marzaWiersza / nettoWiersza) * 100m, 2, MidpointRounding.AwayFromZero) : 0m;
+                                {
+                                    sumaWiersza.ObliczProcentMarzy();
+                                    suma = sumaWiersza.procentMarzy;
+                                }
                                 lista.Value.Add(suma.ToString());
                                 sumyOgolne[lista.Key].dodajWartosc(ddd, suma);
                             }
@@ -1397,8 +1398,7 @@ namespace SelroTro.Raporty
                     foreach (KeyValuePair<string, Dane.DaneKontrahenta> para in reportData.kluczeUnikalne)
                     {
                         int ee = 0;
-                        decimal marzaWiersza = 0m;
-                        decimal nettoWiersza = 0m;
+                        Dane.DanePozycji sumaWiersza = new Dane.DanePozycji();
                         string cosia = string.Empty;
                         string[] klucz = para.Key.Split('|');
                         // The number of key parts written matches the header: 3 for articles, 2
@@ -1437,8 +1437,7 @@ namespace SelroTro.Raporty
                             {
                                 daneP = new Dane.DanePozycji();
                             }
-                            marzaWiersza += daneP.marza;
-                            nettoWiersza += daneP.netto;
+                            sumaWiersza.Dodaj(daneP.netto, daneP.brutto, daneP.marza, daneP.ilosc);
                             if (kolumnyEksportu[(int)KolumnyEksportu.ZbytBrutto])
                             {
                                 kolPrzed[TypPrzedzialu.Brutto].Add(string.Format("{0}", daneP.brutto));
@@ -1482,7 +1481,10 @@ namespace SelroTro.Raporty
                             {
                                 decimal suma = lista.Value.Sum(x => x.ToDecimal());
                                 if (lista.Key == TypPrzedzialu.Procent)
-                                    suma = nettoWiersza != 0m ? Math.Round((marzaWiersza / nettoWiersza) * 100m, 2, MidpointRounding.AwayFromZero) : 0m;
+                                {
+                                    sumaWiersza.ObliczProcentMarzy();
+                                    suma = sumaWiersza.procentMarzy;
+                                }
                                 lista.Value.Add(suma.ToString());
                                 sumyOgolne[lista.Key].dodajWartosc(ee, suma);
                             }
