@@ -511,8 +511,10 @@ namespace SelroTro.Raporty
        
       }
       clvSettlement.EndUpdate();
-      // Repayments for all collected debts are fetched in a single call after the first pass.
+      // Repayments for all collected debts are fetched in a single call after the first pass,
+      // and those of the other debts in a second one.
       var repayment = CLSplata.ZwrocSlownikSplat(debtIDList);
+      var singleRepayment = CLSplata.ZwrocSlownikSplat(clvSettlement.Items.Select(i => i.Id).Where(id => !repayment.ContainsKey(id)).ToList());
 
       clvSettlement.BeginUpdate();
       ContainerListViewItem it1 = null;
@@ -536,9 +538,8 @@ namespace SelroTro.Raporty
         }
         else 
         {
-          var ownRepayment = CLSplata.ZwrocSlownikSplat(new List<int> { cp.Id });
-          if(ownRepayment.ContainsKey(cp.Id) && ownRepayment[cp.Id].Count == 1)  // czesciowa platnosc
-            AddUserToSingleRowPayment(ownRepayment, cp);          
+          if(singleRepayment.ContainsKey(cp.Id) && singleRepayment[cp.Id].Count == 1)  // czesciowa platnosc
+            AddUserToSingleRowPayment(singleRepayment, cp);          
           // These rows add their repaid column (13) to Count instead of individual repayments.
           Count += cp.SubItems[13].ToDecimal();          
         }
@@ -551,7 +552,7 @@ namespace SelroTro.Raporty
 
     private void AddUserToSingleRowPayment(Dictionary<int, List<CLSplata>> repayment, ContainerListViewItem it)
     {
-     CLSplata r = repayment.First().Value[0];
+     CLSplata r = repayment[it.Id][0];
       if (0 != r.Uzyt_id)
         it.SubItems[21].Text = Uzytkownicy.ZwrocUzytkownikow()[r.Uzyt_id];
     }
