@@ -179,7 +179,7 @@ namespace SelroTro.Raporty {
             ZWRaport aZw = new ZWRaport();
             object[] argmenty = (object[])e.Argument;
             e.Result = aZw.RaportDokumentySprzedazy((DateTime)argmenty[0], (DateTime)argmenty[1], (int)argmenty[2], (string)argmenty[3], (int[])argmenty[4], (int)argmenty[5]);
-            if (((BackgroundWorker)sender).CancellationPending) {
+            if (this.backgroundWorker1.CancellationPending) {
                 e.Cancel = true;
             }
         }
