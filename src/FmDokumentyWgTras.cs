@@ -355,6 +355,11 @@ namespace SelroTro.Raporty
 
         private void btEksport_Click(object sender, EventArgs e)
         {
+            if (tc.SelectedTab == tpWZ && cbDostawy.SelectedValue == null)
+            {
+                Teksty.Blad(523);
+                return;
+            }
             CLExport Export = new CLExport();
             string SCsv = Export.Export_SciezkaCSV("", true);
             if (String.IsNullOrEmpty(SCsv)) return;

@@ -228,6 +228,17 @@ namespace Raporty.Tests
                 od.Value = Marzec.AddDays(1);
                 doDnia.Value = Marzec.AddDays(1);
                 Assert.Empty(widoczne());
+
+                // Eksport WZ bez dostawy (także gdy w bazie są inne dostawy) kończy komunikat 523, zanim pojawi się okno zapisu.
+                dostawy.SelectedIndex = -1;
+                var okna = new List<string>();
+                var zamykanie = new Timer { Interval = 300 };
+                zamykanie.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(o => o.Modal).ToList().ForEach(o => { okna.Add(o.Text); o.Close(); });
+                zamykanie.Start();
+                Pole<TabControl>(f, "tc").SelectedTab = Pole<TabPage>(f, "tpWZ");
+                Kliknij(f, "btEksport_Click");
+                zamykanie.Stop();
+                Assert.Equal(new[] { CLOgolne.NazwaAplikacji }, okna);
             }
         }
 
