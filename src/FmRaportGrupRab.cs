@@ -289,7 +289,7 @@ namespace SelroTro.Raporty
                 bool b2 = int.TryParse(dr["gr_id"].ToString(), out int grId);
                 bool b4 = int.TryParse(dr["przedzial_cenowy_id"].ToString(), out int prcId);
                 bool b5 = int.TryParse(dr["rot_id"].ToString(), out int rotId);
-                bool b6 = int.TryParse(dr["rabat_procentowy"].ToString(), out int rabatValue);
+                bool b6 = decimal.TryParse(dr["rabat_procentowy"].ToString(), out decimal rabatValue);
 
                 // A row is kept when at least one of the contractor and group IDs parses. The one
                 // that fails to parse stays 0.

@@ -500,7 +500,7 @@ namespace SelroTro.Zwrotnica
 
         public DataTable RaportRabatyKsztaltowanie()
         {
-            return ZWBaza.ZwrocTabele("select kontr_id, gr_id, przedzial_cenowy_id, rot_id, wartosc::int rabat_procentowy from rabat_kontrahenta");
+            return ZWBaza.ZwrocTabele("select kontr_id, gr_id, przedzial_cenowy_id, rot_id, wartosc rabat_procentowy from rabat_kontrahenta");
         }
 
         /// <summary>

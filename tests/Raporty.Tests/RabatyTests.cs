@@ -74,7 +74,7 @@ namespace Raporty.Tests
                 dane.Wstaw("rotacja", "rot_id", new { przedzial_cenowy_id = przB, nazwa_rotacji = "Wolna" });
                 int k = dane.Wstaw("kontrahent", "kontr_id", new { skrot = "TRK_K", nr_profilu_rabat = 4 });
                 dane.Wstaw("rabat_kontrahenta", "kontr_id", new { kontr_id = k, gr_id = grA, przedzial_cenowy_id = przA, wartosc = 8m });
-                dane.Wstaw("rabat_kontrahenta", "kontr_id", new { kontr_id = k, gr_id = grA, przedzial_cenowy_id = przA, rot_id = rotA, wartosc = 12m });
+                dane.Wstaw("rabat_kontrahenta", "kontr_id", new { kontr_id = k, gr_id = grA, przedzial_cenowy_id = przA, rot_id = rotA, wartosc = 12.5m });
                 dane.Wstaw("rabat_profilu", "gr_id", new { nr_profilu_rabat = 4, gr_id = grA, wartosc = 3m });
                 dane.Wstaw("rabat_profilu", "gr_id", new { nr_profilu_rabat = 5, gr_id = grB, wartosc = 6m });
                 CLOgolne.KsztaltowanieCenyRabat = true;
@@ -91,8 +91,8 @@ namespace Raporty.Tests
 
                 string przedzial = "TRK_A-->FROM:" + 10m.ToString("0.00") + "-TO:" + 50m.ToString("0.00");
                 Assert.Equal(new[] { "TRK_A", przedzial, przedzial + "Rotacja: Szybka" }, Naglowki(lista).Where(n => n.StartsWith("TRK_A")));
-                Assert.Equal("8", Komorka(lista, "TRK_K", przedzial).Text);
-                Assert.Equal("12", Komorka(lista, "TRK_K", przedzial + "Rotacja: Szybka").Text);
+                Assert.Equal(8m.ToString("0.00"), Komorka(lista, "TRK_K", przedzial).Text);
+                Assert.Equal(12.5m.ToString("0.00"), Komorka(lista, "TRK_K", przedzial + "Rotacja: Szybka").Text);
                 Assert.Equal(3m.ToString("0.00"), Komorka(lista, "TRK_K", "TRK_A").Text);
                 Assert.Equal(Color.Red, Komorka(lista, "TRK_K", "TRK_A").ForeColor);
                 Assert.Equal("0", Komorka(lista, "TRK_K", "TRK_B").Text);
