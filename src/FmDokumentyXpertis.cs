@@ -255,8 +255,9 @@ namespace SelroTro.Raporty
                     PdfSharp.Drawing.XStringFormats.TopLeft);
 
 
-                // The bare file name resolves against the current directory, so the file found
-                // above is left unchanged.
+                // The copy goes to the application folder, which the close cleanup empties; the
+                // file found above is left unchanged.
+                fileName = System.IO.Path.Combine(Application.StartupPath, fileName);
                 doc.Save(fileName);
 
                 System.Diagnostics.Process p = new System.Diagnostics.Process();

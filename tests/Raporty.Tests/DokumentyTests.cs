@@ -136,8 +136,11 @@ namespace Raporty.Tests
                 dane.Wstaw("dokument_sp", "doksp_id", new { rodzaj = "F", numer = "TDX/1/2003", data_wystawienia = Dzien, kontr_id = kontr,
                     netto = 100m, nr_waluty = waluta, kurs = 4.5m, numer_xpertis = "XP-777" });
                 dane.Wstaw("dokument_sp", "doksp_id", new { rodzaj = "F", numer = "TDX/2/2003", data_wystawienia = Dzien, kontr_id = kontr });
+                // Bieżący katalog inny niż katalog programu, jak po oknie wyboru pliku.
+                string start = Environment.CurrentDirectory;
+                Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "TDX")).FullName;
                 Directory.CreateDirectory(CLOgolne.SciezkaFaPDF);
-                string oryginal = Path.Combine(CLOgolne.SciezkaFaPDF, "K_TDX_1_2003.pdf");
+                string oryginal = Path.GetFullPath(Path.Combine(CLOgolne.SciezkaFaPDF, "K_TDX_1_2003.pdf"));
                 var pdf = new PdfDocument();
                 pdf.AddPage();
                 pdf.Save(oryginal);
@@ -159,11 +162,13 @@ namespace Raporty.Tests
                 wiersz.Selected = true;
                 Kliknij(formatka, "button1_Click");
                 zamykanie.Stop();
+                Environment.CurrentDirectory = start;
 
-                PdfPage strona = PdfReader.Open("TDX_1_2003.pdf", PdfDocumentOpenMode.Import).Pages[0];
+                string stemplowana = Path.Combine(Application.StartupPath, "TDX_1_2003.pdf");
+                PdfPage strona = PdfReader.Open(stemplowana, PdfDocumentOpenMode.Import).Pages[0];
                 Assert.Contains("XP-777", ((CSequence)ContentReader.ReadContent(strona)).OfType<COperator>()
                     .Where(o => o.OpCode.OpCodeName == OpCodeName.Tj).Select(o => ((CString)o.Operands[0]).Value));
-                File.Delete("TDX_1_2003.pdf");
+                File.Delete(stemplowana);
                 File.Delete(oryginal);
             }
         }
