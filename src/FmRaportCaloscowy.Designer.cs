@@ -32,7 +32,7 @@ namespace SelroTro.Raporty
             // kLinia1
             // 
             this.kLinia1.BackColor = System.Drawing.SystemColors.ControlDark;
-            this.kLinia1.Location = new System.Drawing.Point(18, 147);
+            this.kLinia1.Location = new System.Drawing.Point(18, 171);
             this.kLinia1.Name = "kLinia1";
             this.kLinia1.Size = new System.Drawing.Size(283, 1);
             this.kLinia1.TabIndex = 17;
@@ -73,7 +73,7 @@ namespace SelroTro.Raporty
             // 
             // btZamknij
             // 
-            this.btZamknij.Location = new System.Drawing.Point(226, 163);
+            this.btZamknij.Location = new System.Drawing.Point(226, 187);
             this.btZamknij.Name = "btZamknij";
             this.btZamknij.Size = new System.Drawing.Size(75, 23);
             this.btZamknij.TabIndex = 7;
@@ -83,7 +83,7 @@ namespace SelroTro.Raporty
             // 
             // btPrzelicz
             // 
-            this.btPrzelicz.Location = new System.Drawing.Point(145, 163);
+            this.btPrzelicz.Location = new System.Drawing.Point(145, 187);
             this.btPrzelicz.Name = "btPrzelicz";
             this.btPrzelicz.Size = new System.Drawing.Size(75, 23);
             this.btPrzelicz.TabIndex = 8;
@@ -114,7 +114,7 @@ namespace SelroTro.Raporty
             // chbMagazyn
             // 
             this.chbMagazyn.AutoSize = true;
-            this.chbMagazyn.Location = new System.Drawing.Point(28, 94);
+            this.chbMagazyn.Location = new System.Drawing.Point(28, 118);
             this.chbMagazyn.Name = "chbMagazyn";
             this.chbMagazyn.Size = new System.Drawing.Size(69, 17);
             this.chbMagazyn.TabIndex = 28;
@@ -126,7 +126,7 @@ namespace SelroTro.Raporty
             // 
             this.cbMagazyn.Enabled = false;
             this.cbMagazyn.FormattingEnabled = true;
-            this.cbMagazyn.Location = new System.Drawing.Point(121, 90);
+            this.cbMagazyn.Location = new System.Drawing.Point(121, 114);
             this.cbMagazyn.Name = "cbMagazyn";
             this.cbMagazyn.Size = new System.Drawing.Size(140, 21);
             this.cbMagazyn.TabIndex = 27;
@@ -134,7 +134,7 @@ namespace SelroTro.Raporty
             // chbUwzgledniajMarzeZaUslugi
             // 
             this.chbUwzgledniajMarzeZaUslugi.AutoSize = true;
-            this.chbUwzgledniajMarzeZaUslugi.Location = new System.Drawing.Point(28, 118);
+            this.chbUwzgledniajMarzeZaUslugi.Location = new System.Drawing.Point(28, 142);
             this.chbUwzgledniajMarzeZaUslugi.Name = "chbUwzgledniajMarzeZaUslugi";
             this.chbUwzgledniajMarzeZaUslugi.Size = new System.Drawing.Size(160, 17);
             this.chbUwzgledniajMarzeZaUslugi.TabIndex = 29;
@@ -145,7 +145,7 @@ namespace SelroTro.Raporty
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(334, 205);
+            this.ClientSize = new System.Drawing.Size(334, 229);
             this.Controls.Add(this.chbUwzgledniajMarzeZaUslugi);
             this.Controls.Add(this.chbMagazyn);
             this.Controls.Add(this.cbMagazyn);

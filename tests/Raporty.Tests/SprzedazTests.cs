@@ -265,6 +265,8 @@ namespace Raporty.Tests
             using (var sklep = new Sklep())
             {
                 var formatka = Osadz(new FmRaportCaloscowy());
+                Assert.False(Pole<CheckBox>(formatka, "chBFilia").Bounds.IntersectsWith(Pole<CheckBox>(formatka, "chbMagazyn").Bounds));
+                Assert.False(Pole<ComboBox>(formatka, "cbFilia").Bounds.IntersectsWith(Pole<ComboBox>(formatka, "cbMagazyn").Bounds));
                 UstawOkresIFilie(formatka, Sklep.D.AddDays(-10), Sklep.D, sklep.F1);
                 Pole<CheckBox>(formatka, "chbUwzgledniajMarzeZaUslugi").Checked = true;
                 Wywolaj(formatka, "btPrzelicz_Click", null, EventArgs.Empty);
